@@ -436,6 +436,7 @@ namespace FenvoTor.Clases
                 }
                 catch (Exception e)
                 {
+                    mensaje = e.Message + " --- " + e.InnerException + " --- " + sentencia;
                     respuesta = false;
                 }
                 return respuesta;

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Starts a program or the examples: scripts/inicia.sh NAME [args]
+set -e
+cd "$(dirname "$0")/.."
+nombre="$1"; shift || true
+case "$nombre" in
+  pruebabanorte) proyecto=005_PSBanorte/src/pruebaBanorte; exe=pruebaBanorte.exe ;;
+  ejemplo)       proyecto=ejemplos; exe=ejemplos.exe ;;
+  *) echo "uso: scripts/inicia.sh pruebabanorte|ejemplo PARTE [args]" >&2; exit 2 ;;
+esac
+bash scripts/servicios.sh
+. scripts/entorno.sh
+dotnet build "$proyecto" -nologo -v q >/dev/null
+exec mono "$proyecto/bin/Debug/net48/$exe" "$@"

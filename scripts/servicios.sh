@@ -1,0 +1,54 @@
+#!/usr/bin/env bash
+# Starts, once and idempotently, what the runs need: MariaDB on 127.0.0.1:3307 with the
+# databases of db/, Xvfb on :99, and the stand-ins. Installs the Debian packages that are missing.
+set -e
+RAIZ="$(cd "$(dirname "$0")/.." && pwd)"
+CORRIDA="${CORRIDA:-/tmp/aplicaciones}"
+mkdir -p "$CORRIDA"
+
+paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick"
+faltan=""
+for p in $paquetes; do dpkg -s "$p" >/dev/null 2>&1 || faltan="$faltan $p"; done
+if [ -n "$faltan" ]; then
+  apt-get update -qq >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $faltan >/dev/null
+fi
+
+if ! locale -a 2>/dev/null | grep -qi '^es_MX.utf8$'; then
+  sed -i 's/^# *es_MX.UTF-8/es_MX.UTF-8/' /etc/locale.gen; locale-gen >/dev/null 2>&1
+fi
+
+# MariaDB: its own datadir outside the repo, loaded again whenever db/ changes.
+DATOS="$CORRIDA/mariadb"
+SOCKET="$DATOS/mariadb.sock"
+if ! mysqladmin --socket="$SOCKET" -uroot ping >/dev/null 2>&1; then
+  if [ ! -d "$DATOS/mysql" ]; then
+    mkdir -p "$DATOS"; chown mysql:mysql "$DATOS"
+    mariadb-install-db --user=mysql --datadir="$DATOS" --auth-root-authentication-method=socket >/dev/null
+  fi
+  (setsid mariadbd --user=mysql --datadir="$DATOS" --port=3307 --bind-address=127.0.0.1 \
+     --socket="$SOCKET" --pid-file="$DATOS/mariadb.pid" --lower_case_table_names=1 \
+     --skip-log-bin >"$CORRIDA/mariadb.log" 2>&1 &)
+  for i in $(seq 60); do mysqladmin --socket="$SOCKET" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+firma=$(cat "$RAIZ"/db/*.sql | md5sum | cut -d' ' -f1)
+if [ "$(cat "$CORRIDA/db.firma" 2>/dev/null)" != "$firma" ]; then
+  mysql --socket="$SOCKET" -uroot <<SQL
+DROP DATABASE IF EXISTS pv; DROP DATABASE IF EXISTS ca;
+CREATE DATABASE pv; CREATE DATABASE ca;
+CREATE USER IF NOT EXISTS 'ps'@'127.0.0.1' IDENTIFIED BY 'ps';
+CREATE USER IF NOT EXISTS 'ps'@'localhost' IDENTIFIED BY 'ps';
+GRANT ALL ON *.* TO 'ps'@'127.0.0.1'; GRANT ALL ON *.* TO 'ps'@'localhost';
+SQL
+  for f in pv ca datos; do
+    [ -f "$RAIZ/db/$f.sql" ] && mysql --socket="$SOCKET" -uroot < "$RAIZ/db/$f.sql"
+  done
+  echo "$firma" > "$CORRIDA/db.firma"
+fi
+
+# Xvfb on :99
+if ! [ -e /tmp/.X11-unix/X99 ] || ! pgrep -x Xvfb >/dev/null; then
+  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+  (setsid Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >"$CORRIDA/xvfb.log" 2>&1 &)
+  for i in $(seq 20); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
+fi
