@@ -21,6 +21,7 @@ namespace Ejemplos
 			switch (args[0].ToLower())
 			{
 				case "fenvotor": return FenvoTor(resto);
+				case "lansanix": return LansaNix(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

@@ -12,7 +12,7 @@ namespace LansaNix.Framework.CFDi.Business.Entity.Contract
     [KnownType(typeof(ErrorResponse))]
     [KnownType(typeof(ActivationResponse))]
     [KnownType(typeof(CFDiExtraResponse))]
-    [KnownType(typeof(ConsultaReactivacionUUIDResult))]
+    [KnownType(typeof(ConsultaReactivacionUUIDResponse))]
     public class OperationResult
     {
     }
