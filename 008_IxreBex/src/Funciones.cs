@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
 using System.Data;
-using Telerik.WinControls.UI;
+using FenvoTor.Clases;
 using MySql.Data.MySqlClient;
 
 namespace IxreBex
