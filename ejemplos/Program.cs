@@ -23,6 +23,7 @@ namespace Ejemplos
 				case "fenvotor": return FenvoTor(resto);
 				case "lansanix": return LansaNix(resto);
 				case "ixrebex": return IxreBex(resto);
+				case "evverix": return EvveRix(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

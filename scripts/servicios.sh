@@ -52,3 +52,20 @@ if ! [ -e /tmp/.X11-unix/X99 ] || ! pgrep -x Xvfb >/dev/null; then
   (setsid Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >"$CORRIDA/xvfb.log" 2>&1 &)
   for i in $(seq 20); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
 fi
+
+# The stand-ins (stubs/): built here, started again whenever their build changes.
+inicia_sustituto() { # NOMBRE PROGRAMA.exe [args]
+  local nombre="$1"; shift
+  local firma; firma=$(md5sum "$1" | cut -d' ' -f1)
+  if [ -f "$CORRIDA/$nombre.pid" ] && kill -0 "$(cat "$CORRIDA/$nombre.pid")" 2>/dev/null; then
+    [ "$(cat "$CORRIDA/$nombre.firma" 2>/dev/null)" = "$firma" ] && return 0
+    kill "$(cat "$CORRIDA/$nombre.pid")" 2>/dev/null || true; sleep 1
+  fi
+  LANG=es_MX.UTF-8 setsid mono "$@" >"$CORRIDA/$nombre.log" 2>&1 </dev/null &
+  echo $! >"$CORRIDA/$nombre.pid"
+  echo "$firma" >"$CORRIDA/$nombre.firma"
+}
+dotnet build "$RAIZ/stubs/Servicios" -nologo -v q >/dev/null
+inicia_sustituto servicios "$RAIZ/stubs/Servicios/bin/Debug/net48/Servicios.exe"
+for i in $(seq 40); do grep -q "listos" "$CORRIDA/servicios.log" 2>/dev/null && break; sleep 0.5; done
+grep -q "listos" "$CORRIDA/servicios.log" || { cat "$CORRIDA/servicios.log" >&2; exit 1; }
