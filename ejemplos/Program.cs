@@ -24,6 +24,7 @@ namespace Ejemplos
 				case "lansanix": return LansaNix(resto);
 				case "ixrebex": return IxreBex(resto);
 				case "evverix": return EvveRix(resto);
+				case "zenmelio": return ZenmeLio(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

@@ -5,3 +5,4 @@ export LANG=es_MX.UTF-8
 export MONO_IOMAP=all
 export DISPLAY=:99
 export ODBCINI="$RAIZ/db/odbc.ini"
+export LD_PRELOAD="$CORRIDA/ptyshim.so"

@@ -6,7 +6,7 @@ RAIZ="$(cd "$(dirname "$0")/.." && pwd)"
 CORRIDA="${CORRIDA:-/tmp/aplicaciones}"
 mkdir -p "$CORRIDA"
 
-paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick"
+paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick socat gcc libc6-dev"
 faltan=""
 for p in $paquetes; do dpkg -s "$p" >/dev/null 2>&1 || faltan="$faltan $p"; done
 if [ -n "$faltan" ]; then
@@ -69,3 +69,19 @@ dotnet build "$RAIZ/stubs/Servicios" -nologo -v q >/dev/null
 inicia_sustituto servicios "$RAIZ/stubs/Servicios/bin/Debug/net48/Servicios.exe"
 for i in $(seq 40); do grep -q "listos" "$CORRIDA/servicios.log" 2>/dev/null && break; sleep 0.5; done
 grep -q "listos" "$CORRIDA/servicios.log" || { cat "$CORRIDA/servicios.log" >&2; exit 1; }
+
+# The card terminal's serial line: a pty pair (socat) with fixed names under the run folder; the
+# program's end is $CORRIDA/terminal, the stand-in's $CORRIDA/terminal-equipo. ptyshim.so lets
+# Mono open a pty as a SerialPort (LD_PRELOAD in scripts/entorno.sh).
+if [ ! -f "$CORRIDA/ptyshim.so" ] || [ "$RAIZ/stubs/Terminal/ptyshim.c" -nt "$CORRIDA/ptyshim.so" ]; then
+  gcc -shared -fPIC -o "$CORRIDA/ptyshim.so" "$RAIZ/stubs/Terminal/ptyshim.c" -ldl
+fi
+if ! { [ -f "$CORRIDA/socat.pid" ] && kill -0 "$(cat "$CORRIDA/socat.pid")" 2>/dev/null; }; then
+  setsid socat pty,raw,echo=0,link="$CORRIDA/terminal" pty,raw,echo=0,link="$CORRIDA/terminal-equipo" \
+    >"$CORRIDA/socat.log" 2>&1 </dev/null &
+  echo $! >"$CORRIDA/socat.pid"
+  for i in $(seq 20); do [ -e "$CORRIDA/terminal-equipo" ] && break; sleep 0.2; done
+  [ -f "$CORRIDA/terminal.pid" ] && kill "$(cat "$CORRIDA/terminal.pid")" 2>/dev/null || true
+fi
+dotnet build "$RAIZ/stubs/Terminal" -nologo -v q >/dev/null
+inicia_sustituto terminal "$RAIZ/stubs/Terminal/bin/Debug/net48/Terminal.exe" "$CORRIDA/terminal-equipo"

@@ -37,6 +37,7 @@ namespace ZenmeLio
         public void SetMSI(int msi) { this.msi = msi; } 
         public void SetFolio(String folio) { this.folio = folio; } 
         public void SetSettlementDate(string settlementDate) { this.settlementDate = settlementDate; } 
+        public void SetSettlementId(int settlementId) { this.settlementId = settlementId; }
         public void SetTable(string table) { this.table = table; }
         public void SetTip(double tip) { this.tip = tip; } 
         public void SetWaiter(int waiter) { this.waiter = waiter; }
@@ -243,6 +244,8 @@ namespace ZenmeLio
                 }
 
             }
+            // Where WMI lists nothing (Mono), a description that is a device path names the port.
+            if (System.IO.File.Exists(CustomeCOMM)) return CustomeCOMM;
             return "";
         }
 
@@ -578,6 +581,11 @@ namespace ZenmeLio
             if (exceptionError.Length > 0)
             {
                 result = exceptionError;
+            }
+            else
+            {
+                // No terminal found: the same error that sendData answers.
+                result = defaultError(null);
             }
             return result;
         }

@@ -350,6 +350,8 @@ namespace ZenmeLio
             {
                 String[] t = text.Split(Constants.SPACE);
                 int contWordSize = 0;
+                // Where the line being gathered starts in sb; the lines before it are already centred.
+                int inicio = 0;
                 for (int i = 0; i < t.Length; i++)
                 {
                     contWordSize += t[i].Length;
@@ -365,27 +367,27 @@ namespace ZenmeLio
                     {
                         int sizeIni = 0;
                         int sizeFim = 0;
-                        String tempSt = sb.ToString();
+                        String tempSt = sb.ToString(inicio, sb.Length - inicio);
                         int sizeAux = size - tempSt.Length;
 
                         Console.WriteLine("sizeAux " + sizeAux);
 
-                        if (size % 2 == 0)
+                        if (sizeAux % 2 == 0)
                         {
                             sizeIni = sizeAux/2;
                             sizeFim = sizeAux/2;
                         }
                         else
                         {
-                            // For odd widths the extra space goes on the left.
-                            sizeIni = sizeAux/2 + size%2;
+                            // For an odd number of spaces the extra one goes on the left.
+                            sizeIni = sizeAux/2 + sizeAux%2;
                             sizeFim = sizeAux/2;
                         }
 
 
                         Console.WriteLine("sizes " + sizeIni + " " + sizeFim);
 
-                        sb.Length = 0;
+                        sb.Length = inicio;
 
                         for (int j = 0; j < sizeIni; j++)
                         {
@@ -401,8 +403,9 @@ namespace ZenmeLio
                         }
 
                         // Starts counting for the next line, which begins with the word that did
-                        // not fit.
-                        contWordSize = 0;
+                        // not fit and its space.
+                        inicio = sb.Length;
+                        contWordSize = t[i].Length + 1;
                         sb.Append(t[i]);
                         sb.Append(Constants.STRING_SPACE);
                     }
