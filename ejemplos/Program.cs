@@ -25,6 +25,7 @@ namespace Ejemplos
 				case "ixrebex": return IxreBex(resto);
 				case "evverix": return EvveRix(resto);
 				case "zenmelio": return ZenmeLio(resto);
+				case "tickets": return Tickets(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

@@ -6,7 +6,7 @@ RAIZ="$(cd "$(dirname "$0")/.." && pwd)"
 CORRIDA="${CORRIDA:-/tmp/aplicaciones}"
 mkdir -p "$CORRIDA"
 
-paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick socat gcc libc6-dev"
+paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick socat gcc libc6-dev cups cups-client fonts-inconsolata"
 faltan=""
 for p in $paquetes; do dpkg -s "$p" >/dev/null 2>&1 || faltan="$faltan $p"; done
 if [ -n "$faltan" ]; then
@@ -16,6 +16,10 @@ fi
 
 if ! locale -a 2>/dev/null | grep -qi '^es_MX.utf8$'; then
   sed -i 's/^# *es_MX.UTF-8/es_MX.UTF-8/' /etc/locale.gen; locale-gen >/dev/null 2>&1
+fi
+
+if ! cmp -s "$RAIZ/scripts/consolas.conf" /etc/fonts/conf.d/60-consolas.conf; then
+  cp "$RAIZ/scripts/consolas.conf" /etc/fonts/conf.d/60-consolas.conf; fc-cache -f >/dev/null 2>&1 || true
 fi
 
 # MariaDB: its own datadir outside the repo, loaded again whenever db/ changes.
@@ -85,3 +89,15 @@ if ! { [ -f "$CORRIDA/socat.pid" ] && kill -0 "$(cat "$CORRIDA/socat.pid")" 2>/d
 fi
 dotnet build "$RAIZ/stubs/Terminal" -nologo -v q >/dev/null
 inicia_sustituto terminal "$RAIZ/stubs/Terminal/bin/Debug/net48/Terminal.exe" "$CORRIDA/terminal-equipo"
+
+# The receipt printer: the stand-in listens on 127.0.0.1:9100 and appends each job to
+# $CORRIDA/impresora.bin; CUPS serves it as the raw queue "Tickets" (socket device).
+dotnet build "$RAIZ/stubs/Impresora" -nologo -v q >/dev/null
+inicia_sustituto impresora "$RAIZ/stubs/Impresora/bin/Debug/net48/Impresora.exe" "$CORRIDA/impresora.bin" 9100
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
+  (setsid cupsd >/dev/null 2>&1 </dev/null &)
+  for i in $(seq 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
+fi
+if ! lpstat -p Tickets >/dev/null 2>&1; then
+  lpadmin -p Tickets -E -v socket://127.0.0.1:9100 2>/dev/null
+fi

@@ -10,6 +10,7 @@ using System.IO;
 using System.Runtime.InteropServices;     // <-- para COM
 using ZXing;
 using MySql.Data.MySqlClient;
+using FenvoTor.Clases;
 using System.Windows.Forms;
 
 namespace PS_Tickets
