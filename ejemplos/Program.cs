@@ -26,6 +26,7 @@ namespace Ejemplos
 				case "evverix": return EvveRix(resto);
 				case "zenmelio": return ZenmeLio(resto);
 				case "tickets": return Tickets(resto);
+				case "cofepris": return Cofepris(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;
