@@ -4,11 +4,13 @@ set -e
 cd "$(dirname "$0")/.."
 nombre="$1"; shift || true
 case "$nombre" in
+  basculas)      proyecto=002_PSConexiones/src; exe=PSInterfacesBasculas.exe ;;
   pruebabanorte) proyecto=005_PSBanorte/src/pruebaBanorte; exe=pruebaBanorte.exe ;;
   ejemplo)       proyecto=ejemplos; exe=ejemplos.exe ;;
-  *) echo "uso: scripts/inicia.sh pruebabanorte|ejemplo PARTE [args]" >&2; exit 2 ;;
+  *) echo "uso: scripts/inicia.sh basculas|pruebabanorte|ejemplo PARTE [args]" >&2; exit 2 ;;
 esac
 bash scripts/servicios.sh
 . scripts/entorno.sh
 dotnet build "$proyecto" -nologo -v q >/dev/null
+bash scripts/delfin.sh "$proyecto/bin/Debug/net48"
 exec mono "$proyecto/bin/Debug/net48/$exe" "$@"

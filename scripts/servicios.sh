@@ -44,9 +44,10 @@ CREATE USER IF NOT EXISTS 'ps'@'127.0.0.1' IDENTIFIED BY 'ps';
 CREATE USER IF NOT EXISTS 'ps'@'localhost' IDENTIFIED BY 'ps';
 GRANT ALL ON *.* TO 'ps'@'127.0.0.1'; GRANT ALL ON *.* TO 'ps'@'localhost';
 SQL
-  for f in pv ca datos; do
+  for f in pv ca; do
     [ -f "$RAIZ/db/$f.sql" ] && mysql --socket="$SOCKET" -uroot < "$RAIZ/db/$f.sql"
   done
+  sed '/^-- Delfin.mdb/,$d' "$RAIZ/db/datos.sql" | mysql --socket="$SOCKET" -uroot
   echo "$firma" > "$CORRIDA/db.firma"
 fi
 

@@ -1,6 +1,6 @@
 using System;using System.Collections.Generic;using System.Data;using System.Data.Common;using System.Drawing;using System.Linq;using System.Text;using System.Threading.Tasks;using System.Windows.Forms;
 
-using PS_Conexiones;using PS_VariablesGlobales;namespace PSInterfacesBasculas.BaseDatos {
+using PS_Conexiones;using PS_VariablesGlobales;using PS_FacturarServicios;namespace PSInterfacesBasculas.BaseDatos {
 	/// <summary>
 	/// Each method opens a fresh connection from the Globales values set at login, so they work
 	/// only after DatosConexion has filled them.

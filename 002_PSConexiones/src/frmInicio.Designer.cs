@@ -161,6 +161,7 @@ public partial class frmInicio : System.Windows.Forms.Form {
 		this.Name = "frmInicio";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Load += new System.EventHandler(this.frmInicio_Load);
+		this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmInicio_KeyDown);
 		this.ResumeLayout(false);
 		this.PerformLayout();
 	}

@@ -2,9 +2,9 @@ using System;using System.Collections.Generic;using System.ComponentModel;using 
 
 using PS_VariablesGlobales;using PS_Conexiones;using PSInterfacesBasculas.BaseDatos;
 
-using System.Data.SqlClient;using System.Data.OleDb;using FenvoTorNET;using PSRegistros;using PS_ControlesNET;using System.Data.Common;using System.IO;namespace PSInterfacesBasculas {
+using System.Data.SqlClient;using System.Data.OleDb;using FenvoTor;using PSRegistros;using PS_ControlesNET;using System.Data.Common;using System.IO;namespace PSInterfacesBasculas {
 public partial class frmInicio : Form {
-	public static OleDbConnection cnn = new OleDbConnection();
+	public static DbConnection cnn = DbProviderFactories.GetFactory("Jet").CreateConnection();
 	public DataTable tablaDeDatos = new DataTable();
 	public string idEmpresa = "";
 	public string idEmpresa2 = "";
@@ -101,7 +101,6 @@ public partial class frmInicio : Form {
 			sCadenaAplicaciones = CadenaDeDatos.Split(';');
 			if (sCadenaAplicaciones.Length >= 6)
 			{
-				sPassword = sCadenaAplicaciones[1].Substring(10);
 				string cadenaPassAplicaciones = sCadenaAplicaciones[1];
 				string[] falso = null;
 				falso = cadenaPassAplicaciones.Split('=');

@@ -155,5 +155,24 @@ namespace FenvoTor
             }
             return respuesta;
         }
+        /// <summary>
+        /// True when tblUsuarios of that connection holds the user with that password. The second
+        /// argument names the calling application; no table here tells applications apart. With
+        /// mostrarMensaje true it tells the user why it refuses.
+        /// </summary>
+        public bool ValidarUsuarioContrasena(string cadenaConexion, int aplicacion, string usuario, string contrasena, bool mostrarMensaje)
+        {
+            clsBaseDatos.cxnBD = cadenaConexion;
+            clsBaseDatos xBase = new clsBaseDatos();
+            var datos = xBase.datatableBD("SELECT CON_USU FROM tblUsuarios WHERE COD_USU = " + xBase.Marca(0), usuario);
+            string motivo = "";
+            if (datos.Rows.Count == 0)
+                motivo = "El usuario no existe";
+            else if (datos.Rows[0]["CON_USU"].ToString() != contrasena)
+                motivo = "La contraseña es incorrecta";
+            if (motivo.Length > 0 && mostrarMensaje)
+                System.Windows.Forms.MessageBox.Show(motivo, "Permisos", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            return motivo.Length == 0;
+        }
     }
 }

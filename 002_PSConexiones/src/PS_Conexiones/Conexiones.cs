@@ -145,7 +145,7 @@ namespace PS_Conexiones {
 			{
 				case 2:
 					{
-						sRegresa = "System.Data.OleDb";
+						sRegresa = "Jet";
 						break;
 					}
 

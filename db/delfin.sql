@@ -1,0 +1,11 @@
+-- The company registry that the programs read from Delfin.mdb (served as SQLite by stubs/Jet).
+CREATE TABLE tblEmpresas (
+  NUM_EMP INTEGER NOT NULL PRIMARY KEY,
+  NOM_EMP TEXT,
+  NOM_COM TEXT,
+  CONEXION TEXT,
+  CONX_CONSULTORIO TEXT,
+  MOTORDEDATOS INTEGER,
+  TEL1_EMP TEXT,
+  DIR1_EMP TEXT
+);

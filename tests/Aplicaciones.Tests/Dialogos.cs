@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Aplicaciones.Tests
+{
+	/// <summary>Closes the message boxes a call shows, keeping their texts.</summary>
+	public static class Dialogos
+	{
+		public static List<string> Mensajes(Action accion)
+		{
+			var mensajes = new List<string>();
+			EventHandler cerrar = (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+						mensajes.Add(campo?.GetValue(f) as string ?? f.Text);
+						f.Close();
+					}
+			};
+			Application.Idle += cerrar;
+			try { accion(); }
+			finally { Application.Idle -= cerrar; }
+			return mensajes;
+		}
+
+		public static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
+	}
+}
