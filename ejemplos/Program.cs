@@ -27,6 +27,7 @@ namespace Ejemplos
 				case "zenmelio": return ZenmeLio(resto);
 				case "tickets": return Tickets(resto);
 				case "cofepris": return Cofepris(resto);
+				case "banorte": return Banorte(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

@@ -58,6 +58,9 @@ if ! [ -e /tmp/.X11-unix/X99 ] || ! pgrep -x Xvfb >/dev/null; then
   for i in $(seq 20); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
 fi
 
+# 005 calls its licence service by a fixed host name: point it at this machine.
+grep -q "app-services.example" /etc/hosts || echo "127.0.0.1 app-services.example" >> /etc/hosts
+
 # The stand-ins (stubs/): built here, started again whenever their build changes.
 inicia_sustituto() { # NOMBRE PROGRAMA.exe [args]
   local nombre="$1"; shift

@@ -349,6 +349,8 @@ namespace PS_Banorte
 
                         if (fu.respuesta == false)
                             mensaje = fu.mensaje;
+                        else
+                            reimpresion = fu.bandera;
 
                     }
                     else

@@ -936,7 +936,7 @@ namespace PS_Banorte
             t.Tipo1 = "VISA";
             t.Tipo2 = "CRÉDITO";
             t.Banco = "BANORTE";
-            t.Banco = "072521";
+            t.Autorizacion = "072521";
             t.Referencia = "437615390672";
             t.Importe = "100.00";
             DateTime date = DateTime.Now;
