@@ -4,6 +4,16 @@ USE pv;
 INSERT INTO tblUsuarios (COD_USU, NOM_USU, TIP_USU, CON_USU) VALUES
   ('ADMIN', 'Administrador', 1, 'admin'),
   ('VENDEDOR', 'Vendedor de mostrador', 4, 'vendedor');
+INSERT INTO tblParametrosGenerales (COD_SUCU, TA_ACT, TA_AGR, RFC_EMP, NOM_EMP, REGIMEN_EMP, CP_EMP)
+  VALUES ('1', '0', 0, 'EKU9003173C9', 'EMPRESA DE PRUEBAS', '601', '64000');
+INSERT INTO tblSeriesFacturas (SERIE, ULTIMO_FOLIO) VALUES ('FACT', 0);
+INSERT INTO tblImpuestos (COD_IMP, DES_IMP, POR_IMP, TIPO_IMP) VALUES (0, 'SIN IMPUESTO', 0, 0), (1, 'IVA 16%', 16, 1), (2, 'EXENTO', 0, 0), (3, 'IEPS 8%', 8, 2);
+INSERT INTO tblCatClientes (COD_CLI, NOM_CLI, RFC_CLI, CP_CLI, REGIMEN_CLI, MAIL_CFD) VALUES
+  ('C001', 'CLIENTE DE PRUEBAS', 'XAXX010101000', '64000', '616', 'cliente@correo.invalid');
+INSERT INTO tblCatArticulos (COD1_ART, DES1_ART, CLAVE_SAT) VALUES
+  ('SERV01', 'Servicio de mantenimiento', '72101500'), ('SERV02', 'Asesoría técnica', '80101500');
+INSERT INTO tblUndCosPreArt (COD1_ART, COD_UND, EQV_UND, PRE_UND) VALUES
+  ('SERV01', 'SERV', 1, 1000), ('SERV01', 'HORA', 0.125, 125), ('SERV02', 'HORA', 1, 450);
 
 -- Delfin.mdb
 INSERT INTO tblEmpresas (NUM_EMP, NOM_EMP, NOM_COM, CONEXION, CONX_CONSULTORIO, MOTORDEDATOS, TEL1_EMP, DIR1_EMP)

@@ -29,7 +29,8 @@ CREATE TABLE tblcomandas (
 
 CREATE TABLE tblCatArticulos (
   COD1_ART VARCHAR(30) NOT NULL PRIMARY KEY,
-  DES1_ART VARCHAR(100)
+  DES1_ART VARCHAR(100),
+  CLAVE_SAT VARCHAR(10)
 );
 
 CREATE TABLE tblrenmesas (
@@ -56,3 +57,95 @@ CREATE TABLE tblUsuarios (
   TIP_USU INT NOT NULL DEFAULT 1,
   CON_USU VARCHAR(50)
 );
+
+-- 007 PS_FacturarServicios: parameters, customers, prices and units, taxes, the series' folios,
+-- the invoices with their lines and related UUIDs, the folios pending their CFDI.
+CREATE TABLE tblParametrosGenerales (
+  COD_SUCU VARCHAR(10),
+  TA_ACT VARCHAR(1) NOT NULL DEFAULT '0',
+  TA_AGR INT NOT NULL DEFAULT 0,
+  RFC_EMP VARCHAR(13), NOM_EMP VARCHAR(150), REGIMEN_EMP VARCHAR(3), CP_EMP VARCHAR(5)
+);
+
+CREATE TABLE tblGpoArticulos (
+  COD_AGR INT NOT NULL,
+  COD1_ART VARCHAR(30) NOT NULL
+);
+
+CREATE TABLE tblCatClientes (
+  COD_CLI VARCHAR(20) NOT NULL PRIMARY KEY,
+  NOM_CLI VARCHAR(150),
+  RFC_CLI VARCHAR(13),
+  CP_CLI VARCHAR(5),
+  REGIMEN_CLI VARCHAR(3),
+  MAIL_CFD VARCHAR(150)
+);
+
+CREATE TABLE tblUndCosPreArt (
+  COD1_ART VARCHAR(30) NOT NULL,
+  COD_UND VARCHAR(10) NOT NULL,
+  EQV_UND DECIMAL(12,3) NOT NULL DEFAULT 1,
+  PRE_UND DECIMAL(14,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE tblImpuestos (
+  COD_IMP INT NOT NULL PRIMARY KEY,
+  DES_IMP VARCHAR(50),
+  POR_IMP DECIMAL(6,2) NOT NULL DEFAULT 0,
+  TIPO_IMP INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE tblSeriesFacturas (
+  SERIE VARCHAR(10) NOT NULL PRIMARY KEY,
+  ULTIMO_FOLIO INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE tblFacturas (
+  FOLIO VARCHAR(20) NOT NULL PRIMARY KEY,
+  SERIE VARCHAR(10), NUM_FOL INT, COD_EMP INT, COD_SUCU VARCHAR(10), COD_CLI VARCHAR(20), COD_USU VARCHAR(20),
+  FECHA DATETIME, SUBTOTAL DECIMAL(14,2),
+  COD_IMP1 VARCHAR(10), POR_IMP1 DECIMAL(6,2), IMPUESTO1 DECIMAL(14,2),
+  COD_IMP2 VARCHAR(10), POR_IMP2 DECIMAL(6,2), IMPUESTO2 DECIMAL(14,2),
+  POR_RET_IVA DECIMAL(6,2), RET_IVA DECIMAL(14,2), POR_RET_ISR DECIMAL(6,2), RET_ISR DECIMAL(14,2),
+  TOTAL DECIMAL(14,2), ES_CREDITO INT,
+  FORMA_PAGO VARCHAR(3), METODO_PAGO VARCHAR(3), REFERENCIA VARCHAR(100), USO_CFDI VARCHAR(4), CONFIRMACION VARCHAR(5),
+  TIPO_RELACION INT, ESTATUS INT NOT NULL DEFAULT 1,
+  UUID VARCHAR(36), FECHA_TIMBRADO DATETIME, COD_USU_CANC VARCHAR(20), FECHA_CANC DATETIME
+);
+
+CREATE TABLE tblrenfacturas (
+  FOLIO VARCHAR(20) NOT NULL,
+  RENGLON INT NOT NULL,
+  CANTIDAD DECIMAL(12,3), COD1_ART VARCHAR(30), DESCRIPCION TEXT, COD_UND VARCHAR(10),
+  PRECIO DECIMAL(14,4), IMPORTE DECIMAL(14,2),
+  NOMBRE_REF VARCHAR(100), NUM_REF VARCHAR(100), TIPO_REF VARCHAR(100)
+);
+
+CREATE TABLE tblFacturasRelacionadas (
+  FOLIO VARCHAR(20) NOT NULL,
+  UUID VARCHAR(36) NOT NULL,
+  TIPO_RELACION INT
+);
+
+CREATE TABLE tblFEPendientes (
+  FOLIO VARCHAR(20) NOT NULL,
+  FECHA DATETIME
+);
+
+-- SAT catalogues the invoice dialogs offer: c_TipoRelacion, c_FormaPago, c_UsoCFDI.
+CREATE TABLE tblTiposRelacion (Id INT NOT NULL PRIMARY KEY, Descripcion VARCHAR(100));
+INSERT INTO tblTiposRelacion VALUES
+  (1, 'Nota de crédito de los documentos relacionados'), (2, 'Nota de débito de los documentos relacionados'),
+  (3, 'Devolución de mercancía sobre facturas o traslados previos'), (4, 'Sustitución de los CFDI previos'),
+  (5, 'Traslados de mercancías facturados previamente'), (6, 'Factura generada por los traslados previos'),
+  (7, 'CFDI por aplicación de anticipo');
+
+CREATE TABLE tblFormasPagoSAT (CLAVE VARCHAR(3) NOT NULL PRIMARY KEY, DESCRIPCION VARCHAR(100));
+INSERT INTO tblFormasPagoSAT VALUES
+  ('01', 'Efectivo'), ('02', 'Cheque nominativo'), ('03', 'Transferencia electrónica de fondos'),
+  ('04', 'Tarjeta de crédito'), ('28', 'Tarjeta de débito'), ('99', 'Por definir');
+
+CREATE TABLE tblUsosCFDI (CLAVE VARCHAR(4) NOT NULL PRIMARY KEY, DESCRIPCION VARCHAR(100));
+INSERT INTO tblUsosCFDI VALUES
+  ('G01', 'Adquisición de mercancías'), ('G03', 'Gastos en general'), ('I04', 'Equipo de cómputo y accesorios'),
+  ('S01', 'Sin efectos fiscales'), ('CP01', 'Pagos');

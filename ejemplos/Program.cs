@@ -28,6 +28,7 @@ namespace Ejemplos
 				case "tickets": return Tickets(resto);
 				case "cofepris": return Cofepris(resto);
 				case "banorte": return Banorte(resto);
+				case "facturar": return Facturar(resto);
 			}
 			Console.Error.WriteLine("parte desconocida: " + args[0]);
 			return 2;

@@ -74,8 +74,8 @@ inicia_sustituto() { # NOMBRE PROGRAMA.exe [args]
   echo "$firma" >"$CORRIDA/$nombre.firma"
 }
 dotnet build "$RAIZ/stubs/Servicios" -nologo -v q >/dev/null
-inicia_sustituto servicios "$RAIZ/stubs/Servicios/bin/Debug/net48/Servicios.exe"
-for i in $(seq 40); do grep -q "listos" "$CORRIDA/servicios.log" 2>/dev/null && break; sleep 0.5; done
+inicia_sustituto servicios "$RAIZ/stubs/Servicios/bin/Debug/net48/Servicios.exe" "$CORRIDA"
+for i in $(seq 60); do grep -q "listos" "$CORRIDA/servicios.log" 2>/dev/null && break; sleep 0.5; done
 grep -q "listos" "$CORRIDA/servicios.log" || { cat "$CORRIDA/servicios.log" >&2; exit 1; }
 
 # The card terminal's serial line: a pty pair (socat) with fixed names under the run folder; the

@@ -40,5 +40,12 @@ using PS_Conexiones;using PS_VariablesGlobales;using PS_FacturarServicios;namesp
 			//---
 			return regresa;
 		}
+		public bool Ejecuta(string sentencia)
+		{
+			DbConnection cnx = Conexiones.Conexion(Globales.sCadenaDeConexionBD, Globales.bytManejadorBD);
+			bool regresa = Conexiones.EjecutaSentencia(cnx, sentencia);
+			cnx.Close();
+			return regresa;
+		}
 	}
 }

@@ -10,14 +10,15 @@ namespace PS_ControlesNET
 	{
 		/// <summary>
 		/// Los elementos conservan el orden de los renglones de la tabla, porque los llamadores
-		/// usan SelectedIndex como índice de renglón.
+		/// usan SelectedIndex como índice de renglón. Cada combo lleva su propia posición, aunque
+		/// dos compartan la tabla.
 		/// </summary>
 		public static void LlenaCombo(ComboBox combo, DataTable tabla, string campoMostrar, string campoValor)
 		{
 			combo.DataSource = null;
 			combo.DisplayMember = campoMostrar;
 			combo.ValueMember = campoValor;
-			combo.DataSource = tabla;
+			combo.DataSource = new BindingSource(tabla, null);
 		}
 
 		public static void LlenaGrid(DataGridView grid, DataTable tabla)

@@ -1,5 +1,5 @@
 // Stand-in host: the suite's web services that cannot be had here (the payments back office, the
-// licence service and, as their issues add them, the others), each self-hosted with BasicHttpBinding on 127.0.0.1.
+// licence service, the stamping service and a mail sink), each self-hosted with BasicHttpBinding on 127.0.0.1.
 using System;
 using System.ServiceModel;
 using System.Threading;
@@ -10,7 +10,7 @@ namespace Servicios
 	{
 		public const string Direccion = "http://127.0.0.1:18765/";
 
-		static void Main()
+		static void Main(string[] args)
 		{
 			var hosts = new[]
 			{
@@ -18,7 +18,10 @@ namespace Servicios
 				// 005 calls the licence service by its host name on port 80; servicios.sh points
 				// that name at this machine.
 				Abre(typeof(PSServicios), typeof(IPSServicios), "Validation/Validation.svc", "http://127.0.0.1:80/"),
+				Abre(typeof(ServicioTimbrado), typeof(IServicioTimbrado), "Timbrado.svc"),
 			};
+			// The mail sink keeps its messages under the run folder given.
+			Correo.Inicia(2525, System.IO.Path.Combine(args.Length > 0 ? args[0] : "/tmp/aplicaciones", "correo"));
 			Console.WriteLine("Servicios listos en " + Direccion);
 			Thread.Sleep(Timeout.Infinite);
 			GC.KeepAlive(hosts);

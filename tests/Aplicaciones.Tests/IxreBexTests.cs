@@ -48,7 +48,7 @@ namespace Aplicaciones.Tests
 		static IxreBexTests()
 		{
 			FenvoTorTests.Ejecuta("DELETE FROM tblCatArticulos WHERE COD1_ART LIKE 'T8%'");
-			FenvoTorTests.Ejecuta("INSERT INTO tblCatArticulos VALUES ('T8PLATO','Plato'),('T8SALSA','Salsa'),('T8CHILE','Chile'),('T8AJO','Ajo'),('T8PAN','Pan')");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatArticulos (COD1_ART, DES1_ART) VALUES ('T8PLATO','Plato'),('T8SALSA','Salsa'),('T8CHILE','Chile'),('T8AJO','Ajo'),('T8PAN','Pan')");
 		}
 
 		[Theory]

@@ -126,7 +126,7 @@ namespace PS_Conexiones
             switch (bytManejadorBaseDeDatos)
             {
                 case 2:
-                    sManejadorBD = "System.Data.OleDb";
+                    sManejadorBD = "Jet";
                     break;
                 case 3:
                     sManejadorBD = "System.Data.SqlClient";

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using PS_ControlesNET;
 using PS_FacturaElectronica;
 using PS_ValidacionesCFDI;
-using PS_FacturarServicios.BaseDatos;
+using PSInterfacesBasculas.BaseDatos;
 using PS_FacturarServicios.Clases;
 using PS_VariablesGlobales;
 using PS_FacturarServicios.Properties;
@@ -455,8 +455,8 @@ namespace PS_FacturarServicios.Ventanas
                 if (dgvArticulos.Rows[1].Cells["c2"].Value.ToString().Length > 0) // Si la celda tiene contenido alguno
                 {
                     txtIVA.Text = "0"; // mandamos a la caja de IVA el valor de cero
+                    txtISR.Text = "0"; // mandamos a la caja de ISR el valor de cero
                 }
-                txtISR.Text = "0"; // mandamos a la caja de ISR el valor de cero
             }
 
             // Con el siguiente ciclo acumularemos el importe y lo sumaremos a Subtotal
@@ -1109,7 +1109,7 @@ namespace PS_FacturarServicios.Ventanas
             else if (uuid.Length == 36)
             {
                 string chart;
-                for (int i = 0; i < uuid.Length - 1; i++)
+                for (int i = 0; i < uuid.Length; i++)
                 {
                     chart = uuid.Substring(i, 1).ToString();
                     switch (i)
