@@ -833,9 +833,10 @@ namespace PS_FacturarServicios.Ventanas
 
         private void dgvArticulos_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Verifica si la celda Cantidad no esta vacia...
+            // Verifica si la celda Cantidad no esta vacia (Mono raises this event before it stores
+            // the edited value, so the cell can still be empty here)...
             decimal importe;
-            if (dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value.ToString() != "")
+            if (Convert.ToString(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value) != "")
             {
                 importe = Convert.ToDecimal(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value);
             }
