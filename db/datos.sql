@@ -14,6 +14,30 @@ INSERT INTO tblCatArticulos (COD1_ART, DES1_ART, CLAVE_SAT) VALUES
   ('SERV01', 'Servicio de mantenimiento', '72101500'), ('SERV02', 'Asesoría técnica', '80101500');
 INSERT INTO tblUndCosPreArt (COD1_ART, COD_UND, EQV_UND, PRE_UND) VALUES
   ('SERV01', 'SERV', 1, 1000), ('SERV01', 'HORA', 0.125, 125), ('SERV02', 'HORA', 1, 450);
+INSERT INTO tblMenusCA (NOMBRE_OPCION, COD_USUARIO) VALUES
+  ('mnuArchivo', 'ADMIN'),
+  ('mnuArchivoSalir', 'ADMIN'),
+  ('mnuArchivoAgregarEmp', 'ADMIN'),
+  ('mnuConsultorio', 'ADMIN'),
+  ('mnuConsultorioAbrirConsulta', 'ADMIN'),
+  ('mnuConsultorioAbrirHistorial', 'ADMIN'),
+  ('mnuConsultorioRecetas', 'ADMIN'),
+  ('mnuReportes', 'ADMIN'),
+  ('mnuCatalogo', 'ADMIN'),
+  ('mnuCatalogoConsultorios', 'ADMIN'),
+  ('mnuCatalogoConceptos', 'ADMIN'),
+  ('mnuCatalogoMedicos', 'ADMIN'),
+  ('mnuCatalogoServiciosMedicos', 'ADMIN'),
+  ('mnuHerramienta', 'ADMIN'),
+  ('mnuHerramientaBorrarExpediente', 'ADMIN'),
+  ('mnuHerramientaMenus', 'ADMIN'),
+  ('mnuHerramientaConfigurarReceta', 'ADMIN'),
+  ('mnuAyuda', 'ADMIN'),
+  ('mnuAyudaManualDeUsuario', 'ADMIN');
+INSERT INTO tblEmpresa (COD_EMPRESA, IMAGEN_EMP, EXT_EMP) VALUES (1, '', '');
+
+USE ca;
+INSERT INTO tblconfiguracionimpresion VALUES (1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0, 1, 1, 1, 1, 1, 0, 0, 1, 1, 1);
 
 -- Delfin.mdb
 INSERT INTO tblEmpresas (NUM_EMP, NOM_EMP, NOM_COM, CONEXION, CONX_CONSULTORIO, MOTORDEDATOS, TEL1_EMP, DIR1_EMP)

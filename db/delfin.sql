@@ -9,3 +9,14 @@ CREATE TABLE tblEmpresas (
   TEL1_EMP TEXT,
   DIR1_EMP TEXT
 );
+
+-- 001: the menu tree each user may see (FrmMenus).
+CREATE TABLE tblMenusCA (
+  CAPTION_MENU TEXT,
+  COD_MENU INTEGER,
+  VISIBLE_MENU INTEGER,
+  NAME_MENU TEXT,
+  TIPO_MENU INTEGER,
+  COD_USU TEXT,
+  NUM_EMPRESA INTEGER
+);

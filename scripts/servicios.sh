@@ -6,7 +6,7 @@ RAIZ="$(cd "$(dirname "$0")/.." && pwd)"
 CORRIDA="${CORRIDA:-/tmp/aplicaciones}"
 mkdir -p "$CORRIDA"
 
-paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick socat gcc libc6-dev cups cups-client fonts-inconsolata"
+paquetes="mono-complete xvfb mariadb-server unixodbc odbc-mariadb sqlite3 locales x11-utils imagemagick socat gcc libc6-dev cups cups-client fonts-inconsolata fonts-crosextra-carlito"
 faltan=""
 for p in $paquetes; do dpkg -s "$p" >/dev/null 2>&1 || faltan="$faltan $p"; done
 if [ -n "$faltan" ]; then

@@ -21,6 +21,23 @@ namespace PS_ControlesNET
 			combo.DataSource = new BindingSource(tabla, null);
 		}
 
+		/// <summary>
+		/// Lista en la ListBox la columna1 de los renglones que cumplen filtro + texto + "%'", como
+		/// "NOMBRE LIKE '%" con lo que lleva escrito la caja.
+		/// </summary>
+		public static void Filtro(ListBox lista, TextBox caja, DataTable tabla, string filtro, string columna1, string columna2, string columna3, int tamaño)
+		{
+			lista.Items.Clear();
+			foreach (DataRow renglon in tabla.Select(filtro + caja.Text.Replace("'", "''") + "%'"))
+				lista.Items.Add(renglon[columna1].ToString());
+		}
+
+		/// <summary>Vacía la lista cuando la caja de búsqueda está vacía.</summary>
+		public static void BorraContenidoListBox(TextBox caja, ListBox lista)
+		{
+			if (caja.Text.Length == 0) lista.Items.Clear();
+		}
+
 		public static void LlenaGrid(DataGridView grid, DataTable tabla)
 		{
 			grid.DataSource = null;

@@ -29,9 +29,7 @@ namespace Aplicaciones.Tests
 
 		static BasculasTests()
 		{
-			// The programs read Delfin.mdb beside their start folder; under vstest that is the test
-			// host's, so the copy scripts/delfin.sh made beside the tests is put there.
-			System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Delfin.mdb"), System.IO.Path.Combine(Application.StartupPath, "Delfin.mdb"), true);
+			Dialogos.Delfin();
 			FenvoTorTests.Ejecuta("DELETE FROM tblUsuarios WHERE COD_USU LIKE 'T2%'");
 			FenvoTorTests.Ejecuta("INSERT INTO tblUsuarios VALUES ('T2JEFE', 'Jefe', 1, 'clave'), ('T2CAJA', 'Caja', 4, 'caja')");
 		}

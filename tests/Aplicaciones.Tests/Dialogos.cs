@@ -28,6 +28,15 @@ namespace Aplicaciones.Tests
 			return mensajes;
 		}
 
+		/// <summary>
+		/// The programs read Delfin.mdb beside their start folder; under vstest that is the test
+		/// host's, so the copy scripts/delfin.sh made beside the tests is put there.
+		/// </summary>
+		public static void Delfin()
+		{
+			System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Delfin.mdb"), System.IO.Path.Combine(Application.StartupPath, "Delfin.mdb"), true);
+		}
+
 		public static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
 	}
 }

@@ -19,9 +19,9 @@ namespace Aplicaciones.Tests
 			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'T7%'");
 			FenvoTorTests.Ejecuta("DELETE FROM tblCatArticulos WHERE COD1_ART LIKE 'T7%'");
 			FenvoTorTests.Ejecuta("DELETE FROM tblUndCosPreArt WHERE COD1_ART LIKE 'T7%'");
-			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes VALUES ('T7C', 'CLIENTE SIETE', 'XAXX010101000', '64000', '616', 't7@correo.invalid'), ('T7MAL', 'RFC MALO', 'MALO', '64000', '616', '')");
-			FenvoTorTests.Ejecuta("INSERT INTO tblCatArticulos VALUES ('T7A', 'Servicio A', '72101500'), ('T7B', 'Servicio B', '')");
-			FenvoTorTests.Ejecuta("INSERT INTO tblUndCosPreArt VALUES ('T7A', 'SERV', 1, 1000), ('T7A', 'HORA', 0.125, 125), ('T7B', 'HORA', 1, 250.50)");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI, RFC_CLI, CP_CLI, REGIMEN_CLI, MAIL_CFD) VALUES ('T7C', 'CLIENTE SIETE', 'XAXX010101000', '64000', '616', 't7@correo.invalid'), ('T7MAL', 'RFC MALO', 'MALO', '64000', '616', '')");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatArticulos (COD1_ART, DES1_ART, CLAVE_SAT) VALUES ('T7A', 'Servicio A', '72101500'), ('T7B', 'Servicio B', '')");
+			FenvoTorTests.Ejecuta("INSERT INTO tblUndCosPreArt (COD1_ART, COD_UND, EQV_UND, PRE_UND) VALUES ('T7A', 'SERV', 1, 1000), ('T7A', 'HORA', 0.125, 125), ('T7B', 'HORA', 1, 250.50)");
 		}
 
 		static object Llama(object forma, string metodo, params object[] args) =>

@@ -95,7 +95,7 @@ namespace ZenviTec
                 if (recetas.Checked == true)
                 {
                     DbCommand consultaRecetas = conexion.CreateCommand();
-                    consultaRecetas.CommandText = "SELECT Folio_Receta FROM tblHistorial Where Num_Paciente = @Num_Paciente";
+                    consultaRecetas.CommandText = "SELECT Folio_Receta FROM tblHistorial Where Num_Paciente = ?";
                     AgregaParametro(consultaRecetas, "@Num_Paciente", codigo);
                     Tablaconsultadelalta = new DataTable();
                     conexion.Open();
@@ -104,7 +104,7 @@ namespace ZenviTec
                     conexion.Close();
                     for (int k = 0; k < Tablaconsultadelalta.Rows.Count; k++)
                     {
-                        comando5.CommandText = "DELETE FROM tblHistorialRecetas WHERE Folio_Receta = @Folio_Receta";
+                        comando5.CommandText = "DELETE FROM tblHistorialRecetas WHERE Folio_Receta = ?";
                         comando5.Parameters.Clear();
                         AgregaParametro(comando5, "@Folio_Receta", Tablaconsultadelalta.Rows[k][0].ToString());
                         conexion.Open();
@@ -113,28 +113,28 @@ namespace ZenviTec
                     }
                 }
 
-                comando.CommandText = "DELETE FROM tblExpedientes WHERE Num_Paciente = @Num_Paciente";
+                comando.CommandText = "DELETE FROM tblExpedientes WHERE Num_Paciente = ?";
                 comando.Parameters.Clear();
                 AgregaParametro(comando, "@Num_Paciente", codigo);
                 conexion.Open();
                 reader = comando.ExecuteReader();
                 conexion.Close();
 
-                comando2.CommandText = "DELETE FROM tblHistorial WHERE Num_Paciente = @Num_Paciente";
+                comando2.CommandText = "DELETE FROM tblHistorial WHERE Num_Paciente = ?";
                 comando2.Parameters.Clear();
                 AgregaParametro(comando2, "@Num_Paciente", codigo);
                 conexion.Open();
                 reader = comando2.ExecuteReader();
                 conexion.Close();
 
-                comando3.CommandText = "DELETE FROM tblHistorialConceptos WHERE Num_Paciente = @Num_Paciente";
+                comando3.CommandText = "DELETE FROM tblHistorialConceptos WHERE Num_Paciente = ?";
                 comando3.Parameters.Clear();
                 AgregaParametro(comando3, "@Num_Paciente", codigo);
                 conexion.Open();
                 reader = comando3.ExecuteReader();
                 conexion.Close();
 
-                comando4.CommandText = "DELETE FROM tblIngresosConsultas WHERE Num_Paciente = @Num_Paciente";
+                comando4.CommandText = "DELETE FROM tblIngresosConsultas WHERE Num_Paciente = ?";
                 comando4.Parameters.Clear();
                 AgregaParametro(comando4, "@Num_Paciente", codigo);
                 conexion.Open();
@@ -194,11 +194,11 @@ namespace ZenviTec
             treeView.Nodes.Clear();
         }
 
-        public static void EliminaMenusUsuario(TreeNodeCollection coleccionDeNodos, string usuario, OleDbConnection conexion)
+        public static void EliminaMenusUsuario(TreeNodeCollection coleccionDeNodos, string usuario, DbConnection conexion)
         {
             string strValor;
-            OleDbCommand comando = conexion.CreateCommand();
-            comando.Parameters.AddWithValue("?", usuario);
+            DbCommand comando = conexion.CreateCommand();
+            DbParameter parametro = comando.CreateParameter(); parametro.Value = usuario; comando.Parameters.Add(parametro);
             DbDataReader reader;
             foreach (TreeNode theNode in coleccionDeNodos)
             {                
@@ -218,11 +218,11 @@ namespace ZenviTec
             }
         }
 
-        public static void EliminaSubMenusUsuario(TreeNode nodo, string usuario, OleDbConnection conexion)
+        public static void EliminaSubMenusUsuario(TreeNode nodo, string usuario, DbConnection conexion)
         {
             string strValor;
-            OleDbCommand comando = conexion.CreateCommand();
-            comando.Parameters.AddWithValue("?", usuario);
+            DbCommand comando = conexion.CreateCommand();
+            DbParameter parametro = comando.CreateParameter(); parametro.Value = usuario; comando.Parameters.Add(parametro);
             DbDataReader reader;
             foreach (TreeNode subNode in nodo.Nodes)
             {
@@ -249,7 +249,7 @@ namespace ZenviTec
                 if (result == DialogResult.Yes)
                 {
                     DbCommand comando = conexion.CreateCommand();
-                    comando.CommandText = "DELETE FROM tblConceptosCA WHERE Id_Concepto = @Id_Concepto";
+                    comando.CommandText = "DELETE FROM tblConceptosCA WHERE Id_Concepto = ?";
                     AgregaParametro(comando, "@Id_Concepto", id);
                     conexion.Open();
                     DbDataReader reader = comando.ExecuteReader();
@@ -275,12 +275,12 @@ namespace ZenviTec
                 {
                     DbCommand comando = conexion.CreateCommand();
                     DbCommand comando2 = conexion.CreateCommand();
-                    comando.CommandText = "DELETE FROM tblMedicos WHERE Id_Medico = @Id_Medico";
+                    comando.CommandText = "DELETE FROM tblMedicos WHERE Id_Medico = ?";
                     AgregaParametro(comando, "@Id_Medico", id);
                     conexion.Open();
                     DbDataReader reader = comando.ExecuteReader();
                     conexion.Close();
-                    comando2.CommandText = "DELETE FROM tblPersonas WHERE Id_Persona = @Id_Persona";
+                    comando2.CommandText = "DELETE FROM tblPersonas WHERE Id_Persona = ?";
                     AgregaParametro(comando2, "@Id_Persona", id);
                     conexion.Open();
                     reader = comando2.ExecuteReader();
@@ -305,7 +305,7 @@ namespace ZenviTec
                 if (result == DialogResult.Yes)
                 {
                     DbCommand comando = conexion.CreateCommand();
-                    comando.CommandText = "DELETE FROM tblServiciosMedicos WHERE Id_Servicio = @Id_Servicio";
+                    comando.CommandText = "DELETE FROM tblServiciosMedicos WHERE Id_Servicio = ?";
                     AgregaParametro(comando, "@Id_Servicio", id);
                     conexion.Open();
                     DbDataReader reader = comando.ExecuteReader();
@@ -318,7 +318,7 @@ namespace ZenviTec
         public static void EliminaConsultorio(string id, string nombre, DbConnection conexion)
         {
             DbCommand comando = conexion.CreateCommand();
-            comando.CommandText = "DELETE FROM tblConsultorios WHERE Id_Consultorio = @Id_Consultorio";
+            comando.CommandText = "DELETE FROM tblConsultorios WHERE Id_Consultorio = ?";
             AgregaParametro(comando, "@Id_Consultorio", id);
             conexion.Open();
             DbDataReader reader = comando.ExecuteReader();

@@ -22,7 +22,7 @@ namespace ZenviTec
         public static int Id_Empresa;
         public static DbConnection ConexionPV;
         public static DbConnection ConexionCA;
-        public static OleDbConnection ConexionD;
+        public static DbConnection ConexionD;
         #endregion
 
         #region Conexiones
@@ -157,9 +157,9 @@ namespace ZenviTec
             }
         }
 
-        public static OleDbConnection ConexionDelfin()
+        public static DbConnection ConexionDelfin()
         {
-            OleDbConnection Conex = new OleDbConnection();
+            DbConnection Conex = DbProviderFactories.GetFactory("Jet").CreateConnection();
             Conex.ConnectionString = "PROVIDER=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\Delfin.mdb";
 
             return Conex;
@@ -310,7 +310,7 @@ namespace ZenviTec
         public static string motorDeDatos(string valor, string AppPath)
         {
             string txt = "";
-            OleDbConnection Conex = new OleDbConnection();
+            DbConnection Conex = DbProviderFactories.GetFactory("Jet").CreateConnection();
             Conex.ConnectionString = "PROVIDER=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppPath;
 
 

@@ -223,6 +223,7 @@ namespace ZenviTec {
             StartPosition = FormStartPosition.CenterScreen;
             Load += new EventHandler( FrmBusqueda_Load );
             KeyDown += new KeyEventHandler( FrmBusqueda_KeyDown );
+            Leave += new EventHandler( FrmBusqueda_Leave );
             ResumeLayout( false );
             PerformLayout();
         }

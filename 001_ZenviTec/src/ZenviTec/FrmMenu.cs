@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.Common;
 using PSRegistros;
+using FenvoTor.Clases;
 
 namespace ZenviTec
 {
@@ -169,7 +170,8 @@ namespace ZenviTec
 
             DSN = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDSN(DSN, Convert.ToString(CA_General.Id_Empresa), archivo, "CONEXION");
             motorDatos = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDSN(DSN, Convert.ToString(CA_General.Id_Empresa), archivo, "MOTORDEDATOS");
-            motor = Convert.ToByte(motorDatos);
+            if (motorDatos.Length > 0)
+                motor = Convert.ToByte(motorDatos);
 
             //Declaramos y creamos la instancia del objeto Consultorios
             clsConsultorio Consultorios = new clsConsultorio();
@@ -247,7 +249,7 @@ namespace ZenviTec
             foreach (ToolStripMenuItem mnuItem in menuStrip1.Items)
             {
                 var sComandos = sConexion.CreateCommand();
-                sComandos.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=@opcion AND COD_USUARIO=@usuario;";
+                sComandos.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=? AND COD_USUARIO=?;";
                 AgregarParametro(sComandos, "@opcion", mnuItem.Name);
                 AgregarParametro(sComandos, "@usuario", Convert.ToString(CA_General.Id_Usuario));
                 sComandos.Connection = sConexion;
@@ -261,7 +263,7 @@ namespace ZenviTec
                     for(short x=0; x<mnuItem.DropDownItems.Count; x++)
                     {
                         var sComandos1 = sConexion.CreateCommand();
-                        sComandos1.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=@opcion AND COD_USUARIO=@usuario;";
+                        sComandos1.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=? AND COD_USUARIO=?;";
                         AgregarParametro(sComandos1, "@opcion", mnuItem.DropDownItems[x].Name);
                         AgregarParametro(sComandos1, "@usuario", Convert.ToString(CA_General.Id_Usuario));
                         sComandos1.Connection = sConexion;
