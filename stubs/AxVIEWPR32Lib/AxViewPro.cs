@@ -1,7 +1,7 @@
 // Stand-in for the VIEWPR32 ActiveX print-preview control (AxVIEWPR32Lib.AxViewPro): ActiveX does
 // not run under Mono and the control is a renderer. A plain Control with the members 001 uses,
 // keeping the VIEWPR32Lib enums: it records what is drawn on each page (text with bold and
-// underline, lines with their pen style, pictures) in tenths of a point, paints the current page at
+// underline, lines with their pen style, pictures) in twips, paints the current page at
 // the zoom asked, exports a page as an image and prints the pages through a print dialog.
 using System;
 using System.Collections.Generic;
@@ -45,7 +45,7 @@ namespace AxVIEWPR32Lib
 
 		public AxHost.State OcxState { get; set; }
 		public int PageHeight { get; set; } = 8419;
-		public int PageWidth { get; set; } = 5953;
+		public int PageWidth { get; set; } = 11906;
 		public bool FontBold { get; set; }
 		public bool FontUnderline { get; set; }
 		public Image Picture { get; set; }
@@ -104,11 +104,11 @@ namespace AxVIEWPR32Lib
 		/// <summary>Writes that page as an image to the file named (its format from the extension; EMF as PNG data).</summary>
 		public void ExportPage(string archivo, short pagina)
 		{
-			using (var imagen = new Bitmap(PageWidth * 96 / 720, PageHeight * 96 / 720))
+			using (var imagen = new Bitmap(PageWidth * 96 / 1440, PageHeight * 96 / 1440))
 			using (Graphics g = Graphics.FromImage(imagen))
 			{
 				g.Clear(Color.White);
-				Dibuja(g, pagina, 96f / 720f);
+				Dibuja(g, pagina, 96f / 1440f);
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(archivo));
 				imagen.Save(archivo, ImageFormat.Png);
 			}
@@ -122,7 +122,7 @@ namespace AxVIEWPR32Lib
 				if (t.Texto != null)
 				{
 					FontStyle estilo = (t.Negrita ? FontStyle.Bold : 0) | (t.Subrayado ? FontStyle.Underline : 0);
-					using (var letra = new Font("Arial", 100 * escala * 0.75f, estilo, GraphicsUnit.Pixel))
+					using (var letra = new Font("Arial", 180 * escala, estilo, GraphicsUnit.Pixel))
 						g.DrawString(t.Texto, letra, Brushes.Black, t.X * escala, t.Y * escala);
 				}
 				else if (t.Imagen != null)
@@ -136,7 +136,7 @@ namespace AxVIEWPR32Lib
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			float escala = 96f / 720f * zoom / 100f;
+			float escala = 96f / 1440f * zoom / 100f;
 			var hoja = new RectangleF(10, 10, PageWidth * escala, PageHeight * escala);
 			e.Graphics.FillRectangle(Brushes.White, hoja);
 			e.Graphics.TranslateTransform(10, 10);
@@ -153,7 +153,7 @@ namespace AxVIEWPR32Lib
 				int pagina = 1;
 				documento.PrintPage += (s, e) =>
 				{
-					Dibuja(e.Graphics, pagina, 100f / 720f);
+					Dibuja(e.Graphics, pagina, 100f / 1440f);
 					e.HasMorePages = ++pagina <= Paginas.Count;
 				};
 				documento.Print();

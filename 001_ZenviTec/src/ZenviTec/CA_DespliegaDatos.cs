@@ -1282,7 +1282,7 @@ namespace ZenviTec
             //LINEAS SUPERIORES
             axViewPro1.DrawText(10, 1600, "NOMBRE DEL PACIENTE: " + DatosPaciente.Rows[0]["NOM_CLI"].ToString()); //nombre del paciente
             string grupo;
-            if (DatosPaciente.Rows[0]["GPO_CLI"].ToString() != "" || (object)DatosPaciente.Rows[0]["GPO_CLI"].ToString() != null)
+            if (DatosPaciente.Rows[0]["GPO_CLI"].ToString() == "" || (object)DatosPaciente.Rows[0]["GPO_CLI"].ToString() == null)
             {
                 grupo = "NINGUNO";
             }
@@ -1928,6 +1928,7 @@ namespace ZenviTec
                     Total_Imp = Total_Imp + Sub_Imp;
                     Total_Comi = Total_Comi + Sub_Comi;
                     Sub_Imp = 0;
+                    Sub_Comi = 0;
                     iRenglon = iRenglon + 300;
                     axViewPro1.PenStyle = VIEWPR32Lib.enumPenStyle.Dash;
                     axViewPro1.DrawLine2(1, iRenglon, 10600, iRenglon);

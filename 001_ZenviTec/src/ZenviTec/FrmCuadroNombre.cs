@@ -1,10 +1,10 @@
+using System;
 using System.Windows.Forms;
 
 namespace ZenviTec
 {
     /// <summary>
-    /// Nombre del archivo: la ventana existe con lo que usan sus llamadores; lo que hace es
-    /// trabajo de su propio issue.
+    /// Pide el nombre con el que se exporta la página; nombre queda null si se cancela.
     /// </summary>
     public partial class FrmCuadroNombre : Form
     {
@@ -13,6 +13,20 @@ namespace ZenviTec
         public FrmCuadroNombre()
         {
             InitializeComponent();
+            nombre = null;
+        }
+
+        private void btnAceptar_Click(object sender, EventArgs e)
+        {
+            if (txtNombre.Text.Trim().Length == 0) return;
+            nombre = txtNombre.Text.Trim();
+            Close();
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            nombre = null;
+            Close();
         }
     }
 }

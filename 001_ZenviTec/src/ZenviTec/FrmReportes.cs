@@ -19,7 +19,7 @@ namespace ZenviTec
         public int NumeroPaginas;
         public int Id_Empresa;
 
-        private AxVIEWPR32Lib.AxViewPro axViewPro1;
+        protected AxVIEWPR32Lib.AxViewPro axViewPro1;
         private Button btnImprimir;
         private Button btnPáginaInicial;
         private Button btnPaginaAnterior;
@@ -203,7 +203,7 @@ namespace ZenviTec
         /// calls this right after building a report, so the preview always opens on its final page;
         /// the "Página final" button reuses it.
         /// </summary>
-        private void numerodepagina()
+        protected void numerodepagina()
         {
             NumeroPaginas = axViewPro1.TotalPages;
             axViewPro1.CurrentPage = axViewPro1.TotalPages;

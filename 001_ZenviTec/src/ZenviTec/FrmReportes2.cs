@@ -1,14 +1,14 @@
 using System;
 using System.Data.Common;
-using System.Windows.Forms;
 
 namespace ZenviTec
 {
     /// <summary>
-    /// Vista previa de los reportes de consultorio: corre CA_DespliegaDatos.Reportes con lo que
-    /// se eligió en la pantalla de reportes.
+    /// Vista previa de los reportes de consultorio, con lo que ofrece FrmReportes (zoom, páginas,
+    /// impresión, exportar una página, Esc): corre CA_DespliegaDatos.Reportes con lo que se eligió
+    /// en la pantalla de reportes.
     /// </summary>
-    public partial class FrmReportes2 : Form
+    public class FrmReportes2 : FrmReportes
     {
         private readonly Action<AxVIEWPR32Lib.AxViewPro> reporte;
 
@@ -17,20 +17,23 @@ namespace ZenviTec
             bool[] consultorios, string idMedico, string idPaciente, int idTipoServicio, string idMedicamento, DbConnection conexion,
             int[] idConsultorios, int numConsultorios)
         {
-            InitializeComponent();
-            KeyPreview = true;
+            Text = "REPORTES DE CONSULTORIO";
             reporte = ax => CA_DespliegaDatos.Reportes(ax, opcionReportes, ordenamiento, delFecha, alFecha, ultimaFecha, conHistorial, deEdad, aEdad,
                 medico, paciente, tipoServicio, medicamento, tipoReporte, consultorios, idMedico, idPaciente, idTipoServicio, idMedicamento, conexion, idConsultorios);
         }
 
-        private void FrmReportes2_Load(object sender, EventArgs e)
+        /// <summary>
+        /// FrmReportes' own Load draws a prescription or a receipt by caso; with no caso it only
+        /// sets the zoom and the connections, and then the report is drawn here.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
         {
+            int anterior = caso;
+            caso = -1;
+            base.OnLoad(e);
+            caso = anterior;
             reporte(axViewPro1);
-        }
-
-        private void FrmReportes2_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape) Close();
+            numerodepagina();
         }
     }
 }

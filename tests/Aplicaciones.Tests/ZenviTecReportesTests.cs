@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using AxVIEWPR32Lib;
+using ZenviTec;
+using Xunit;
+
+namespace Aplicaciones.Tests
+{
+	public class ZenviTecReportesTests
+	{
+		static ZenviTecReportesTests()
+		{
+			Dialogos.Delfin();
+			CA_General.Id_Empresa = 1;
+			Limpia();
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI, GPO_CLI) VALUES ('T14P', 'PACIENTE CATORCE', ''), ('T14G', 'PACIENTE GRUPO', '3')");
+			FenvoTorTests.Ejecuta("INSERT INTO tblAgrupacionCte VALUES ('3', 'JUBILADOS')");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblPersonas (Id_Persona, Nombre) VALUES (940, 'DRA. CATORCE')");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblMedicos (Id_Medico, Usuario, Cedula, Com_Consulta) VALUES (940, 'T14', 'CED-14', 10)");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblServiciosMedicos (Id_Servicio, Desc_Servicio, Precio) VALUES (940, 'Consulta catorce', 350.50)");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblConsultorios (Id_Consultorio, Desc_Consultorio) VALUES (940, 'Consultorio catorce')");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblHistorial (Id_Consulta, Num_Paciente, Fch_Consulta, Hora_Inicio, Hora_Fin, Tipo_Consulta, Medico_Consulta, Id_Consultorio, Folio_Receta) VALUES " +
+				"(94001, 'T14P', '2024-03-05', '10:00', '10:30', 940, 940, 940, 'T14F1'), (94002, 'T14G', '2024-03-06', '11:00', '11:20', 940, 940, 940, 'T14F2')");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblHistorialRecetas VALUES ('T14F1', 'A1', 'Paracetamol', 'Cada 8 horas', 1), ('T14F2', 'A2', 'Ambroxol', 'Cada 12 horas', 1)");
+			ZenviTecTests.EjecutaCa("INSERT INTO tblIngresosConsultas VALUES ('T14P', 94001, 350.50), ('T14G', 94002, 200)");
+		}
+
+		static void Limpia()
+		{
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'T14%'");
+			FenvoTorTests.Ejecuta("DELETE FROM tblAgrupacionCte WHERE COD_GPO = '3'");
+			foreach (string sql in new[] { "DELETE FROM tblPersonas WHERE Id_Persona = 940", "DELETE FROM tblMedicos WHERE Id_Medico = 940",
+				"DELETE FROM tblServiciosMedicos WHERE Id_Servicio = 940", "DELETE FROM tblConsultorios WHERE Id_Consultorio = 940",
+				"DELETE FROM tblHistorial WHERE Id_Consulta IN (94001, 94002)", "DELETE FROM tblHistorialRecetas WHERE Folio_Receta LIKE 'T14%'",
+				"DELETE FROM tblIngresosConsultas WHERE Id_Consulta IN (94001, 94002)" })
+				ZenviTecTests.EjecutaCa(sql);
+		}
+
+		static string[] Textos(AxViewPro visor) => visor.Paginas.SelectMany(p => p).Where(t => t.Texto != null).Select(t => t.Texto).ToArray();
+
+		[Fact]
+		public void ReciboConImporteEnLetrasYGrupo()
+		{
+			CA_General.Conexiones("1");
+			var visor = new AxViewPro();
+			CA_DespliegaDatos.Recibo(visor, "T14F1", "R0000001", "940", "T14P", "350.50");
+			Assert.Equal(1, visor.TotalPages);
+			Assert.Contains("LA CANTIDAD DE $350.50  TRESCIENTOS CINCUENTA CON 50/100", Textos(visor));
+			Assert.Contains("GRUPO: NINGUNO", Textos(visor));
+			Assert.Contains("Por concepto de pago de Consulta: Consulta catorce", Textos(visor));
+			CA_DespliegaDatos.Recibo(visor, "T14F2", "R0000002", "940", "T14G", "200");
+			Assert.Contains("GRUPO: JUBILADOS", Textos(visor));
+		}
+
+		static AxViewPro Reporte(int opcion, int tipo)
+		{
+			var visor = new AxViewPro();
+			CA_DespliegaDatos.Reportes(visor, opcion, 0, "01/03/2024", "31/03/2024", "31/03/2024", false, "", "", "", "", "", "", tipo,
+				new[] { true }, "", "", 0, "", null, new[] { 940 });
+			return visor;
+		}
+
+		[Fact]
+		public void RelacionDeConsultasConSusRenglones()
+		{
+			string[] textos = Textos(Reporte(0, 0));
+			Assert.Contains("Relación de Consultas Médicas", textos);
+			Assert.Contains(textos, t => t.Contains("PACIENTE CATORCE"));
+			Assert.Contains(textos, t => t.Contains("PACIENTE GRUPO"));
+		}
+
+		[Fact]
+		public void IngresosDetalladoYResumidoCuadran()
+		{
+			string[] detallado = Textos(Reporte(1, 0));
+			string[] resumido = Textos(Reporte(1, 1));
+			Assert.Contains(detallado, t => t.Contains("550.5"));
+			Assert.Contains(resumido, t => t.Contains("550.5"));
+		}
+	}
+}
