@@ -110,7 +110,9 @@ namespace AxVIEWPR32Lib
 				g.Clear(Color.White);
 				Dibuja(g, pagina, 96f / 1440f);
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(archivo));
-				imagen.Save(archivo, ImageFormat.Png);
+				// Through a FileStream, so that a Windows path reaches the file as MONO_IOMAP maps it.
+				using (var flujo = System.IO.File.Create(archivo))
+					imagen.Save(flujo, ImageFormat.Png);
 			}
 		}
 
