@@ -1,5 +1,5 @@
 // Stand-in host: the suite's web services that cannot be had here (the payments back office, the
-// licence service, the stamping service and a mail sink), each self-hosted with BasicHttpBinding on 127.0.0.1.
+// licence services, the stamping service and a mail sink), each self-hosted with BasicHttpBinding on 127.0.0.1.
 using System;
 using System.ServiceModel;
 using System.Threading;
@@ -19,6 +19,7 @@ namespace Servicios
 				// that name at this machine.
 				Abre(typeof(PSServicios), typeof(IPSServicios), "Validation/Validation.svc", "http://127.0.0.1:80/"),
 				Abre(typeof(ServicioTimbrado), typeof(IServicioTimbrado), "Timbrado.svc"),
+				Abre(typeof(ServicioValidaSerie), typeof(IServiceValidaSerie), "ValidaSerie.svc"),
 			};
 			// The mail sink keeps its messages under the run folder given.
 			Correo.Inicia(2525, System.IO.Path.Combine(args.Length > 0 ? args[0] : "/tmp/aplicaciones", "correo"));

@@ -9,7 +9,7 @@ namespace Aplicaciones.Tests
 	/// <summary>Closes the message boxes a call shows, keeping their texts.</summary>
 	public static class Dialogos
 	{
-		public static List<string> Mensajes(Action accion)
+		public static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.None)
 		{
 			var mensajes = new List<string>();
 			EventHandler cerrar = (s, e) =>
@@ -19,7 +19,9 @@ namespace Aplicaciones.Tests
 					{
 						var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 						mensajes.Add(campo?.GetValue(f) as string ?? f.Text);
-						f.Close();
+						// Mono's Yes button carries no DialogResult, only its text.
+						Button boton = respuesta == DialogResult.None ? null : f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == respuesta || b.Text.Replace("&", "") == respuesta.ToString());
+						if (boton != null) boton.PerformClick(); else f.Close();
 					}
 			};
 			Application.Idle += cerrar;

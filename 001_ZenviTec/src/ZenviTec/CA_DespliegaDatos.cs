@@ -202,7 +202,7 @@ namespace ZenviTec
             else
             {
                 MessageBox.Show("Seleccione una Celda con Datos");
-                FrmCatalogoConceptos.caso = 0;
+                FrmCatalogoServiciosMedicos.caso = 0;
             }
         }
 
@@ -279,7 +279,7 @@ namespace ZenviTec
             else
             {
                 MessageBox.Show("Seleccione una Celda con Datos");
-                FrmCatalogoConceptos.caso = 0;
+                FrmCatalogoMedicos.caso = 0;
             }
 
         }
