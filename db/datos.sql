@@ -42,3 +42,23 @@ INSERT INTO tblconfiguracionimpresion VALUES (1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 1, 0
 -- Delfin.mdb
 INSERT INTO tblEmpresas (NUM_EMP, NOM_EMP, NOM_COM, CONEXION, CONX_CONSULTORIO, MOTORDEDATOS, TEL1_EMP, DIR1_EMP)
   VALUES (1, 'Empresa de Pruebas S.A. de C.V.', 'EMPRESA DE PRUEBAS', 'DSN=pv', 'DSN=ca', 4, '5555555555', 'Av. Principal 100');
+INSERT INTO tblMenusCA (CAPTION_MENU, COD_MENU, VISIBLE_MENU, NAME_MENU, TIPO_MENU, COD_USU, NUM_EMPRESA) VALUES
+  ('Archivo', 1, 1, 'mnuArchivo', 0, 'ADMIN', 1),
+  ('Salir', 2, 1, 'mnuArchivoSalir', 1, 'ADMIN', 1),
+  ('Agregar Empresa', 3, 1, 'mnuArchivoAgregarEmp', 1, 'ADMIN', 1),
+  ('Consultorio', 4, 1, 'mnuConsultorio', 0, 'ADMIN', 1),
+  ('Abrir Consulta', 5, 1, 'mnuConsultorioAbrirConsulta', 4, 'ADMIN', 1),
+  ('Abrir Expediente', 6, 1, 'mnuConsultorioAbrirHistorial', 4, 'ADMIN', 1),
+  ('Consultar Recetas', 7, 1, 'mnuConsultorioRecetas', 4, 'ADMIN', 1),
+  ('Reportes de Consultorio', 8, 1, 'mnuReportes', 0, 'ADMIN', 1),
+  ('Catálogos', 9, 1, 'mnuCatalogo', 0, 'ADMIN', 1),
+  ('Consultorios', 10, 1, 'mnuCatalogoConsultorios', 9, 'ADMIN', 1),
+  ('Conceptos', 11, 1, 'mnuCatalogoConceptos', 9, 'ADMIN', 1),
+  ('Médicos', 12, 1, 'mnuCatalogoMedicos', 9, 'ADMIN', 1),
+  ('Servicios Médicos', 13, 1, 'mnuCatalogoServiciosMedicos', 9, 'ADMIN', 1),
+  ('Herramientas', 14, 1, 'mnuHerramienta', 0, 'ADMIN', 1),
+  ('Borrar Expediente', 15, 1, 'mnuHerramientaBorrarExpediente', 14, 'ADMIN', 1),
+  ('Menús', 16, 1, 'mnuHerramientaMenus', 14, 'ADMIN', 1),
+  ('Configurar Receta', 17, 1, 'mnuHerramientaConfigurarReceta', 14, 'ADMIN', 1),
+  ('?', 18, 1, 'mnuAyuda', 0, 'ADMIN', 1),
+  ('Manual de Usuario', 19, 1, 'mnuAyudaManualDeUsuario', 18, 'ADMIN', 1);

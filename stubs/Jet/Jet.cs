@@ -90,7 +90,14 @@ namespace Jet
 		public override void Cancel() => interno.Cancel();
 		public override void Prepare() => interno.Prepare();
 		protected override DbParameter CreateDbParameter() => interno.CreateParameter();
-		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => interno.ExecuteReader(behavior);
+		private DbDataReader ultimo;
+
+		/// <summary>As with Jet, a reader left open by this command ends when the command runs again.</summary>
+		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+		{
+			if (ultimo != null && !ultimo.IsClosed) ultimo.Close();
+			return ultimo = interno.ExecuteReader(behavior);
+		}
 		public override int ExecuteNonQuery() => interno.ExecuteNonQuery();
 		public override object ExecuteScalar() => interno.ExecuteScalar();
 	}

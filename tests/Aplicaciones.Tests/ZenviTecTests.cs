@@ -98,21 +98,21 @@ namespace Aplicaciones.Tests
 		[Fact]
 		public void BusquedaLlenaTextoYTagDelRenglonElegido()
 		{
-			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'T1%'");
-			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI) VALUES ('T1A', 'ANA T1'), ('T1B', 'BETO T1')");
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'TB%'");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI) VALUES ('TBA', 'ANA TB'), ('TBB', 'BETO TB')");
 			CA_General.Conexiones("1");
 			var caja = new TextBox();
-			var busqueda = new FrmBusqueda("SELECT COD_CLI, NOM_CLI FROM tblCatClientes WHERE COD_CLI LIKE 'T1%' ORDER BY NOM_CLI", "Pacientes", caja, "COD_CLI", "NOM_CLI", 1);
+			var busqueda = new FrmBusqueda("SELECT COD_CLI, NOM_CLI FROM tblCatClientes WHERE COD_CLI LIKE 'TB%' ORDER BY NOM_CLI", "Pacientes", caja, "COD_CLI", "NOM_CLI", 1);
 			busqueda.Show();
 			Application.DoEvents();
 			var lista = Dialogos.Control<ListBox>(busqueda, "lbxResultados");
 			Assert.Equal(2, lista.Items.Count);
 			lista.SelectedIndex = 1;
-			Assert.Equal(new[] { "BETO T1" }, lista.Items.Cast<string>());
+			Assert.Equal(new[] { "BETO TB" }, lista.Items.Cast<string>());
 			Dialogos.Control<Button>(busqueda, "btnElegir").PerformClick();
-			Assert.Equal("BETO T1", caja.Text);
-			Assert.Equal("T1B", caja.Tag);
-			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'T1%'");
+			Assert.Equal("BETO TB", caja.Text);
+			Assert.Equal("TBB", caja.Tag);
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'TB%'");
 		}
 
 		[Theory]

@@ -31,13 +31,16 @@ namespace PS_ComponentesNET
 			return cmd;
 		}
 
-		/// <summary>Las filas de la consulta; una tabla vacía, nunca null, cuando no hay.</summary>
-		public static DataTable ObtieneDatosParaDataTable(string sql, DbConnection cn)
+		/// <summary>
+		/// Las filas de la consulta; una tabla vacía, nunca null, cuando no hay. Los valores, si los
+		/// hay, van en los marcadores "?".
+		/// </summary>
+		public static DataTable ObtieneDatosParaDataTable(string sql, DbConnection cn, params object[] valores)
 		{
 			return Usa(cn, () =>
 			{
 				var tabla = new DataTable();
-				using (DbDataReader dr = Comando(cn, sql).ExecuteReader()) tabla.Load(dr);
+				using (DbDataReader dr = Comando(cn, sql, valores).ExecuteReader()) tabla.Load(dr);
 				return tabla;
 			});
 		}

@@ -57,6 +57,50 @@ namespace ZenviTec
                     descripcion, registraConsulta ? 1 : 0, precio, cobraPV ? 1 : 0, id);
         }
 
+        /// <summary>Las 22 opciones de impresión de la receta, en su único renglón.</summary>
+        public static void GuardaConfiguracionReceta(bool[] opciones, DbConnection conexion)
+        {
+            object[] valores = new object[opciones.Length];
+            for (int i = 0; i < opciones.Length; i++) valores[i] = opciones[i] ? 1 : 0;
+            Ejecuta(conexion, "UPDATE tblconfiguracionimpresion SET Encabezado = ?, Pie_de_Pagina = ?, Direccion = ?, Telefono = ?, Fecha = ?, Nombre_Medico = ?, " +
+                "Cedula = ?, Folio = ?, Nombre_Paciente = ?, Grupo = ?, Linea_Superior = ?, Especialidad = ?, Institucion = ?, Logo_Facultad = ?, Firma_Medico = ?, " +
+                "Linea_Inferior = ?, Logotipo = ?, Comentarios = ?, Conceptos_Cons = ?, Codigo_Producto = ?, Precio_Receta = ?, ingred_Activo = ?", valores);
+        }
+
+        /// <summary>Una empresa nueva en tblEmpresas de Delfin.mdb, con el número que sigue.</summary>
+        public static int GuardaEmpresa(string nombre, string conexionPV, string conexionCA, int motor, DbConnection conexionDelfin)
+        {
+            int numero = Convert.ToInt32(PS_ComponentesNET.ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COALESCE(MAX(NUM_EMP), 0) + 1 FROM tblEmpresas", conexionDelfin));
+            Ejecuta(conexionDelfin, "INSERT INTO tblEmpresas (NUM_EMP, NOM_EMP, NOM_COM, CONEXION, CONX_CONSULTORIO, MOTORDEDATOS) VALUES (?, ?, ?, ?, ?, ?)",
+                numero, nombre, nombre, conexionPV, conexionCA, motor);
+            return numero;
+        }
+
+        /// <summary>
+        /// Las opciones del árbol del usuario: el árbol completo con su marca en tblMenusCA de
+        /// Delfin.mdb, y las marcadas en tblMenusCA del punto de venta, que es donde FrmMenu las lee.
+        /// </summary>
+        public static void GuardaMenusUsuario(string usuario, System.Windows.Forms.TreeNodeCollection nodos, int empresa, DbConnection conexionDelfin, DbConnection conexionPV)
+        {
+            Ejecuta(conexionPV, "DELETE FROM tblMenusCA WHERE COD_USUARIO = ?", usuario);
+            int codigo = 0;
+            foreach (System.Windows.Forms.TreeNode padre in nodos)
+            {
+                int codigoPadre = ++codigo;
+                Menu(usuario, padre, codigoPadre, 0, empresa, conexionDelfin, conexionPV);
+                foreach (System.Windows.Forms.TreeNode hijo in padre.Nodes)
+                    Menu(usuario, hijo, ++codigo, codigoPadre, empresa, conexionDelfin, conexionPV);
+            }
+        }
+
+        private static void Menu(string usuario, System.Windows.Forms.TreeNode nodo, int codigo, int padre, int empresa, DbConnection conexionDelfin, DbConnection conexionPV)
+        {
+            Ejecuta(conexionDelfin, "INSERT INTO tblMenusCA (CAPTION_MENU, COD_MENU, VISIBLE_MENU, NAME_MENU, TIPO_MENU, COD_USU, NUM_EMPRESA) VALUES (?, ?, ?, ?, ?, ?, ?)",
+                nodo.Text, codigo, nodo.Checked ? 1 : 0, nodo.Name, padre, usuario, empresa);
+            if (nodo.Checked)
+                Ejecuta(conexionPV, "INSERT INTO tblMenusCA (NOMBRE_OPCION, COD_USUARIO) VALUES (?, ?)", nodo.Name, usuario);
+        }
+
         /// <summary>El médico es una persona (tblPersonas) con sus datos de médico (tblMedicos).</summary>
         public static void GuardaMedico(int caso, int id, string nombre, string direccion, string telCasa, string telMovil, string telTrabajo, string curp,
             string ciudad, string estado, string pais, string imagen, bool activo, string usuario, string cedula, string prefijo,
