@@ -79,12 +79,16 @@ namespace PS_ComponentesNET
 		}
 
 		/// <summary>
-		/// Cuántos registros de la tabla tienen columna = valor; el valor va tal cual, porque hay
-		/// llamadores que le añaden condiciones.
+		/// Cuántos registros de la tabla tienen columna = valor. Un valor de una sola palabra va como
+		/// parámetro (hay claves de texto); uno con espacios va tal cual, porque hay llamadores que le
+		/// añaden condiciones ("2 AND Vigente = 1").
 		/// </summary>
 		public static int CuentaRegistroEnUnaColumna(string valor, string tabla, string columnaCuenta, string columnaFiltro, DbConnection cn)
 		{
-			return CuentaRegistroConVariasCondiciones("SELECT COUNT(" + columnaCuenta + ") FROM " + tabla + " WHERE " + columnaFiltro + " = " + valor, cn);
+			string sql = "SELECT COUNT(" + columnaCuenta + ") FROM " + tabla + " WHERE " + columnaFiltro + " = ";
+			if (valor.Trim().Contains(" "))
+				return CuentaRegistroConVariasCondiciones(sql + valor, cn);
+			return Convert.ToInt32(Usa(cn, () => Comando(cn, sql + "?", valor.Trim()).ExecuteScalar()));
 		}
 
 		public static int CuentaRegistroConVariasCondiciones(string sqlCount, DbConnection cn)

@@ -57,6 +57,54 @@ namespace ZenviTec
                     descripcion, registraConsulta ? 1 : 0, precio, cobraPV ? 1 : 0, id);
         }
 
+        /// <summary>El expediente de un paciente del punto de venta, con su fecha de nacimiento.</summary>
+        public static void GuardaExpediente(string numPaciente, DateTime nacimiento, DbConnection conexion)
+        {
+            Ejecuta(conexion, "INSERT INTO tblExpedientes (Num_Paciente, Fch_Apertura, Nac_Paciente) VALUES (?, ?, ?)", numPaciente, DateTime.Today, nacimiento.Date);
+        }
+
+        /// <summary>
+        /// La consulta: su renglón de historial, los antecedentes del paciente (consulta 0) y los
+        /// conceptos de esta consulta, la receta, los medicamentos no manejados y el ingreso. Toma
+        /// los folios de receta y de recibo y los avanza; deja numeroConsulta y numerofolio.
+        /// </summary>
+        public static int GuardaConsulta(string numPaciente, string idConsultorio, string idMedico, int tipoConsulta, string sintomas, string diagnostico,
+            string notas, string horaInicio, string[,] antecedentes, string[,] conceptos, string[,] receta, string[] noManejados, decimal importe,
+            DbConnection conexion, out string folioReceta, out string folioRecibo)
+        {
+            bool porConsultorio = false;
+            folioReceta = CA_Consultas.Folio(conexion, ref porConsultorio);
+            string numeroReceta = numerofolio;
+            Avanza(CA_Consultas.bFolioMedico ? "tblMedicos SET Folio_Receta = Folio_Receta + 1 WHERE Id_Medico = ?" : "tblConsultorios SET Folio_Consultorio = Folio_Consultorio + 1 WHERE Id_Consultorio = ?",
+                CA_Consultas.bFolioMedico ? idMedico : idConsultorio, conexion);
+            folioRecibo = CA_Consultas.FolioRecibo(conexion, ref porConsultorio);
+            Avanza(CA_Consultas.bFolioMedico ? "tblMedicos SET Folio_Receta = Folio_Receta + 1 WHERE Id_Medico = ?" : "tblConsultorios SET Folio_Recibos = Folio_Recibos + 1 WHERE Id_Consultorio = ?",
+                CA_Consultas.bFolioMedico ? idMedico : idConsultorio, conexion);
+            numerofolio = numeroReceta;
+
+            int id = PS_ComponentesNET.ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COALESCE(MAX(Id_Consulta), 0) + 1 FROM tblHistorial", conexion);
+            Ejecuta(conexion, "INSERT INTO tblHistorial (Id_Consulta, Num_Paciente, Fch_Consulta, Hora_Inicio, Hora_Fin, Tipo_Consulta, Medico_Consulta, Id_Consultorio, Folio_Receta, Sintomas, Diagnostico, Comentarios) " +
+                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", id, numPaciente, DateTime.Today, horaInicio, DateTime.Now.ToString("HH:mm"), tipoConsulta, idMedico, idConsultorio,
+                folioReceta, sintomas, diagnostico, notas);
+            Ejecuta(conexion, "DELETE FROM tblHistorialConceptos WHERE Num_Paciente = ? AND Id_Consulta = 0", numPaciente);
+            for (int i = 0; i < antecedentes.GetLength(0); i++)
+                Ejecuta(conexion, "INSERT INTO tblHistorialConceptos (Num_Paciente, Id_Consulta, Cod_Concepto, Val_Concepto, Fch_Consulta) VALUES (?, 0, ?, ?, ?)",
+                    numPaciente, antecedentes[i, 0], antecedentes[i, 1], DateTime.Today);
+            for (int i = 0; i < conceptos.GetLength(0); i++)
+                Ejecuta(conexion, "INSERT INTO tblHistorialConceptos (Num_Paciente, Id_Consulta, Cod_Concepto, Val_Concepto, Fch_Consulta) VALUES (?, ?, ?, ?, ?)",
+                    numPaciente, id, conceptos[i, 0], conceptos[i, 1], DateTime.Today);
+            for (int i = 0; i < receta.GetLength(0); i++)
+                Ejecuta(conexion, "INSERT INTO tblHistorialRecetas (Folio_Receta, Cod_Art, Des_Art, Dosis_Art, Cant_Art) VALUES (?, ?, ?, ?, ?)",
+                    folioReceta, receta[i, 0], receta[i, 1], receta[i, 2], Convert.ToDecimal(receta[i, 3]));
+            foreach (string articulo in noManejados)
+                Ejecuta(conexion, "INSERT INTO tblArticulosNoManejados (Folio_Receta, Desc_Articulo) VALUES (?, ?)", folioReceta, articulo);
+            Ejecuta(conexion, "INSERT INTO tblIngresosConsultas (Num_Paciente, Id_Consulta, Imp_Consulta) VALUES (?, ?, ?)", numPaciente, id, importe);
+            numeroConsulta = id.ToString();
+            return id;
+        }
+
+        private static void Avanza(string actualizacion, string id, DbConnection conexion) => Ejecuta(conexion, "UPDATE " + actualizacion, id);
+
         /// <summary>Las 22 opciones de impresión de la receta, en su único renglón.</summary>
         public static void GuardaConfiguracionReceta(bool[] opciones, DbConnection conexion)
         {
