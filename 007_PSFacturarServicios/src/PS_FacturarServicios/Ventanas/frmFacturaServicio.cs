@@ -38,6 +38,7 @@ namespace PS_FacturarServicios.Ventanas
         private bool bBandera = false;
         private bool bBandera2 = false;
         private bool bBandera3 = false;
+        private bool bRedireccion = false;
         clsBaseDatos bdFunciones = new clsBaseDatos();
         clsFunciones funciones = new clsFunciones();
 
@@ -943,6 +944,10 @@ namespace PS_FacturarServicios.Ventanas
 
         private void dgvArticulos_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono raises this event again from inside the CurrentCell assignments below, before
+            // the current cell changes: one redirection at a time.
+            if (bRedireccion) return;
+            bRedireccion = true;
             // Si la celda de cantidad esta seleccionada, se redirecciona...
             if (dgvArticulos.CurrentCell.ColumnIndex == 0 && bBandera2 == true)
             {
@@ -983,6 +988,7 @@ namespace PS_FacturarServicios.Ventanas
                     dgvArticulos.CurrentCell = dgvArticulos[1, dgvArticulos.CurrentCellAddress.Y]; // Posiciona el cursor en la columna seleccionada
                 }
             }
+            bRedireccion = false;
         } // Fin de la funcion SelectionChanged
 
         private void txtCliente_Leave(object sender, EventArgs e)
