@@ -18,7 +18,8 @@ namespace PS_ComponentesNET
 			finally { if (abrir) cn.Close(); }
 		}
 
-		private static DbCommand Comando(DbConnection cn, string sql, params object[] valores)
+		/// <summary>Comando con marcadores "?" y sus valores en orden.</summary>
+		public static DbCommand Comando(DbConnection cn, string sql, params object[] valores)
 		{
 			DbCommand cmd = cn.CreateCommand();
 			cmd.CommandText = sql;

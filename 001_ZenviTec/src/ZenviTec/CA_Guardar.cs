@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using PS_ComponentesNET;
 
 namespace ZenviTec
 {
@@ -14,14 +15,7 @@ namespace ZenviTec
 
         private static int Ejecuta(DbConnection conexion, string sql, params object[] valores)
         {
-            DbCommand comando = conexion.CreateCommand();
-            comando.CommandText = sql;
-            foreach (object valor in valores)
-            {
-                DbParameter parametro = comando.CreateParameter();
-                parametro.Value = valor ?? DBNull.Value;
-                comando.Parameters.Add(parametro);
-            }
+            DbCommand comando = ComponentesNetGeneral.Comando(conexion, sql, valores);
             conexion.Open();
             try { return comando.ExecuteNonQuery(); }
             finally { conexion.Close(); }

@@ -214,6 +214,21 @@ namespace PS_Conexiones
         }
         #endregion
 
+        /// <summary>Comando con marcadores "?" y sus valores en orden.</summary>
+        public static DbCommand Comando(DbConnection cnx, DbTransaction tx, string sql, params object[] valores)
+        {
+            DbCommand cmd = cnx.CreateCommand();
+            cmd.Transaction = tx;
+            cmd.CommandText = sql;
+            foreach (object valor in valores)
+            {
+                DbParameter p = cmd.CreateParameter();
+                p.Value = valor ?? DBNull.Value;
+                cmd.Parameters.Add(p);
+            }
+            return cmd;
+        }
+
         // Ejecuta la sentencia a la base de datos-------------
 
         #region bool EjecutaSentencia(DbConnection cnxBaseDatos, string sSentencia)

@@ -65,23 +65,10 @@ namespace PS_FacturaElectronica
         #region Datos
         private DbConnection Conexion() => Conexiones.Conexion(cadenaBD);
 
-        private static DbCommand Comando(DbConnection cnx, string sql, params object[] valores)
-        {
-            DbCommand cmd = cnx.CreateCommand();
-            cmd.CommandText = sql;
-            foreach (object valor in valores)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.Value = valor ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
-        }
-
         private static DataTable Tabla(DbConnection cnx, string sql, params object[] valores)
         {
             var tabla = new DataTable();
-            using (DbDataReader dr = Comando(cnx, sql, valores).ExecuteReader()) tabla.Load(dr);
+            using (DbDataReader dr = Conexiones.Comando(cnx, null, sql, valores).ExecuteReader()) tabla.Load(dr);
             return tabla;
         }
         #endregion
@@ -121,8 +108,8 @@ namespace PS_FacturaElectronica
                 cfdi.Save(archivo);
                 using (DbConnection cnx = Conexion())
                 {
-                    Comando(cnx, "UPDATE tblFacturas SET UUID = ?, FECHA_TIMBRADO = ? WHERE FOLIO = ?", timbre.UUID, timbre.FechaTimbrado, folio).ExecuteNonQuery();
-                    Comando(cnx, "DELETE FROM tblFEPendientes WHERE FOLIO = ?", folio).ExecuteNonQuery();
+                    Conexiones.Comando(cnx, null, "UPDATE tblFacturas SET UUID = ?, FECHA_TIMBRADO = ? WHERE FOLIO = ?", timbre.UUID, timbre.FechaTimbrado, folio).ExecuteNonQuery();
+                    Conexiones.Comando(cnx, null, "DELETE FROM tblFEPendientes WHERE FOLIO = ?", folio).ExecuteNonQuery();
                 }
                 if (!string.IsNullOrEmpty(correo))
                 {

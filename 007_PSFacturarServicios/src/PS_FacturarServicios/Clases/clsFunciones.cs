@@ -38,26 +38,11 @@ namespace PS_FacturarServicios.Clases
             return Conexiones.Conexion(Globales.sCadenaDeConexionBD, Globales.bytManejadorBD);
         }
 
-        /// <summary>Comando con marcadores "?" y sus valores en orden.</summary>
-        private static DbCommand Comando(DbConnection cnx, DbTransaction tx, string sql, params object[] valores)
-        {
-            DbCommand cmd = cnx.CreateCommand();
-            cmd.Transaction = tx;
-            cmd.CommandText = sql;
-            foreach (object valor in valores)
-            {
-                DbParameter p = cmd.CreateParameter();
-                p.Value = valor ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
-        }
-
         internal static DataTable Tabla(string sql, params object[] valores)
         {
             DataTable tabla = new DataTable();
             using (DbConnection cnx = Conexion())
-            using (DbDataReader dr = Comando(cnx, null, sql, valores).ExecuteReader())
+            using (DbDataReader dr = Conexiones.Comando(cnx, null, sql, valores).ExecuteReader())
             {
                 tabla.Load(dr);
             }
@@ -68,7 +53,7 @@ namespace PS_FacturarServicios.Clases
         {
             using (DbConnection cnx = Conexion())
             {
-                object valor = Comando(cnx, null, sql, valores).ExecuteScalar();
+                object valor = Conexiones.Comando(cnx, null, sql, valores).ExecuteScalar();
                 return valor == null || valor == DBNull.Value ? "" : valor.ToString();
             }
         }
@@ -167,10 +152,10 @@ namespace PS_FacturarServicios.Clases
                 DbTransaction tx = cnx.BeginTransaction();
                 try
                 {
-                    Comando(cnx, tx, "UPDATE tblSeriesFacturas SET ULTIMO_FOLIO = ULTIMO_FOLIO + 1 WHERE SERIE = ?", serie).ExecuteNonQuery();
-                    int numero = Convert.ToInt32(Comando(cnx, tx, "SELECT ULTIMO_FOLIO FROM tblSeriesFacturas WHERE SERIE = ?", serie).ExecuteScalar());
+                    Conexiones.Comando(cnx, tx, "UPDATE tblSeriesFacturas SET ULTIMO_FOLIO = ULTIMO_FOLIO + 1 WHERE SERIE = ?", serie).ExecuteNonQuery();
+                    int numero = Convert.ToInt32(Conexiones.Comando(cnx, tx, "SELECT ULTIMO_FOLIO FROM tblSeriesFacturas WHERE SERIE = ?", serie).ExecuteScalar());
                     string folio = serie + "-" + numero;
-                    Comando(cnx, tx, "INSERT INTO tblFacturas (FOLIO, SERIE, NUM_FOL, COD_EMP, COD_SUCU, COD_CLI, COD_USU, FECHA, SUBTOTAL, " +
+                    Conexiones.Comando(cnx, tx, "INSERT INTO tblFacturas (FOLIO, SERIE, NUM_FOL, COD_EMP, COD_SUCU, COD_CLI, COD_USU, FECHA, SUBTOTAL, " +
                         "COD_IMP1, POR_IMP1, IMPUESTO1, COD_IMP2, POR_IMP2, IMPUESTO2, POR_RET_IVA, RET_IVA, POR_RET_ISR, RET_ISR, TOTAL, " +
                         "ES_CREDITO, FORMA_PAGO, METODO_PAGO, REFERENCIA, USO_CFDI, CONFIRMACION, TIPO_RELACION, ESTATUS) " +
                         "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1)",
@@ -183,7 +168,7 @@ namespace PS_FacturarServicios.Clases
                         string codigo = Convert.ToString(fila.Cells["c2"].Value);
                         if (codigo.Length == 0) continue;
                         renglon++;
-                        Comando(cnx, tx, "INSERT INTO tblrenfacturas (FOLIO, RENGLON, CANTIDAD, COD1_ART, DESCRIPCION, COD_UND, PRECIO, IMPORTE, NOMBRE_REF, NUM_REF, TIPO_REF) " +
+                        Conexiones.Comando(cnx, tx, "INSERT INTO tblrenfacturas (FOLIO, RENGLON, CANTIDAD, COD1_ART, DESCRIPCION, COD_UND, PRECIO, IMPORTE, NOMBRE_REF, NUM_REF, TIPO_REF) " +
                             "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                             folio, renglon, Convert.ToDecimal(fila.Cells["c1"].Value), codigo, Convert.ToString(fila.Cells["c3"].Value),
                             Convert.ToString(fila.Cells["c4"].Value), Convert.ToDecimal(fila.Cells["c5"].Value), Convert.ToDecimal(fila.Cells["c6"].Value),
@@ -193,9 +178,9 @@ namespace PS_FacturarServicios.Clases
                     {
                         string uuid = Convert.ToString(fila.Cells["dataGridViewTextBoxUuid"].Value);
                         if (uuid.Length > 0)
-                            Comando(cnx, tx, "INSERT INTO tblFacturasRelacionadas (FOLIO, UUID, TIPO_RELACION) VALUES (?, ?, ?)", folio, uuid, claveRelacion).ExecuteNonQuery();
+                            Conexiones.Comando(cnx, tx, "INSERT INTO tblFacturasRelacionadas (FOLIO, UUID, TIPO_RELACION) VALUES (?, ?, ?)", folio, uuid, claveRelacion).ExecuteNonQuery();
                     }
-                    Comando(cnx, tx, "INSERT INTO tblFEPendientes (FOLIO, FECHA) VALUES (?, ?)", folio, DateTime.Now).ExecuteNonQuery();
+                    Conexiones.Comando(cnx, tx, "INSERT INTO tblFEPendientes (FOLIO, FECHA) VALUES (?, ?)", folio, DateTime.Now).ExecuteNonQuery();
                     tx.Commit();
                     sFolioGenerado = folio;
                     return true;
@@ -214,7 +199,7 @@ namespace PS_FacturarServicios.Clases
         {
             using (DbConnection cnx = Conexion())
             {
-                return Comando(cnx, null, "UPDATE tblFacturas SET ESTATUS = 0, COD_USU_CANC = ?, FECHA_CANC = ? WHERE FOLIO = ?",
+                return Conexiones.Comando(cnx, null, "UPDATE tblFacturas SET ESTATUS = 0, COD_USU_CANC = ?, FECHA_CANC = ? WHERE FOLIO = ?",
                     usuario, DateTime.Now, folio).ExecuteNonQuery() > 0;
             }
         }
