@@ -17,16 +17,16 @@ namespace Ejemplos
 			bool resultado;
 			switch (args[0])
 			{
-				case "venta":
+				case "venta" when args.Length > 1:
 					resultado = pinpad.Venta(pinpad.noTerminal, double.Parse(args[1], CultureInfo.InvariantCulture), "PS" + DateTime.Now.Ticks, pinpad.idUsuario, pinpad.password, pinpad.idAfiliacion, "Tickets", "DSN=pv");
 					break;
-				case "cancela":
+				case "cancela" when args.Length > 1:
 					resultado = pinpad.Cancelacion(pinpad.noTerminal, args[1], pinpad.idUsuario, pinpad.password, pinpad.idAfiliacion, "Tickets", "DSN=pv");
 					break;
-				case "reimprime":
+				case "reimprime" when args.Length > 1:
 					resultado = pinpad.Reimpresion(pinpad.noTerminal, args[1], pinpad.idUsuario, pinpad.password, pinpad.idAfiliacion, "Tickets", "DSN=pv");
 					break;
-				case "vigencia":
+				case "vigencia" when args.Length > 1:
 					resultado = pinpad.ValidaVigencia(args[1]);
 					break;
 				case "ejemplo":

@@ -15,6 +15,8 @@ namespace Ejemplos
 			bool resultado = exporta.CrearExcelCofepris(args[0]);
 			Console.WriteLine("CrearExcelCofepris: " + resultado);
 			Console.WriteLine("strErrorMessage: " + exporta.strErrorMessage);
+			if (!Directory.Exists(args[0]))
+				return 1;
 			foreach (string archivo in Directory.GetFiles(args[0], "PSDatosCofepris_*.xls"))
 				Console.WriteLine("Archivo: " + archivo + " (" + new FileInfo(archivo).Length + " bytes)");
 			return 0;

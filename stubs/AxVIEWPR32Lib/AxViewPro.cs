@@ -1,8 +1,9 @@
 // Stand-in for the VIEWPR32 ActiveX print-preview control (AxVIEWPR32Lib.AxViewPro): ActiveX does
 // not run under Mono and the control is a renderer. A plain Control with the members 001 uses,
 // keeping the VIEWPR32Lib enums: it records what is drawn on each page (text with bold and
-// underline, lines with their pen style, pictures) in twips, paints the current page at
-// the zoom asked, exports a page as an image and prints the pages through a print dialog.
+// underline, lines with their pen style, pictures) in twips on an A4 page, paints the current
+// page at the zoom asked, exports a page as an image and prints the pages, each as one image,
+// through a print dialog.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -44,7 +45,7 @@ namespace AxVIEWPR32Lib
 		public event _DViewProEvents_NewParagraphLineEventHandler NewParagraphLine;
 
 		public AxHost.State OcxState { get; set; }
-		public int PageHeight { get; set; } = 8419;
+		public int PageHeight { get; set; } = 16838;
 		public int PageWidth { get; set; } = 11906;
 		public bool FontBold { get; set; }
 		public bool FontUnderline { get; set; }
@@ -104,16 +105,26 @@ namespace AxVIEWPR32Lib
 		/// <summary>Writes that page as an image to the file named (its format from the extension; EMF as PNG data).</summary>
 		public void ExportPage(string archivo, short pagina)
 		{
-			using (var imagen = new Bitmap(PageWidth * 96 / 1440, PageHeight * 96 / 1440))
-			using (Graphics g = Graphics.FromImage(imagen))
+			using (var imagen = Hoja(pagina, 96))
 			{
-				g.Clear(Color.White);
-				Dibuja(g, pagina, 96f / 1440f);
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(archivo));
 				// Through a FileStream, so that a Windows path reaches the file as MONO_IOMAP maps it.
 				using (var flujo = System.IO.File.Create(archivo))
 					imagen.Save(flujo, ImageFormat.Png);
 			}
+		}
+
+		/// <summary>The page (A4, or PageHeight tall) on a white sheet, at that many dots per inch.</summary>
+		private Bitmap Hoja(int pagina, int ppp)
+		{
+			var imagen = new Bitmap(PageWidth * ppp / 1440, PageHeight * ppp / 1440);
+			imagen.SetResolution(ppp, ppp);
+			using (Graphics g = Graphics.FromImage(imagen))
+			{
+				g.Clear(Color.White);
+				Dibuja(g, pagina, ppp / 1440f);
+			}
+			return imagen;
 		}
 
 		private void Dibuja(Graphics g, int pagina, float escala)
@@ -155,7 +166,9 @@ namespace AxVIEWPR32Lib
 				int pagina = 1;
 				documento.PrintPage += (s, e) =>
 				{
-					Dibuja(e.Graphics, pagina, 100f / 1440f);
+					// As one image in hundredths of an inch, so that text and rules keep one unit.
+					using (var hoja = Hoja(pagina, 200))
+						e.Graphics.DrawImage(hoja, 0, 0, PageWidth / 14.4f, PageHeight / 14.4f);
 					e.HasMorePages = ++pagina <= Paginas.Count;
 				};
 				documento.Print();

@@ -25,8 +25,12 @@ namespace Aplicaciones.Tests
 					}
 			};
 			Application.Idle += cerrar;
+			// Mono raises no Idle inside a box that a BeginInvoke shows during DoEvents.
+			var reloj = new Timer { Interval = 100 };
+			reloj.Tick += cerrar;
+			reloj.Start();
 			try { accion(); }
-			finally { Application.Idle -= cerrar; }
+			finally { Application.Idle -= cerrar; reloj.Dispose(); }
 			return mensajes;
 		}
 

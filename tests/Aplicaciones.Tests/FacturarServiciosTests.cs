@@ -85,6 +85,47 @@ namespace Aplicaciones.Tests
 			forma.Close();
 		}
 
+		/// <summary>A value typed into a grid's cell and committed as the user's Enter does.</summary>
+		static void Teclea(DataGridView grid, int columna, string texto)
+		{
+			grid.CurrentCell = grid[columna, grid.CurrentCellAddress.Y];
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = texto;
+			grid.EndEdit();
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void LineasYUuidTecleadosUnaVezEnLaFilaNueva()
+		{
+			var forma = Ventana();
+			forma.Activate();
+			var txtCliente = Dialogos.Control<TextBox>(forma, "txtCliente");
+			txtCliente.Text = new clsFunciones().sConfirmaCliente(Dialogos.Control<Label>(forma, "lblNombre"), "T7C");
+			var grid = Dialogos.Control<DataGridView>(forma, "dgvArticulos");
+			Llama(forma, "f7"); // right after the customer: the cursor goes to the quantity cell
+			Assert.Equal(new System.Drawing.Point(0, 0), grid.CurrentCellAddress);
+			Teclea(grid, 0, "2");
+			Assert.Equal(new System.Drawing.Point(1, 0), grid.CurrentCellAddress);
+			Teclea(grid, 1, "T7A");
+			grid.CurrentCell = grid[0, 1];
+			Teclea(grid, 0, "3");
+			Teclea(grid, 1, "T7B");
+			Assert.Equal("2.00", grid.Rows[0].Cells["c1"].Value);
+			Assert.Equal("751.50", grid.Rows[1].Cells["c6"].Value);
+			Assert.Equal(2751.50m, Etiqueta(forma, "lblSubTotal"));
+
+			var docRel = Dialogos.Control<DataGridView>(forma, "dgvDocRel");
+			Dialogos.Control<Button>(forma, "btnDocRelac").PerformClick();
+			docRel.CurrentCell = docRel[0, 0];
+			Assert.Equal(new[] { "Valor inválido" }, Dialogos.Mensajes(() => Teclea(docRel, 0, "0A1B2C3D-MALO")));
+			Assert.Equal(1, docRel.Rows.Count);
+			docRel.CurrentCell = docRel[0, 0];
+			Teclea(docRel, 0, "0A1B2C3D-1111-2222-3333-444455556666");
+			Assert.Equal("0A1B2C3D-1111-2222-3333-444455556666", docRel.Rows[0].Cells[0].Value);
+			forma.Close();
+		}
+
 		[Fact]
 		public void ClienteYArticuloVerificadosORechazados()
 		{

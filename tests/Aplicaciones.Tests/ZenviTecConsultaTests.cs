@@ -105,7 +105,7 @@ namespace Aplicaciones.Tests
 		}
 
 		[Theory]
-		[InlineData("T16DR", 9, "El Médico no está Activo")]
+		[InlineData("T16DR", 0, "El Médico no está Activo")]
 		[InlineData("T16NADIE", 1, "El usuario no tiene acceso a esta opción")]
 		public void MedicoInactivoOUsuarioSinMedicoSeDetienen(string usuario, int estatus, string mensaje)
 		{

@@ -58,39 +58,82 @@ namespace Aplicaciones.Tests
 			forma.Close();
 		}
 
+		/// <summary>
+		/// A patient with two consultations and three sign concepts: Ver consulta on the second
+		/// opens FrmHistorial with that consultation's signs.
+		/// </summary>
+		[Fact]
+		public void HistorialDeUnaConsultaConSusSignos()
+		{
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI = 'T22P'");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI) VALUES ('T22P', 'AAA PACIENTE VEINTIDOS')");
+			foreach (string sql in new[] { "DELETE FROM tblExpedientes WHERE Num_Paciente = 'T22P'", "DELETE FROM tblHistorial WHERE Num_Paciente = 'T22P'",
+				"DELETE FROM tblHistorialConceptos WHERE Num_Paciente = 'T22P'", "DELETE FROM tblConceptosCA WHERE Id_Concepto BETWEEN 970 AND 972",
+				"INSERT INTO tblExpedientes (Num_Paciente, Fch_Apertura) VALUES ('T22P', '2024-01-01')",
+				"INSERT INTO tblConceptosCA (Id_Concepto, Desc_Concepto, Tipo_Concepto, Vigente) VALUES (970, 'T22 Peso', 2, 1), (971, 'T22 Pulso', 2, 1), (972, 'T22 Talla', 2, 1)",
+				"INSERT INTO tblHistorial (Id_Consulta, Num_Paciente, Fch_Consulta, Diagnostico, Folio_Receta) VALUES (97201, 'T22P', '2024-04-01', 'Primera', 'T22F1'), (97202, 'T22P', '2024-04-02', 'Segunda', 'T22F2')" })
+				ZenviTecTests.EjecutaCa(sql);
+			// Every sign concept in use gets a value, as FrmConsulta saves them.
+			foreach (string consulta in new[] { "97201, '2024-04-01'", "97202, '2024-04-02'" })
+				ZenviTecTests.EjecutaCa("INSERT INTO tblHistorialConceptos (Num_Paciente, Id_Consulta, Cod_Concepto, Val_Concepto, Fch_Consulta) " +
+					"SELECT 'T22P', " + consulta.Split(',')[0] + ", Id_Concepto, CONCAT(Id_Concepto, '-', " + consulta.Split(',')[0] + "), " + consulta.Split(',')[1] + " FROM tblConceptosCA WHERE Tipo_Concepto = 2 AND Vigente = 1");
+			var expediente = Abre<FrmHistorialConsulta>();
+			Dialogos.Control<ComboBox>(expediente, "cmbPaciente").SelectedValue = "T22P";
+			var consultas = Dialogos.Control<DataGridView>(expediente, "dgvConsultas");
+			consultas.CurrentCell = consultas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Id_Consulta"].Value) == "97202").Cells[0];
+			var signos = new System.Collections.Generic.Dictionary<string, string>();
+			EventHandler mira = (s, e) =>
+			{
+				var historial = Application.OpenForms.OfType<FrmHistorial>().FirstOrDefault();
+				if (historial == null || signos.Count > 0) return;
+				var caja = Dialogos.Control<GroupBox>(historial, "grbConceptos");
+				foreach (Label etiqueta in caja.Controls.OfType<Label>().Where(l => l.Text.StartsWith("T22")))
+					signos[etiqueta.Text] = caja.Controls["txtBox" + etiqueta.Name.Substring(3)].Text;
+				historial.Close();
+			};
+			Application.Idle += mira;
+			try { Dialogos.Control<Button>(expediente, "btnVer").PerformClick(); }
+			finally { Application.Idle -= mira; }
+			expediente.Close();
+			Assert.Equal("970-97202", signos["T22 Peso"]);
+			Assert.Equal("971-97202", signos["T22 Pulso"]);
+			Assert.Equal("972-97202", signos["T22 Talla"]);
+		}
+
+		/// <summary>A user whom pv.tblMenusCA grants three options and Delfin.mdb has no tree for.</summary>
 		[Fact]
 		public void MenusDelUsuarioGuardadosYLeidosPorFrmMenu()
 		{
 			FenvoTorTests.Ejecuta("DELETE FROM tblUsuarios WHERE COD_USU = 'T17U'");
 			FenvoTorTests.Ejecuta("INSERT INTO tblUsuarios VALUES ('T17U', 'AAA USUARIO DIECISIETE', 1, 'x')");
+			FenvoTorTests.Ejecuta("DELETE FROM tblMenusCA WHERE COD_USUARIO = 'T17U'");
+			FenvoTorTests.Ejecuta("INSERT INTO tblMenusCA VALUES ('mnuReportes', 'T17U'), ('mnuCatalogo', 'T17U'), ('mnuCatalogoMedicos', 'T17U')");
 			BasculasTests.EjecutaDelfin("DELETE FROM tblMenusCA WHERE COD_USU = 'T17U'");
-			var forma = Abre<FrmMenus>();
-			Dialogos.Control<ComboBox>(forma, "cmbUsuario").SelectedValue = "T17U";
-			var arbol = Dialogos.Control<TreeView>(forma, "trvMenus");
-			Assert.Equal(6, arbol.Nodes.Count);
-			Assert.All(arbol.Nodes.Cast<TreeNode>(), n => Assert.False(n.Checked));
-			arbol.Nodes["mnuReportes"].Checked = true;
-			arbol.Nodes["mnuCatalogo"].Checked = true;
-			arbol.Nodes["mnuCatalogo"].Nodes["mnuCatalogoMedicos"].Checked = true;
-			Dialogos.Mensajes(() => Dialogos.Control<Button>(forma, "btnGuardar").PerformClick());
-			forma.Close();
+			Func<string> opciones = () => Valor("SELECT GROUP_CONCAT(NOMBRE_OPCION ORDER BY NOMBRE_OPCION) FROM pv.tblMenusCA WHERE COD_USUARIO = 'T17U'");
+			for (int vez = 0; vez < 2; vez++)
+			{
+				var forma = Abre<FrmMenus>();
+				Dialogos.Control<ComboBox>(forma, "cmbUsuario").SelectedValue = "T17U";
+				var arbol = Dialogos.Control<TreeView>(forma, "trvMenus");
+				Assert.Equal(6, arbol.Nodes.Count);
+				Assert.True(arbol.Nodes["mnuCatalogo"].Nodes["mnuCatalogoMedicos"].Checked);
+				Assert.True(arbol.Nodes["mnuReportes"].Checked);
+				Assert.False(arbol.Nodes["mnuArchivo"].Checked);
+				if (vez == 1)
+					arbol.Nodes["mnuReportes"].Checked = false;
+				Dialogos.Mensajes(() => Dialogos.Control<Button>(forma, "btnGuardar").PerformClick());
+				forma.Close();
+				Assert.Equal(vez == 0 ? "mnuCatalogo,mnuCatalogoMedicos,mnuReportes" : "mnuCatalogo,mnuCatalogoMedicos", opciones());
+			}
 
 			CA_General.Id_Usuario = "T17U";
 			var menu = Abre<FrmMenu>();
 			Func<string, bool> disponible = nombre => ((ToolStripMenuItem)typeof(FrmMenu).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu)).Available;
-			Assert.True(disponible("mnuReportes"));
+			Assert.False(disponible("mnuReportes"));
 			Assert.True(disponible("mnuCatalogoMedicos"));
 			Assert.False(disponible("mnuCatalogoConceptos"));
-			Assert.False(disponible("mnuConsultorio"));
 			menu.Close();
 			CA_General.Id_Usuario = "ADMIN";
-
-			var otra = Abre<FrmMenus>();
-			Dialogos.Control<ComboBox>(otra, "cmbUsuario").SelectedValue = "T17U";
-			var leido = Dialogos.Control<TreeView>(otra, "trvMenus");
-			Assert.True(leido.Nodes["mnuCatalogo"].Nodes["mnuCatalogoMedicos"].Checked);
-			Assert.False(leido.Nodes["mnuArchivo"].Checked);
-			otra.Close();
 		}
 
 		[Fact]

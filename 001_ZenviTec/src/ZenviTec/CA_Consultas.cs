@@ -343,11 +343,10 @@ namespace ZenviTec
         {
             DataTable tablatemporal;
             int cantidad = ComponentesNetGeneral.CuentaRegistroEnUnaColumna("2 AND Vigente = 1", "tblconceptosca", "Tipo_Concepto", "Tipo_Concepto", conexion);
-            cantidad--;
             tablatemporal = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT * FROM tblconceptosca WHERE Tipo_Concepto = 2 AND Vigente = 1", conexion);
             int cuenta = 0;
             int total;
-            for (; cantidad > i; i++)
+            for (int i = 0; cantidad > i; i++)
             {
                 total = ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Cod_Concepto) FROM tblHistorialConceptos WHERE Fch_Consulta = '" + fecha + "' AND Num_Paciente = '" + CA_General.Num_Paciente + "' AND Cod_Concepto = " + tablatemporal.Rows[i][0].ToString(), conexion);
                 if (total != 0)

@@ -1340,8 +1340,6 @@ namespace ZenviTec
             ultimaConsulta = ultimaFecha;
             string ultimaConsultadePaciente = ultimaConsulta.Substring(6, 4) + "-" + ultimaConsulta.Substring(3, 2) + "-" + ultimaConsulta.Substring(0, 2);
 
-            CA_General.Conexiones(Convert.ToString(CA_General.Id_Empresa));
-
             //Verifica que bases de datos tiene la empresa seleccionada
             CA_General.ConexionCA.Open();
             string db_CA = CA_General.ConexionCA.Database;
@@ -1775,9 +1773,9 @@ namespace ZenviTec
                 if (tabladedatos.Rows.Count != 0 && i < tabladedatos.Rows.Count)
                 {
                     axViewPro1.FontBold = true;
-                    axViewPro1.DrawText(10, iRenglon, "Consultorio:   " + tabladedatos.Rows[j]["Desc_Consultorio"].ToString());
+                    axViewPro1.DrawText(10, iRenglon, "Consultorio:   " + tabladedatos.Rows[i]["Desc_Consultorio"].ToString());
                     axViewPro1.FontBold = false;
-                    string aux = tabladedatos.Rows[j]["Id_Consultorio"].ToString();
+                    string aux = tabladedatos.Rows[i]["Id_Consultorio"].ToString();
                     int aux1 = 0;
                     while (i < tabladedatos.Rows.Count && aux1 != 1)
                     {
@@ -1807,7 +1805,10 @@ namespace ZenviTec
 
                         }
                         else
+                        {
                             aux1 = 1;
+                            continue; // the row opens the next group: i stays on it
+                        }
                         i++;
                     }
                     iRenglon += 350;
@@ -1870,12 +1871,12 @@ namespace ZenviTec
             decimal Sub_Comi = 0;
             decimal Total_Comi = 0;
             string sImp1, sComi1;
-            for (int j = 0; j <= ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Id_Medico) FROM tblmedicos", CA_General.ConexionBD(CA_General.Id_Empresa.ToString(), "CONX_CONSULTORIO")); j++)
+            for (int j = 0; j <= ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Id_Medico) FROM tblmedicos", CA_General.ConexionCA); j++)
             {
                 if (tabladedatos.Rows.Count != 0 && i < tabladedatos.Rows.Count)
                 {
-                    axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[j]["Nombre"].ToString());
-                    string aux = tabladedatos.Rows[j]["Medico_Consulta"].ToString();
+                    axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
+                    string aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
                     int aux1 = 0;
                     string sImp, sComi;
                     while (i < tabladedatos.Rows.Count && aux1 != 1)
@@ -1908,7 +1909,10 @@ namespace ZenviTec
                             iRenglon += 300;
                         }
                         else
+                        {
                             aux1 = 1;
+                            continue; // the row opens the next group: i stays on it
+                        }
                         i++;
                     }
                     axViewPro1.DrawText(6970, iRenglon, "Total:");
@@ -2188,15 +2192,15 @@ namespace ZenviTec
         public static void CuerpoReporteRelacionRecetas(AxViewPro axViewPro1, DataTable tabladedatos)
         {
             int i = 0;
-            for (int j = 0; j <= ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Id_Medico) FROM tblmedicos", CA_General.ConexionBD(CA_General.Id_Empresa.ToString(), "CONX_CONSULTORIO")); j++)
+            for (int j = 0; j <= ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Id_Medico) FROM tblmedicos", CA_General.ConexionCA); j++)
             {
                 if (tabladedatos.Rows.Count != 0 && i < tabladedatos.Rows.Count)
                 {
                     axViewPro1.FontBold = true;
-                    axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[j]["Nombre"].ToString());
+                    axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
                     axViewPro1.FontBold = false;
-                    string aux = tabladedatos.Rows[j]["Medico_Consulta"].ToString();
-                    string med_aux = tabladedatos.Rows[j]["Medico_Consulta"].ToString();
+                    string aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
+                    string med_aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
                     int aux1 = 0;
                     while (i < tabladedatos.Rows.Count && aux1 != 1)
                     {

@@ -183,7 +183,7 @@ namespace ZenviTec
                 Id_Medico = idmed;
                 var idmedico = Convert.ToInt32(PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatoParaComboBox("ESTATUS", "tblpersonas", "Id_Persona", idmed, ConexionCA));
 
-                if (idmedico == 9)
+                if (idmedico == 0) // "No Activo" en el catálogo de médicos
                 {
                     MessageBox.Show("El Médico no está Activo");
                     return false;

@@ -24,8 +24,8 @@ namespace ZenviTec {
         private ListBox lbxResultados;
         private Button btnElegir;
         /// <summary>
-        /// -1 means no row is chosen. It takes the list position only while it is still negative,
-        /// and Elegir resets it when the list is empty.
+        /// -1 means no row is chosen; else the row of tabladedatos of the item chosen. Elegir
+        /// resets it when the list is empty.
         /// </summary>
         private int SelectedIndex = -1;
         private IContainer components = null;
@@ -91,8 +91,8 @@ namespace ZenviTec {
 
         private void lbxResultados_SelectedIndexChanged( object sender, EventArgs e ) {
             if ( lbxResultados.SelectedItem != null && lbxResultados.SelectedItem.ToString().Length > 0 ) {
-                if ( SelectedIndex < 0 )
-                    SelectedIndex = lbxResultados.SelectedIndex;
+                // The table's row of the item chosen, whether the list is filtered or not.
+                SelectedIndex = tabladedatos.Rows.IndexOf( tabladedatos.Select( buscar + " = '" + lbxResultados.SelectedItem.ToString().Replace( "'", "''" ) + "'" )[0] );
                 // Setting the text raises txtBuscar_TextChanged, so the list is filtered again by
                 // the chosen item.
                 txtBuscar.Text = lbxResultados.SelectedItem.ToString();

@@ -38,6 +38,7 @@ namespace ZenviTec
             this.txtId.Name = "txtId";
             this.txtId.Size = new System.Drawing.Size(260, 20);
             this.txtId.TabIndex = 0;
+            this.txtId.ReadOnly = true;
             this.lbltxtConcepto.AutoSize = true;
             this.lbltxtConcepto.Location = new System.Drawing.Point(432, 15);
             this.lbltxtConcepto.Name = "lbltxtConcepto";
@@ -54,6 +55,7 @@ namespace ZenviTec
             this.cmbTipo.Name = "cmbTipo";
             this.cmbTipo.Size = new System.Drawing.Size(260, 20);
             this.cmbTipo.TabIndex = 2;
+            this.cmbTipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ckbVigente.AutoSize = true;
             this.ckbVigente.Location = new System.Drawing.Point(572, 40);
             this.ckbVigente.Name = "ckbVigente";

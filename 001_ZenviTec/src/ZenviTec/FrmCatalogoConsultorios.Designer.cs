@@ -48,6 +48,7 @@ namespace ZenviTec
             this.txtId.Name = "txtId";
             this.txtId.Size = new System.Drawing.Size(260, 20);
             this.txtId.TabIndex = 0;
+            this.txtId.ReadOnly = true;
             this.lbltxtDescripcion.AutoSize = true;
             this.lbltxtDescripcion.Location = new System.Drawing.Point(432, 15);
             this.lbltxtDescripcion.Name = "lbltxtDescripcion";

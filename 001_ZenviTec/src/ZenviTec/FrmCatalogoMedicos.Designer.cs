@@ -71,6 +71,7 @@ namespace ZenviTec
             this.txtUsuario.Name = "txtUsuario";
             this.txtUsuario.Size = new System.Drawing.Size(260, 20);
             this.txtUsuario.TabIndex = 0;
+            this.txtUsuario.ReadOnly = true;
             this.lbltxtNombre.AutoSize = true;
             this.lbltxtNombre.Location = new System.Drawing.Point(432, 15);
             this.lbltxtNombre.Name = "lbltxtNombre";

@@ -26,25 +26,28 @@ namespace ZenviTec
             dgvReceta.Columns.Add("Codigo", "Código");
         }
 
-        /// <summary>Un txtBox{n} con su lbl{n} por concepto, como los toma MuestraAntecedentes.</summary>
-        private static void Cajas(GroupBox caja, DataTable lista)
+        /// <summary>
+        /// Un txtBox{n} con su lbl{n} por concepto vigente del tipo (1 antecedentes, 2 signos), como
+        /// los toman MuestraAntecedentes y MuestraAntecedentesConcepto; devuelve los conceptos.
+        /// </summary>
+        internal static DataTable Cajas(GroupBox caja, int tipo)
         {
+            DataTable lista = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Concepto, Desc_Concepto FROM tblConceptosCA WHERE Tipo_Concepto = " + tipo + " AND Vigente = 1 ORDER BY Id_Concepto", CA_General.ConexionCA);
             for (int i = 0; i < lista.Rows.Count; i++)
             {
                 int x = 10 + (i % 2) * 235, y = 20 + (i / 2) * 26;
                 caja.Controls.Add(new Label { Name = "lbl" + i, Text = lista.Rows[i]["Desc_Concepto"].ToString(), Location = new System.Drawing.Point(x, y + 3), Size = new System.Drawing.Size(110, 20) });
                 caja.Controls.Add(new TextBox { Name = "txtBox" + i, Location = new System.Drawing.Point(x + 115, y), Size = new System.Drawing.Size(110, 20) });
             }
+            return lista;
         }
 
         private void FrmConsulta_Load(object sender, EventArgs e)
         {
             lblPaciente.Text = "Paciente: " + CA_General.Num_Paciente + ", " + CA_General.Nombre;
             CA_Consultas.ConsultaEdad(lblEdad, CA_General.ConexionCA);
-            antecedentes = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Concepto, Desc_Concepto FROM tblConceptosCA WHERE Tipo_Concepto = 1 AND Vigente = 1 ORDER BY Id_Concepto", CA_General.ConexionCA);
-            conceptos = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Concepto, Desc_Concepto FROM tblConceptosCA WHERE Tipo_Concepto = 2 AND Vigente = 1 ORDER BY Id_Concepto", CA_General.ConexionCA);
-            Cajas(grbAntecedentes, antecedentes);
-            Cajas(grbConceptos, conceptos);
+            antecedentes = Cajas(grbAntecedentes, 1);
+            conceptos = Cajas(grbConceptos, 2);
             CA_DespliegaDatos.MuestraAntecedentes(CA_General.ConexionCA, antecedentes.Rows.Count, new string[antecedentes.Rows.Count], grbAntecedentes);
             medicamentos = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable(
                 "SELECT a.COD1_ART, a.DES1_ART, COALESCE(x.EXI_ALM, 0.00) AS EXI_ALM FROM tblCatArticulos a LEFT JOIN tblExistencias x ON x.COD1_ART = a.COD1_ART ORDER BY a.DES1_ART", CA_General.ConexionPV);
@@ -85,6 +88,11 @@ namespace ZenviTec
                 receta[i, 1] = Convert.ToString(renglones[i].Cells["Medicina"].Value);
                 receta[i, 2] = Convert.ToString(renglones[i].Cells["Indicaciones"].Value);
                 receta[i, 3] = Convert.ToString(renglones[i].Cells["Cantidad"].Value);
+                if (!decimal.TryParse(receta[i, 3], out decimal cantidad))
+                {
+                    MessageBox.Show("La cantidad de " + receta[i, 1] + " debe ser un número.");
+                    return;
+                }
             }
             string precio = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatoParaComboBox("Precio", "tblServiciosMedicos", "Id_Servicio", CA_General.Tipo_Consulta.ToString(), CA_General.ConexionCA);
             decimal importe = precio.Length > 0 ? Convert.ToDecimal(precio) : 0;

@@ -30,6 +30,7 @@ namespace ZenviTec
                 "SELECT Tipo_Consulta, Medico_Consulta, Sintomas, Diagnostico, Comentarios, Folio_Receta FROM tblHistorial WHERE Id_Consulta = ?", CA_General.ConexionCA, idConsulta);
             if (consulta.Rows.Count == 0) return;
             CA_DespliegaDatos.DatosHistoral(lblServicio, rtbSintomas, rtbDiagnostico, rtbNotas, txtDoctor, consulta, CA_General.ConexionCA);
+            FrmConsulta.Cajas(grbConceptos, 2);
             int conceptos = CA_Consultas.CantidadConcepto(fecha, CA_General.ConexionCA);
             CA_DespliegaDatos.MuestraAntecedentesConcepto(CA_General.ConexionCA, conceptos, new string[conceptos], grbConceptos, fecha, idConsulta);
             CA_DespliegaDatos.DatosRecetas(dgvReceta, PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable(

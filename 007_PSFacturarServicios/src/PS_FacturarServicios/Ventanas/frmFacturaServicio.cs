@@ -834,8 +834,21 @@ namespace PS_FacturarServicios.Ventanas
 
         private void dgvArticulos_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Verifica si la celda Cantidad no esta vacia (Mono raises this event before it stores
-            // the edited value, so the cell can still be empty here)...
+            // Mono shows the value typed into the new row only once this event is over (.NET
+            // adds the row as typing starts): the handler runs again then, on the edited cell,
+            // and the cursor then goes down as Enter does.
+            if (e.RowIndex == dgvArticulos.NewRowIndex)
+            {
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    dgvArticulos.CurrentCell = dgvArticulos[e.ColumnIndex, e.RowIndex];
+                    dgvArticulos_CellEndEdit(sender, e);
+                    if (bBandera2)
+                        dgvArticulos.CurrentCell = dgvArticulos[0, e.RowIndex + 1];
+                }));
+                return;
+            }
+            // Verifica si la celda Cantidad no esta vacia...
             decimal importe;
             if (Convert.ToString(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value) != "")
             {
@@ -1024,6 +1037,10 @@ namespace PS_FacturarServicios.Ventanas
                 txtCliente.Focus();
                 txtCliente.Select();
             }
+            else if (dgvArticulos.CurrentCell == null) // Mono gives the focus with no current cell
+            {
+                dgvArticulos.CurrentCell = dgvArticulos.Rows[dgvArticulos.Rows.Count - 1].Cells["c1"];
+            }
         }
 
         private void dgvArticulos_CellLeave(object sender, DataGridViewCellEventArgs e)
@@ -1078,7 +1095,12 @@ namespace PS_FacturarServicios.Ventanas
             string uuid = "";
             string mensaje = "";
             int rowUuid = 0;
-            uuid = Convert.ToString(dgvDocRel.CurrentCell.Value);
+            if (e.RowIndex == dgvDocRel.NewRowIndex) // Mono shows the new row's value only after this event
+            {
+                BeginInvoke(new MethodInvoker(() => dgvDocRel_CellEndEdit(sender, e)));
+                return;
+            }
+            uuid = Convert.ToString(dgvDocRel[e.ColumnIndex, e.RowIndex].Value);
             rowUuid = e.RowIndex;
 
             if (!ValidarUuidRelacionado(uuid, rowUuid, out mensaje))
