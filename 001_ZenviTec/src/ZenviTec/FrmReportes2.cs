@@ -30,7 +30,12 @@ namespace ZenviTec
         {
             int anterior = caso;
             caso = -1;
+            // FrmReportes' Load points the connections at the login company; the report runs on
+            // the company chosen in the reports screen.
+            DbConnection ca = CA_General.ConexionCA, pv = CA_General.ConexionPV;
             base.OnLoad(e);
+            CA_General.ConexionCA = ca;
+            CA_General.ConexionPV = pv;
             caso = anterior;
             reporte(axViewPro1);
             numerodepagina();

@@ -299,6 +299,7 @@ namespace ZenviTec
             FrmBusqueda VentanaBusquedaCliente = new FrmBusqueda("SELECT Id_Persona, Nombre FROM tblpersonas", "Médicos", txtMedico, "Id_Persona", "Nombre", 0);
             
             VentanaBusquedaCliente.ShowDialog();
+            VentanaBusquedaCliente.Dispose(); // now: Mono's finalizer would reach this owner form from its own thread
         }
 
         private void btnPaciente_Click(object sender, EventArgs e)
@@ -323,6 +324,7 @@ namespace ZenviTec
            
 
             VentanaBusquedaCliente.ShowDialog();
+            VentanaBusquedaCliente.Dispose(); // now: Mono's finalizer would reach this owner form from its own thread
         }
 
         private void btnTipoDeServicio_Click(object sender, EventArgs e)
@@ -341,6 +343,7 @@ namespace ZenviTec
             FrmBusqueda VentanaBusquedaCliente = new FrmBusqueda("SELECT Id_Servicio, Desc_Servicio FROM tblserviciosmedicos", "Servicios Médicos", txtTipoDeServicio, "Id_servicio", "Desc_Servicio", 0);
             
             VentanaBusquedaCliente.ShowDialog();
+            VentanaBusquedaCliente.Dispose(); // now: Mono's finalizer would reach this owner form from its own thread
         }
 
         private void btnMedicamento_Click(object sender, EventArgs e)
@@ -362,6 +365,7 @@ namespace ZenviTec
                 , "Medicamentos", txtMedicamento, "COD1_ART", "DES1_ART", 1);
             
             VentanaBusquedaCliente.ShowDialog();
+            VentanaBusquedaCliente.Dispose(); // now: Mono's finalizer would reach this owner form from its own thread
         }
 
         private void btnSalir_Click(object sender, EventArgs e)
