@@ -75,6 +75,13 @@ namespace Aplicaciones.Tests
 				Dialogos.Control<Button>(consulta, "btnAgregar").PerformClick();
 			}
 			Dialogos.Control<TextBox>(consulta, "txtNoManejados").Text = "Jarabe casero";
+			// A quantity that is not a number is refused before anything is saved.
+			var receta = Dialogos.Control<DataGridView>(consulta, "dgvReceta");
+			object cantidad = receta.Rows[0].Cells["Cantidad"].Value;
+			receta.Rows[0].Cells["Cantidad"].Value = "1 caja";
+			Assert.Contains(Dialogos.Mensajes(() => Dialogos.Control<Button>(consulta, "btnGuardar").PerformClick()), m => m.Contains("debe ser un número"));
+			Assert.Equal("0", Valor("SELECT COUNT(*) FROM tblHistorial WHERE Num_Paciente = 'T16P'"));
+			receta.Rows[0].Cells["Cantidad"].Value = cantidad;
 
 			var impresos = new List<string[]>();
 			EventHandler cierra = (s, e) =>
