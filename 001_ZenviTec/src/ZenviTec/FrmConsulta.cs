@@ -32,7 +32,7 @@ namespace ZenviTec
         /// </summary>
         internal static DataTable Cajas(GroupBox caja, int tipo)
         {
-            DataTable lista = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Concepto, Desc_Concepto FROM tblConceptosCA WHERE Tipo_Concepto = " + tipo + " AND Vigente = 1 ORDER BY Id_Concepto", CA_General.ConexionCA);
+            DataTable lista = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Concepto, Desc_Concepto FROM tblConceptosCA WHERE Tipo_Concepto = ? AND Vigente = 1 ORDER BY Id_Concepto", CA_General.ConexionCA, tipo);
             for (int i = 0; i < lista.Rows.Count; i++)
             {
                 int x = 10 + (i % 2) * 235, y = 20 + (i / 2) * 26;
