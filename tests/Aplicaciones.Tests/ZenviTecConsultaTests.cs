@@ -36,7 +36,8 @@ namespace Aplicaciones.Tests
 			ZenviTecTests.EjecutaCa("INSERT INTO tblConsultorios (Id_Consultorio, Desc_Consultorio, USO_CONSULTORIO, Prefijo_Folio, Folio_Consultorio, Folio_Recibos) VALUES (960, 'Consultorio 16', 1, 'CQ', 5, 8)");
 			ZenviTecTests.EjecutaCa("INSERT INTO tblPersonas (Id_Persona, Nombre, Estatus) VALUES (960, 'DR. DIECISEIS', " + estatusMedico + ")");
 			ZenviTecTests.EjecutaCa("INSERT INTO tblMedicos (Id_Medico, Usuario, Cedula) VALUES (960, 'T16DR', 'CED16')");
-			ZenviTecTests.EjecutaCa("INSERT INTO tblExpedientes VALUES ('T16P', '2024-01-01', '1990-06-15')");
+			// The patient turns 36 tomorrow.
+			ZenviTecTests.EjecutaCa("INSERT INTO tblExpedientes VALUES ('T16P', '2024-01-01', '" + DateTime.Today.AddYears(-36).AddDays(1).ToString("yyyy-MM-dd") + "')");
 			ZenviTecTests.EjecutaCa("INSERT INTO tblConceptosCA (Id_Concepto, Desc_Concepto, Tipo_Concepto, Vigente) VALUES (960, 'Alergias', 1, 1), (961, 'Peso', 2, 1)");
 			ZenviTecTests.EjecutaCa("INSERT INTO tblServiciosMedicos (Id_Servicio, Desc_Servicio, Precio) VALUES (960, 'Consulta dieciséis', 400)");
 			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI IN ('T16P', 'T16N')");
@@ -61,13 +62,15 @@ namespace Aplicaciones.Tests
 			var consulta = new FrmConsulta();
 			consulta.Show();
 			Application.DoEvents();
-			Assert.Equal(Convert.ToString(DateTime.Now.Year - 1990), Dialogos.Control<Label>(consulta, "lblEdad").Text);
+			Assert.Equal("35", Dialogos.Control<Label>(consulta, "lblEdad").Text);
 			var antecedentes = Dialogos.Control<GroupBox>(consulta, "grbAntecedentes");
 			antecedentes.Controls["txtBox" + antecedentes.Controls.OfType<Label>().Single(l => l.Text == "Alergias").Name.Substring(3)].Text = "Penicilina";
 			var conceptos = Dialogos.Control<GroupBox>(consulta, "grbConceptos");
 			conceptos.Controls["txtBox" + conceptos.Controls.OfType<Label>().Single(l => l.Text == "Peso").Name.Substring(3)].Text = "70 kg";
 			Dialogos.Control<RichTextBox>(consulta, "rtbDiagnostico").Text = "Gripe";
 			var medicinas = Dialogos.Control<ListBox>(consulta, "lstMedicinas");
+			Dialogos.Control<TextBox>(consulta, "txtMedicina").Text = "D'Gel";
+			Assert.Empty(medicinas.Items);
 			foreach (string medicina in new[] { "ZZ Medicina A", "ZZ Medicina B" })
 			{
 				Dialogos.Control<TextBox>(consulta, "txtMedicina").Text = medicina;
@@ -109,6 +112,13 @@ namespace Aplicaciones.Tests
 			Assert.Equal(2, impresos.Count);
 			Assert.Contains("CQ0000008", impresos[1]);
 			Assert.Contains("LA CANTIDAD DE $400.00  CUATROCIENTOS CON 00/100", impresos[1]);
+		}
+
+		[Fact]
+		public void ValidaNumeroAvisaSiNoEsNumero()
+		{
+			Assert.Equal(new[] { "Capture un Número" }, Dialogos.Mensajes(() => CA_Consultas.ValidaNumero(new TextBox { Text = "abc" })));
+			Assert.Equal(new[] { "El Número no puede ser mayor de 100" }, Dialogos.Mensajes(() => CA_Consultas.ValidaNumero(new TextBox { Text = "150" })));
 		}
 
 		[Theory]

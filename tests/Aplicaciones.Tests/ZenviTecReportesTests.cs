@@ -85,5 +85,18 @@ namespace Aplicaciones.Tests
 			Assert.Contains("1500.50", detallado);
 			Assert.Contains(resumido, t => t.Contains("1500.5"));
 		}
+
+		[Fact]
+		public void LimpiarQuitaLasClavesElegidas()
+		{
+			var forma = new FrmReportesDeConsultorio();
+			forma.Show();
+			System.Windows.Forms.Application.DoEvents();
+			foreach (string caja in new[] { "txtMedico", "txtPaciente", "txtTipoDeServicio", "txtMedicamento" })
+				Dialogos.Control<System.Windows.Forms.TextBox>(forma, caja).Tag = "940";
+			Dialogos.Control<System.Windows.Forms.Button>(forma, "btnLimpiar").PerformClick();
+			Assert.All(new[] { "txtMedico", "txtPaciente", "txtTipoDeServicio", "txtMedicamento" }, caja => Assert.Null(Dialogos.Control<System.Windows.Forms.TextBox>(forma, caja).Tag));
+			forma.Close();
+		}
 	}
 }

@@ -115,10 +115,42 @@ namespace Aplicaciones.Tests
 			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'TB%'");
 		}
 
+		[Fact]
+		public void BusquedaSinElegirNoCambiaLaCajaYVaciaLimpia()
+		{
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'TB%'");
+			FenvoTorTests.Ejecuta("INSERT INTO tblCatClientes (COD_CLI, NOM_CLI) VALUES ('TBA', 'ANA TB'), ('TBB', 'BETO TB')");
+			CA_General.Conexiones("1");
+			var caja = new TextBox { Text = "ANA TB", Tag = "TBA" };
+			Func<FrmBusqueda> abre = () =>
+			{
+				var b = new FrmBusqueda("SELECT COD_CLI, NOM_CLI FROM tblCatClientes WHERE COD_CLI LIKE 'TB%' ORDER BY NOM_CLI", "Pacientes", caja, "COD_CLI", "NOM_CLI", 1);
+				b.Show();
+				Application.DoEvents();
+				return b;
+			};
+			var busqueda = abre();
+			// Text typed, Enter in the list with no item chosen: nothing is taken.
+			Dialogos.Control<TextBox>(busqueda, "txtBuscar").Text = "TB";
+			typeof(FrmBusqueda).GetMethod("lbxResultados_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(busqueda, new object[] { null, new KeyEventArgs(Keys.Enter) });
+			// An item chosen, then the window left with Esc: the box keeps its text and key.
+			Dialogos.Control<ListBox>(busqueda, "lbxResultados").SelectedIndex = 1;
+			Dialogos.Mensajes(() => typeof(FrmBusqueda).GetMethod("FrmBusqueda_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(busqueda, new object[] { null, new KeyEventArgs(Keys.Escape) }), DialogResult.Yes);
+			Assert.False(busqueda.Visible);
+			Assert.Equal("ANA TB", caja.Text);
+			Assert.Equal("TBA", caja.Tag);
+			// Left with the search box empty: the box is cleared.
+			abre().Close();
+			Assert.Equal("", caja.Text);
+			Assert.Equal("", caja.Tag);
+			FenvoTorTests.Ejecuta("DELETE FROM tblCatClientes WHERE COD_CLI LIKE 'TB%'");
+		}
+
 		[Theory]
 		[InlineData("0.50", "CERO CON 50/100")]
 		[InlineData("1250.75", "MIL DOSCIENTOS CINCUENTA CON 75/100")]
 		[InlineData("1000000", "UN MILLON CON 00/100")]
+		[InlineData("-150.25", "MENOS CIENTO CINCUENTA CON 25/100")]
 		public void NumeroALetras(string importe, string letras)
 		{
 			Assert.Equal(letras, CA_Consultas.NumeroALetras(importe));

@@ -47,9 +47,9 @@ namespace PS_ComponentesNET
 		}
 
 		/// <summary>Lo mismo sobre Delfin.mdb (SQL de Access).</summary>
-		public static DataTable ObtieneDatosParaDataTableDelfin(string sql, DbConnection cn)
+		public static DataTable ObtieneDatosParaDataTableDelfin(string sql, DbConnection cn, params object[] valores)
 		{
-			return ObtieneDatosParaDataTable(sql, cn);
+			return ObtieneDatosParaDataTable(sql, cn, valores);
 		}
 
 		/// <summary>
@@ -92,9 +92,9 @@ namespace PS_ComponentesNET
 			return Convert.ToInt32(Usa(cn, () => Comando(cn, sql + "?", valor.Trim()).ExecuteScalar()));
 		}
 
-		public static int CuentaRegistroConVariasCondiciones(string sqlCount, DbConnection cn)
+		public static int CuentaRegistroConVariasCondiciones(string sqlCount, DbConnection cn, params object[] valores)
 		{
-			return Convert.ToInt32(Usa(cn, () => Comando(cn, sqlCount).ExecuteScalar()));
+			return Convert.ToInt32(Usa(cn, () => Comando(cn, sqlCount, valores).ExecuteScalar()));
 		}
 
 		/// <summary>La primera columna del primer registro como texto, o "".</summary>

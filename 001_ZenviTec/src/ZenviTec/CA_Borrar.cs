@@ -157,7 +157,7 @@ namespace ZenviTec
         public static void LimpiaTreeView(string codigoUsuario, TreeView treeMenus)
         {
             CA_General.ConexionD = CA_General.ConexionDelfin();
-            DataTable defaultMenu = ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, COD_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU = 0 AND COD_USU ='" + codigoUsuario + "' ORDER BY COD_MENU;", CA_General.ConexionD);
+            DataTable defaultMenu = ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, COD_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU = 0 AND COD_USU = ? ORDER BY COD_MENU;", CA_General.ConexionD, codigoUsuario);
             TreeNode defaultChildren;
             TreeNode childrenChildren;
             DataTable childMenu;
@@ -168,7 +168,7 @@ namespace ZenviTec
                 int padreTemporal = 0;
                 childrenChildren.Text = defaultMenu.Rows[i]["CAPTION_MENU"].ToString();
                 padreTemporal = Convert.ToInt32(defaultMenu.Rows[i]["COD_MENU"]);
-                childMenu = ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, TIPO_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU =" + padreTemporal + " AND COD_USU ='" + codigoUsuario + "';", CA_General.ConexionD);
+                childMenu = ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, TIPO_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU =" + padreTemporal + " AND COD_USU = ?;", CA_General.ConexionD, codigoUsuario);
                 if (childMenu.Rows.Count != 0)
                 {
                     for (int j = 0; j < childMenu.Rows.Count; j++)

@@ -25,7 +25,7 @@ namespace ZenviTec
         //Busca en CA_Medicos el Identificador 
         public static string BuscaUsuarioEnCA(string Id)
         {
-            seleccion = "SELECT COUNT(Id_Medico) FROM tblMedicos WHERE Id_Medico = '" + Id + "'";
+            seleccion = "SELECT COUNT(Id_Medico) FROM tblMedicos WHERE Id_Medico = " + Convert.ToInt32(Id);
             return seleccion;
         }
 
@@ -132,11 +132,12 @@ namespace ZenviTec
             //Lo primero es traer la fecha de nacimiento del paciente. Ya tenemos su Num_Paciente gracias a la función Busca Expediente
             string Fecha = ComponentesNetGeneral.ObtieneDatoParaComboBox("Nac_Paciente", "tblExpedientes", "Num_Paciente", CA_General.Num_Paciente, conexion);
 
-            //Filtramos la cadena, que está en el formato dd/MM/yyyy y solo queremos el año.
+            //Filtramos la cadena, que está en el formato dd/MM/yyyy: el mes y día del cumpleaños, y el año.
+            string mesDia = Fecha.Substring(3, 2) + Fecha.Substring(0, 2);
             Fecha = Fecha.Substring(6, 4);
 
-            //Hacemos un cast a las dos cadenas para poder restar el año actual y el leído. Notamos que se lee como cadena.
-            edad.Text = Convert.ToString(DateTime.Now.Year - Convert.ToInt32(Fecha));
+            //Hacemos un cast a las dos cadenas para poder restar el año actual y el leído, menos uno si aún no cumple años este año.
+            edad.Text = Convert.ToString(DateTime.Now.Year - Convert.ToInt32(Fecha) - (string.CompareOrdinal(DateTime.Now.ToString("MMdd"), mesDia) < 0 ? 1 : 0));
         }
 
         //Esta función es para mostrar en el historial únicamente la fecha al hacer clic en el DataGrid
@@ -161,9 +162,15 @@ namespace ZenviTec
                 numeros.Text = "0";
             }
 
-            if (Convert.ToDouble(numeros.Text) >= 0)
+            double numero;
+            if (!double.TryParse(numeros.Text, out numero))
             {
-                if (Convert.ToDouble(numeros.Text) > 100)
+                MessageBox.Show("Capture un Número");
+                numeros.Focus();
+            }
+            else if (numero >= 0)
+            {
+                if (numero > 100)
                 {
                     MessageBox.Show("El Número no puede ser mayor de 100");
                     numeros.Focus();
@@ -198,7 +205,7 @@ namespace ZenviTec
                 if (Folio == "")//Si el folio de Configuración está vacío, se ocupa el del Consultorio
                 {
                     bFolioMedico = false;
-                    Folio = ComponentesNetGeneral.ObtieneDatoParaComboBox("Folio_Recibos", "tblConsultorios", "Id_Consultorio", CA_General.Id_Consultorios, conexion);
+                    Folio = ComponentesNetGeneral.ObtieneDatoParaComboBox("Folio_Consultorio", "tblConsultorios", "Id_Consultorio", CA_General.Id_Consultorios, conexion);
                 }
             }
 
@@ -256,6 +263,8 @@ namespace ZenviTec
             {
                 return "";
             }
+            if (nro < 0)
+                return "MENOS " + NumeroALetras(Convert.ToString(-nro));
 
             entero = Convert.ToInt64(Math.Truncate(nro));
             decimales = Convert.ToInt32(Math.Round((nro - entero) * 100, 2));
@@ -348,7 +357,7 @@ namespace ZenviTec
             int total;
             for (int i = 0; cantidad > i; i++)
             {
-                total = ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Cod_Concepto) FROM tblHistorialConceptos WHERE Fch_Consulta = '" + fecha + "' AND Num_Paciente = '" + CA_General.Num_Paciente + "' AND Cod_Concepto = " + tablatemporal.Rows[i][0].ToString(), conexion);
+                total = ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Cod_Concepto) FROM tblHistorialConceptos WHERE Fch_Consulta = ? AND Num_Paciente = ? AND Cod_Concepto = ?", conexion, fecha, CA_General.Num_Paciente, tablatemporal.Rows[i][0]);
                 if (total != 0)
                 {
                     cuenta++;

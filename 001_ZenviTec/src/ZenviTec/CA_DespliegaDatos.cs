@@ -615,7 +615,7 @@ namespace ZenviTec
         /// </summary>
         public static void FiltroPaciente(ListBox Datos, TextBox Buscador, DataTable TablaDeDatos, string Filtro, string Columna1, string Columna2, string Columna3, int tamaño)
         {
-            DataRow[] Fila = TablaDeDatos.Select(Filtro + Buscador.Text + "%'");
+            DataRow[] Fila = TablaDeDatos.Select(Filtro + Buscador.Text.Replace("'", "''") + "%'");
             Datos.Items.Clear();
             string codigo;
             int posicion;
@@ -634,7 +634,7 @@ namespace ZenviTec
         /// </summary>
         public static void Filtro(ListBox Datos, TextBox Buscador, DataTable TablaDeDatos, string Filtro, string Columna1, string Columna2, string Columna3, int tamaño)
         {
-            DataRow[] Fila = TablaDeDatos.Select(Filtro + Buscador.Text + "%'");
+            DataRow[] Fila = TablaDeDatos.Select(Filtro + Buscador.Text.Replace("'", "''") + "%'");
             Datos.Items.Clear();
             if (Fila.Length != 0)
             {
@@ -977,6 +977,7 @@ namespace ZenviTec
                                 System.Drawing.Bitmap image = new System.Drawing.Bitmap(Imagen);
                                 //Se coloca  nuestro logo de la institución PARA ANEXO
                                 image.Save(Application.StartupPath + "\\imagen temporal.bmp", System.Drawing.Imaging.ImageFormat.Bmp);                                
+                                image.Dispose();
                                 axViewPro1.DrawPicture(Application.StartupPath + "\\imagen temporal.bmp", 9160, 0, 1440, 1430);                                
                             }
                         }
@@ -1385,7 +1386,8 @@ namespace ZenviTec
                             }
                         }
                     }
-                    sql = sql + ")";
+                    if (contador == 1)
+                        sql = sql + ")";
                     string sql1 = sql + ordenamiento2;
                     tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
                     CuerpoReporteRelacionConsultas(axViewPro1, tabladedatos, numeroConsultorios);
@@ -1438,7 +1440,8 @@ namespace ZenviTec
                             }
                         }
                     }
-                    sql = sql + ")";
+                    if (contador == 1)
+                        sql = sql + ")";
 
                     ordenamiento2 = "ORDER BY " + db_CA + ".tblPersonas.Nombre, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblServiciosMedicos.Desc_Servicio";
                     sql1 = sql + ordenamiento2;

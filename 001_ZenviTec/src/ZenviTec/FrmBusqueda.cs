@@ -96,8 +96,6 @@ namespace ZenviTec {
                 // Setting the text raises txtBuscar_TextChanged, so the list is filtered again by
                 // the chosen item.
                 txtBuscar.Text = lbxResultados.SelectedItem.ToString();
-                // The caller's Tag is updated on every selection, before Elegir is pressed.
-                temporal.Tag = tabladedatos.Rows[SelectedIndex][identificadorBuscado].ToString();
                 btnElegir.Enabled = true;
             }
         }
@@ -112,8 +110,8 @@ namespace ZenviTec {
         }
 
         private void lbxResultados_KeyDown( object sender, KeyEventArgs e ) {
-            // Enter in the list acts the same as the Elegir button.
-            if ( e.KeyCode == Keys.Enter ) {
+            // Enter in the list acts the same as the Elegir button, which needs an item chosen.
+            if ( e.KeyCode == Keys.Enter && btnElegir.Enabled ) {
                 btnElegir_Click( sender, e );
             }
         }
@@ -223,7 +221,7 @@ namespace ZenviTec {
             StartPosition = FormStartPosition.CenterScreen;
             Load += new EventHandler( FrmBusqueda_Load );
             KeyDown += new KeyEventHandler( FrmBusqueda_KeyDown );
-            Leave += new EventHandler( FrmBusqueda_Leave );
+            FormClosed += new FormClosedEventHandler( FrmBusqueda_Leave );
             ResumeLayout( false );
             PerformLayout();
         }

@@ -259,6 +259,7 @@ namespace ZenviTec
                 if (sregistro.HasRows)
                 {
                     sregistro.Read();
+                    sregistro.Close();
                     mnuItem.Enabled = true;   
                     for(short x=0; x<mnuItem.DropDownItems.Count; x++)
                     {
@@ -279,6 +280,7 @@ namespace ZenviTec
                             mnuItem.DropDownItems[x].Enabled = false;
                             mnuItem.DropDownItems[x].Visible = false;
                         }
+                        sregistro1.Close();
                     }
 
                 }

@@ -71,6 +71,7 @@ namespace ZenviTec
                 txtMedico.Text = "";
                 txtPaciente.Text = "";
                 txtTipoDeServicio.Text = "";
+                txtMedicamento.Tag = txtMedico.Tag = txtPaciente.Tag = txtTipoDeServicio.Tag = null;
                 txtDe.Text = "";
                 txtA.Text = "";
                 dtpInicio.ResetText();
@@ -404,6 +405,7 @@ namespace ZenviTec
             txtMedico.Text = "";
             txtPaciente.Text = "";
             txtTipoDeServicio.Text = "";
+            txtMedicamento.Tag = txtMedico.Tag = txtPaciente.Tag = txtTipoDeServicio.Tag = null;
             txtDe.Text = "";
             txtA.Text = "";
             dtpInicio.ResetText();
