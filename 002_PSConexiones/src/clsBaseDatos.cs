@@ -33,6 +33,7 @@ using PS_Conexiones;using PS_VariablesGlobales;using PS_FacturarServicios;namesp
 			//---
 			FrmBusqueda fInicio = new FrmBusqueda(sentencia, cnx);
 			fInicio.ShowDialog();
+			fInicio.Dispose();
 			// The result is whatever FrmBusqueda left in Globales.sCodigoSeleccionado when the
 			// dialog closed.
 			regresa = Globales.sCodigoSeleccionado;

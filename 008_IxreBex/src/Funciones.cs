@@ -98,6 +98,7 @@ namespace IxreBex
             // ShowDialog blocks until the window is closed, so the caller gets the JSON only after
             // the user dismisses the form.
             fr.ShowDialog();
+            fr.Dispose();
             return JsonConvert.SerializeObject(Ingredientes, Newtonsoft.Json.Formatting.Indented);
         }
         /// <summary>
@@ -109,8 +110,10 @@ namespace IxreBex
             clsBaseDatos db = new clsBaseDatos();
             foreach (DataRow item in Ingredientes.Rows)
             {
-                // Recursion has no depth limit and no visited set, so a component that lists
-                // itself or an ancestor as an INGREDIENTE never returns.
+                // A row whose INGREDIENTE is its own article describes that ingredient itself,
+                // as on the root node, and is no child of it. Recursion has no depth limit and no
+                // visited set, so a component that lists an ancestor as an INGREDIENTE never returns.
+                if (item["INGREDIENTE"].ToString() == item["COD1_ART"].ToString()) continue;
                 DataTable Componentes = db.datatableBD($"SELECT * FROM tblModifComanda WHERE COD_MESA = '{Escapa(item["COD_MESA"].ToString())}' AND NUM_COM = {item["NUM_COM"].ToString()} AND NUM_REN = {item["NUM_REN"].ToString()} AND COD1_ART = '{Escapa(item["INGREDIENTE"].ToString())}'");
                 Ing.Add(new clsDespliegaIng
                 {

@@ -47,6 +47,28 @@ namespace Aplicaciones.Tests
 			return (forma, mensajes);
 		}
 
+		/// <summary>
+		/// SQL Server strings through Conexiones.Conexion, of 002 and of 007's own copy: no server
+		/// answers here (named pipes fail at once on this system), so null comes back, and the
+		/// string it tried is kept. A short last part gives an empty server, which takes the
+		/// 15 s connection timeout, so only one copy tries it.
+		/// </summary>
+		[Theory]
+		[InlineData("PSInterfacesBasculas")]
+		[InlineData("PS_FacturarServicios")]
+		public void CadenaSqlServerDeWindowsOCortaDaNulo(string ensamblado)
+		{
+			Type conexiones = Assembly.Load(ensamblado).GetType("PS_Conexiones.Conexiones");
+			Func<string, string> intenta = cadena =>
+			{
+				Assert.Null(conexiones.GetMethod("Conexion", new[] { typeof(string) }).Invoke(null, new object[] { cadena }));
+				return (string)conexiones.GetField("sCadenaDeConexionGlobal").GetValue(null);
+			};
+			Assert.Equal("Server=np:SERVIDOR;Initial Catalog=pv;Trusted_Connection=Yes;", intenta("Provider=SQLOLEDB.1; Integrated Security=SSPI; Persist Security Info=False; Initial Catalog=pv; Data Source=np:SERVIDOR"));
+			if (ensamblado == "PSInterfacesBasculas")
+				Assert.Equal("Server=;;Trusted_Connection=Yes;", intenta("Provider=SQLOLEDB.1; Password=x; Persist Security Info=True; User ID=sa; Initial Catalog=pv; Srv"));
+		}
+
 		[Fact]
 		public void EmpresasEnOrdenDeRenglon()
 		{

@@ -57,7 +57,7 @@ namespace Aplicaciones.Tests
 		public void PlatilloConModificadoresAnidados(string cnx)
 		{
 			Limpia("T8A");
-			FenvoTorTests.Ejecuta("INSERT INTO tblModifComanda VALUES ('T8A',1,1,'T8PLATO','T8PLATO',3,0),('T8A',1,1,'T8PLATO','T8SALSA',1.5,1),('T8A',1,1,'T8SALSA','T8CHILE',2,1),('T8A',1,1,'T8SALSA','T8AJO',1,0),('T8A',1,1,'T8CHILE','T8PAN',4,0)");
+			FenvoTorTests.Ejecuta("INSERT INTO tblModifComanda VALUES ('T8A',1,1,'T8PLATO','T8PLATO',3,0),('T8A',1,1,'T8PLATO','T8SALSA',1.5,1),('T8A',1,1,'T8SALSA','T8CHILE',2,1),('T8A',1,1,'T8SALSA','T8AJO',1,0),('T8A',1,1,'T8CHILE','T8PAN',4,0),('T8A',1,1,'T8CHILE','T8CHILE',2,1)");
 			FenvoTorTests.Ejecuta("INSERT INTO tblcomandas VALUES ('T8A',1,1,'T8PLATO','Bien cocido')");
 			var raiz = Despliega("T8A", 1, "T8PLATO", cnx);
 			Assert.Equal("Plato", (string)raiz["DES_ART"]);

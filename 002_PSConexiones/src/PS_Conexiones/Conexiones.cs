@@ -64,7 +64,7 @@ namespace PS_Conexiones {
 				//---
 				var CadenaDeDatos = sCadenaDeConexion;
 				var aCadenaDeDatosPartido = CadenaDeDatos.Split(';');
-				if (aCadenaDeDatosPartido.Length >= 6)
+				if (aCadenaDeDatosPartido.Length >= 6 && aCadenaDeDatosPartido[5].Length >= 13)
 				{
 					sServidor = aCadenaDeDatosPartido[5].Substring(13, aCadenaDeDatosPartido[5].Length - 13);
 					sBaseDeDatos = aCadenaDeDatosPartido[4].Substring(1);
@@ -78,6 +78,14 @@ namespace PS_Conexiones {
 				}
 				else
 				{
+					// Windows security has no user nor password: the last two parts are the
+					// database and the server, cut the same way.
+					int iUltima = aCadenaDeDatosPartido.Length - 1;
+					if (iUltima > 0 && aCadenaDeDatosPartido[iUltima].Length >= 13)
+					{
+						sServidor = aCadenaDeDatosPartido[iUltima].Substring(13);
+						sBaseDeDatos = aCadenaDeDatosPartido[iUltima - 1].Substring(1);
+					}
 					CadenaDeConexionSQL = "Server=" + sServidor + ";" + sBaseDeDatos + ";Trusted_Connection=Yes;";
 				}
 				sCadenaDeConexion = CadenaDeConexionSQL;

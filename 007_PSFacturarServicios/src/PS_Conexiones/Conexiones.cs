@@ -50,7 +50,7 @@ namespace PS_Conexiones
                 string sCadenaResultado = "";
                 sDevuelveDatos = sCadenaDeConexion.Split(';');
                 // VALIDA SEGURIDAD DEL SERVIDOR (WINDOWS o SQL SERVER)
-                if (sDevuelveDatos.Length >= 6)
+                if (sDevuelveDatos.Length >= 6 && sDevuelveDatos[5].Length >= 13)
                 {
                     // SQL SERVER SECURITY
                     sBaseDeDatos = sDevuelveDatos[5].Substring(13, sDevuelveDatos[5].Length - 13);
@@ -66,7 +66,14 @@ namespace PS_Conexiones
                 }
                 else
                 {
-                    // WINDOWS SECURITY
+                    // WINDOWS SECURITY: no user nor password, the last two fields are the
+                    // database and the server, cut the same way.
+                    int iUltimo = sDevuelveDatos.Length - 1;
+                    if (iUltimo > 0 && sDevuelveDatos[iUltimo].Length >= 13)
+                    {
+                        sBaseDeDatos = sDevuelveDatos[iUltimo].Substring(13);
+                        sConexionCadena = sDevuelveDatos[iUltimo - 1].Substring(1);
+                    }
                     sCadenaResultado = "Server=" + sBaseDeDatos + ";" + sConexionCadena + ";Trusted_Connection=Yes;";
                 }
                 sCadenaDeConexion = sCadenaResultado;

@@ -27,6 +27,7 @@ namespace PS_FacturarServicios
             frmFacturaServicio Factura = new frmFacturaServicio();
             // Modal: returns only after the billing form is closed.
             Factura.ShowDialog();
+            Factura.Dispose();
 
         }
 
