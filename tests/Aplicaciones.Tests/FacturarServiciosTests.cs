@@ -82,7 +82,60 @@ namespace Aplicaciones.Tests
 			Assert.Equal(150m, Etiqueta(forma, "lblIVA"));
 			Assert.Equal(150m, Etiqueta(forma, "lblISR"));
 			Assert.Equal(1560m, Etiqueta(forma, "lblTotal"));
+			// An emptied withholding counts as 0.
+			Dialogos.Control<TextBox>(forma, "txtISR").Text = "";
+			Llama(forma, "totales");
+			Assert.Equal(0m, Etiqueta(forma, "lblISR"));
+			Assert.Equal(1710m, Etiqueta(forma, "lblTotal"));
 			forma.Close();
+		}
+
+		/// <summary>The article look-up as F7 opens it; the test's codes in its grid, after a filter when one is given.</summary>
+		static string[] Articulos(string filtro)
+		{
+			Globales.sCadenaDeConexionBD = "DSN=pv";
+			Globales.bytManejadorBD = 4;
+			string[] codigos = null;
+			EventHandler lee = null;
+			lee = (s, e) =>
+			{
+				Form busqueda = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "FrmBusqueda");
+				if (busqueda == null) return;
+				Application.Idle -= lee;
+				if (filtro != null)
+				{
+					Dialogos.Control<TextBox>(busqueda, "txtFiltro").Text = filtro;
+					Dialogos.Control<Button>(busqueda, "btnFiltrar").PerformClick();
+				}
+				codigos = Dialogos.Control<DataGridView>(busqueda, "dgvBusqueda").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+					.Select(r => r.Cells[0].Value.ToString()).Where(c => c.StartsWith("T7")).ToArray();
+				busqueda.Close();
+			};
+			Application.Idle += lee;
+			new clsFunciones().sCuadroBusquedaArticulo("");
+			return codigos;
+		}
+
+		[Fact]
+		public void BusquedaDeArticulosSinElGrupoDeVentaAlPublico()
+		{
+			FenvoTorTests.Ejecuta("DELETE FROM tblGpoArticulos WHERE COD_AGR = 77");
+			FenvoTorTests.Ejecuta("INSERT INTO tblGpoArticulos VALUES (77, 'T7B')");
+			try
+			{
+				FenvoTorTests.Ejecuta("UPDATE tblParametrosGenerales SET TA_ACT = '1', TA_AGR = 77");
+				Assert.Equal(new[] { "T7A" }, Articulos(null));
+				Assert.Equal(new[] { "T7A" }, Articulos("Servicio"));
+				// With no parameters row the catalogue is listed whole.
+				FenvoTorTests.Ejecuta("DELETE FROM tblParametrosGenerales");
+				Assert.Equal(new[] { "T7A", "T7B" }, Articulos(null));
+			}
+			finally
+			{
+				FenvoTorTests.Ejecuta("DELETE FROM tblParametrosGenerales");
+				FenvoTorTests.Ejecuta("INSERT INTO tblParametrosGenerales (COD_SUCU, TA_ACT, TA_AGR, RFC_EMP, NOM_EMP, REGIMEN_EMP, CP_EMP) VALUES ('1', '0', 0, 'EKU9003173C9', 'EMPRESA DE PRUEBAS', '601', '64000')");
+				FenvoTorTests.Ejecuta("DELETE FROM tblGpoArticulos WHERE COD_AGR = 77");
+			}
 		}
 
 		/// <summary>A value typed into a grid's cell and committed as the user's Enter does.</summary>

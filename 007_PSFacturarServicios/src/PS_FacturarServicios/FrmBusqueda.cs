@@ -76,9 +76,9 @@ namespace PS_FacturarServicios
                     // Si el articulo de venta a publico esta activado en parámetros entonces se excluyen
                     // de la lista los artículos de su agrupación.
                     sActivoTA = Conexiones.DevuelveValorConSentencia(conexion, "SELECT TA_ACT FROM tblParametrosGenerales");
-                    // Only the exact value "0" loads the catalogue as is. Any other value,
-                    // including "" when the parameters table has no row, takes the exclusion path.
-                    if (sActivoTA == "0")
+                    // "0", or "" when the parameters table has no row, loads the catalogue as is.
+                    // Any other value takes the exclusion path.
+                    if (sActivoTA == "0" || sActivoTA == "")
                     {
                         tablaDeDatos = Conexiones.DevuelveDataTable(conexion, sentencia);
                     }
@@ -206,6 +206,9 @@ namespace PS_FacturarServicios
                 }
                 DataTable tablaFiltrada = new DataTable();
                 tablaFiltrada = Conexiones.DevuelveDataTable(conexion, SqlUltra);
+                // The public-sale group's articles stay out of the filtered list as they do at open.
+                if (tablasDeDatos2 != null)
+                    tablaFiltrada = JuntaTablasArticulos(tablaFiltrada, tablasDeDatos2);
                 ControlesNetGeneral.LlenaGrid(dgvBusqueda, tablaFiltrada);
             }
             else

@@ -228,6 +228,7 @@ namespace PS_FacturarServicios.Ventanas
                 // The grid reuses one editing control for every cell, so this handler can still be
                 // attached when the code column is edited. bBandera, not the subscription, decides
                 // whether the filter applies.
+                e.Control.KeyPress -= new KeyPressEventHandler(SoloNumerosYSignosEnCelda); // una sola vez por control
                 e.Control.KeyPress += new KeyPressEventHandler(SoloNumerosYSignosEnCelda); // le asignamos la funcion que maneja el evento presionar tecla
 
                 // Si no esta en la celda CODIGO habilitamos la bandera
@@ -494,6 +495,9 @@ namespace PS_FacturarServicios.Ventanas
                 imp += dImpustos;
             if (imp2Tipo == 1)
                 imp += dImpuestos2;
+            // An emptied withholding box counts as 0.
+            if (txtIVA.Text.Trim() == "") txtIVA.Text = "0";
+            if (txtISR.Text.Trim() == "") txtISR.Text = "0";
             // The VAT withholding field is only editable when one of the two selected taxes has
             // TIPO_IMP 1, as loaded by TipoIva. Otherwise it is forced to 0 so no withholding
             // remains from an earlier choice.
