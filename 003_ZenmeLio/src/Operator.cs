@@ -394,9 +394,9 @@ namespace ZenmeLio
                 exceptionError = e.Message;
             }
 
-            // Reached when no port was found or serialization failed; passing null gives the
-            // generic "terminal not found" message.
-            return defaultError(null);
+            // Reached when no port was found or serialization failed: the exception's message, or
+            // the generic "terminal not found" one when there is none.
+            return defaultError(exceptionError);
         }
 
         public String sendPrint(String orderIdData)
@@ -543,10 +543,10 @@ namespace ZenmeLio
 
             string resultEncode = comPort.ReadExisting();
 
-            // For confirm the port is left open and the local SerialPort is not kept, so it stays
-            // unclosed until it is finalized.
+            // Confirm does not pass the reply on.
             if (idreport == 1)
             {
+                comPort.Close();
                 return "";
             }
             else

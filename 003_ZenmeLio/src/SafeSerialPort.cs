@@ -31,7 +31,7 @@ namespace ZenmeLio
         }
         /// <summary>
         /// Hides the base Open rather than overriding it, so calls through a SerialPort reference
-        /// bypass this; open errors are swallowed, leaving the port closed.
+        /// bypass this; open errors reach the caller.
         /// </summary>
         public new void Open()
         {
@@ -44,6 +44,7 @@ namespace ZenmeLio
             }
             catch
             {
+                throw;
             }
 
         }
@@ -57,7 +58,7 @@ namespace ZenmeLio
          
             if (disposing && Container != null)
             {
-                Container.Dispose();
+                Container.Remove(this);
             }
             try
             {

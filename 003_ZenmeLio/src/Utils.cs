@@ -202,6 +202,7 @@ namespace ZenmeLio
         //used in the dll because the protocol has the data hex encoded.
         public static string ConvertHexToString(string hexString)
         {
+            if (hexString.Length == 0) return "";
             var sb = new StringBuilder();
             for (; hexString.Length > 0; hexString = hexString.Substring(2))
             {

@@ -85,5 +85,28 @@ namespace Aplicaciones.Tests
 			Assert.Equal("AHORA MISMO ", texto.Substring(44));
 			Assert.Equal("CORTO", Utils.ProcessStringForDisplay("CORTO", 22));
 		}
+
+		[Fact]
+		public void HexATextoConYSinDatos()
+		{
+			Assert.Equal("ABC", Utils.ConvertHexToString("414243"));
+			Assert.Equal("", Utils.ConvertHexToString(""));
+		}
+
+		[Fact]
+		public void PuertoSeguroAvisaSiNoAbreYDejaASuContenedor()
+		{
+			Assert.ThrowsAny<Exception>(() => new SafeSerialPort("/dev/no-existe").Open());
+			var contenedor = new System.ComponentModel.Container();
+			var vecino = new System.ComponentModel.Component();
+			bool vecinoDesechado = false;
+			vecino.Disposed += (s, e) => vecinoDesechado = true;
+			var puerto = new SafeSerialPort("/dev/no-existe");
+			contenedor.Add(vecino);
+			contenedor.Add(puerto);
+			puerto.Dispose();
+			Assert.False(vecinoDesechado);
+			Assert.Single(contenedor.Components);
+		}
 	}
 }
