@@ -237,6 +237,7 @@ namespace PS_Banorte
         public void Transacciones (String impresora)
         {
             this.mensaje = "";
+            this.bandera = false;
 
             // Receipts format the date with ToLongDateString under this culture, so it appears in
             // Mexican Spanish. Parsing the response date uses the invariant culture, so the thread
@@ -491,17 +492,19 @@ namespace PS_Banorte
             catch (Exception e)
             {
                 this.mensaje = "Falla al procesar transacción: " + FormatoString(e.Message);
-                this.respuesta = false;
+                // A sale the bank approved stays approved, though its receipt could not be made.
+                this.respuesta = this.bandera;
             }
         }
         /// <summary>
         /// Cancels the sale whose reference is in folioPS. On approval it prints two cancellation
-        /// receipts. On success respuesta is not set, so it keeps the value from the previous call.
+        /// receipts. respuesta is true once the bank answers.
         /// </summary>
         public void Cancelar(String impresora)
         {
 
             this.mensaje = "";
+            this.bandera = false;
 
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX", false);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-MX", false);
@@ -571,8 +574,6 @@ namespace PS_Banorte
                 switch (resultado_payw)
                 {
                     case "A":
-                        // bandera is not cleared earlier in this method. A value of true left by a
-                        // previous call survives a declined cancellation.
                         this.bandera = true;
                         switch (this.tipo)
                         {
@@ -647,6 +648,7 @@ namespace PS_Banorte
                         this.mensaje = "Transacción declinada: " + texto;
                         break;
                 }
+                this.respuesta = true;
             }
             catch (Exception e)
             {
@@ -663,6 +665,7 @@ namespace PS_Banorte
         public void Verificacion(String impresora)
         {
             this.mensaje = "";
+            this.bandera = false;
 
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX", false);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-MX", false);
@@ -897,6 +900,7 @@ namespace PS_Banorte
                             break;
                     }
                 }
+                this.respuesta = true;
             }
             catch (Exception e)
             {
@@ -969,7 +973,7 @@ namespace PS_Banorte
         }
 
         /// <summary>
-        /// A failure here sets mensaje but leaves respuesta unchanged.
+        /// A failure here sets mensaje and respuesta to false.
         /// </summary>
         public void releaseDevice()
         {
@@ -981,6 +985,7 @@ namespace PS_Banorte
             catch(Exception e)
             {
                 this.mensaje = "Falla: " + e.Message;
+                this.respuesta = false;
             }
         }
         /// <summary>
