@@ -18,6 +18,9 @@ namespace PS_ExcelCofepris
             
 
             Excel.Workbook excelBook = excelApp.Workbooks.Add(System.Reflection.Missing.Value);
+            // Excel is closed whatever happens while the sheet is written and saved.
+            try
+            {
 
 	        Excel._Worksheet excelSheetFirst = excelBook.Sheets[1];
 	        
@@ -61,9 +64,12 @@ namespace PS_ExcelCofepris
 	                                            , System.Reflection.Missing.Value, System.Reflection.Missing.Value , System.Reflection.Missing.Value
 	                                            , System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 	            
-	
+            }
+            finally
+            {
                 excelBook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value); 
                 excelApp.Quit();
+            }
                 // Opens the saved file with whatever program the shell associates with .xls.
                 Process.Start(path);
         }

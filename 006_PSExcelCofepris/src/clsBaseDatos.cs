@@ -22,7 +22,7 @@ namespace PS_ExcelCofepris
         static internal string cxnBD = "";
         /// <summary>
         /// Holds an ODBC connection for MySQL strings that start with "DSN"; datatableBD and
-        /// ejecuta use this one whenever the string does not start with "Data".
+        /// ejecuta use this one whenever cxnMySQL has no connection string.
         /// </summary>
         DbConnection conexionMySQL = new OdbcConnection();
         MySqlConnection cxnMySQL = new MySqlConnection();
@@ -127,10 +127,9 @@ namespace PS_ExcelCofepris
 
             if (cadena.Length > 0)
             {
-            	// Connection strings starting with "Data" take the Connector/NET path in Guarda;
+            	// MySQL strings other than "DSN" ones take the Connector/NET path in Guarda;
             	// everything else runs through the ODBC or SqlClient connection below.
-            	// Substring(0, 4) throws on strings shorter than four characters.
-            	if (cxnBD.Substring(0, 4) == "Data")
+            	if (cxnMySQL.ConnectionString.Length > 0)
 				{
 					bln = Guarda(cadena);
 				}else{
@@ -184,7 +183,7 @@ namespace PS_ExcelCofepris
             DbCommand comando = null;
             string driver = "System.Data.";
 
-            if (cxnBD.Substring(0, 4) == "Data")
+            if (cxnMySQL.ConnectionString.Length > 0)
 			{
 				datatableTemporal = DatosDataTableMysql(sentencia);
 			}
@@ -239,7 +238,7 @@ namespace PS_ExcelCofepris
             
             DbCommand ejecutaComando = null;
 
-            if (cxnBD.Substring(0, 4) == "Data")
+            if (cxnMySQL.ConnectionString.Length > 0)
 			{
 				strDatos = stringMy(sentencia);
 			}
@@ -291,8 +290,8 @@ namespace PS_ExcelCofepris
 		{
 			DataTable datatableTemporal = new DataTable();
             DataSet contieneDS = new DataSet();
-            // Any exception is swallowed, so a failed query yields an empty DataTable, the same
-            // result as a query that returns no rows.
+            // Any exception reaches the caller, so a failed query is not taken for one that
+            // returns no rows.
             try{
                 MySqlConnection cnn = new MySqlConnection(cxnMySQL.ConnectionString);
                 if (cnn.State == ConnectionState.Closed)
@@ -318,7 +317,7 @@ namespace PS_ExcelCofepris
                 }
                 cnn.Dispose();
             } catch(Exception Ex){
-            	
+            	throw;
             }
             return datatableTemporal;
 		}//private DataTable DatosDataTableMysql(string sentencia)

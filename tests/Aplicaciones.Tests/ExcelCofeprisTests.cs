@@ -13,6 +13,7 @@ namespace Aplicaciones.Tests
 		[Theory]
 		[InlineData(FenvoTorTests.Odbc)]
 		[InlineData(FenvoTorTests.MySqlData)]
+		[InlineData("Server=127.0.0.1;Port=3307;Database=pv;User Id=ps;Password=ps;SslMode=None")]
 		public void CatalogoEscritoEnXls(string cnx)
 		{
 			FenvoTorTests.Ejecuta("DELETE FROM tblartcofepris WHERE COD1_ART LIKE '00T6%'");
@@ -49,12 +50,18 @@ namespace Aplicaciones.Tests
 		[Theory]
 		[InlineData("DSN=no_existe")]
 		[InlineData("Data Fuente=127.0.0.1;Port=1")]
+		[InlineData("Data Source=127.0.0.1;Port=1;Database=pv;User Id=ps;Password=ps;SslMode=None")]
 		public void ConexionQueNoConectaDaFalsoYMensaje(string cnx)
 		{
+			string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(carpeta);
 			var exporta = new ExportaExcel { ConexionBD = cnx };
-			Assert.False(exporta.CrearExcelCofepris(Path.GetTempPath()));
+			Assert.False(exporta.CrearExcelCofepris(carpeta));
 			Assert.StartsWith("Error:", exporta.strErrorMessage);
 			Assert.DoesNotContain("Access denied", exporta.strErrorMessage);
+			// No empty spreadsheet is written.
+			Assert.Empty(Directory.GetFiles(carpeta));
+			Directory.Delete(carpeta, true);
 		}
 	}
 }
