@@ -25,6 +25,17 @@ namespace Aplicaciones.Tests
 		}
 
 		[Theory]
+		[InlineData(MySqlData, "S")]
+		[InlineData("Data Source=127.0.0.1;Port=1;Database=pv;User Id=ps;Password=ps;SslMode=None", "N")]
+		public void PruebaDeConexion(string cnx, string esperado)
+		{
+			Type tipo = typeof(Permisos).Assembly.GetType("FenvoTor.Clases.clsBaseDatos");
+			tipo.GetField("cxnBD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, cnx);
+			object db = Activator.CreateInstance(tipo, true);
+			Assert.Equal(esperado, tipo.GetMethod("TestConexion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(db, null));
+		}
+
+		[Theory]
 		[InlineData(Odbc)]
 		[InlineData(MySqlData)]
 		public void AgregaYBuscaOperacion(string cnx)

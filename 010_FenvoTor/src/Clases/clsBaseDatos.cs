@@ -109,13 +109,16 @@ namespace FenvoTor.Clases
         }
 
         /// <summary>
-        /// Only "MySQL" (ODBC) and "MSSQL" are handled here. The MySqlConnection path opens its own
-        /// connections in each helper.
+        /// The MySqlConnection path ("MySQLNew") opens its own connections in each helper; only
+        /// TestConexion opens the shared one here.
         /// </summary>
         private void abreConexion()
         {
             switch (TipoBaseDatos)
             {
+                case "MySQLNew":
+                    cxnMySQL.Open();
+                    break;
                 case "MySQL":
                     conexionMySQL.Open();
                     // Waits in 500 ms steps until the state reports Open. There is no limit, so a
@@ -139,6 +142,9 @@ namespace FenvoTor.Clases
         {
             switch (TipoBaseDatos)
             {
+                case "MySQLNew":
+                    cxnMySQL.Close();
+                    break;
                 case "MySQL":
                     conexionMySQL.Close();
                     while (conexionMySQL.State != ConnectionState.Closed)
