@@ -305,6 +305,7 @@ namespace PS_Tickets
                     // the rest of the ticket.
                     var barcodeBitmap = writer.Write(cadena);
                     DrawImage(barcodeBitmap, ThermalAlign.Center, ticketWidth - 20);
+                    barcodeBitmap.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -331,6 +332,7 @@ namespace PS_Tickets
                     };
                     var qrBitmap = writer.Write(cadena);
                     DrawImage(qrBitmap, ThermalAlign.Center, 120);
+                    qrBitmap.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -486,6 +488,8 @@ namespace PS_Tickets
             {
                 MessageBox.Show("Error al imprimir: " + ex.Message);
             }
+            pd.Dispose();
+            ticket.Dispose();
         }
 
         private class ProductItem
