@@ -152,88 +152,89 @@ namespace PS_Banorte
             bool venta = false;
 
             fu.puerto = puerto;
+            // The pin pad is released whatever happens below.
             try
             {
-                fu.IniciaPinpad(); //paso 1.
-                if(fu.respuesta)
+            fu.IniciaPinpad(); //paso 1.
+            if(fu.respuesta)
+            {
+                fu.DatosPinpad();//paso 2.
+
+                if (fu.respuesta)
                 {
-                    fu.DatosPinpad();//paso 2.
+                    fu.startTransaction(); //paso 3.
 
                     if (fu.respuesta)
                     {
-                        fu.startTransaction(); //paso 3.
+                        fu.usuario = idUsuario;
+                        fu.password = password;
+                        fu.folioPS = referencia; //folio.
+                        fu.idAfilacion = idAfilacion;
+                        fu.terminal = terminal;
 
-                        if (fu.respuesta)
-                        {
-                            fu.usuario = idUsuario;
-                            fu.password = password;
-                            fu.folioPS = referencia; //folio.
-                            fu.idAfilacion = idAfilacion;
-                            fu.terminal = terminal;
+                        fu.monto = importe.ToString();
+                        fu.Transacciones(impresora); //paso 4.
 
-                            fu.monto = importe.ToString();
-                            fu.Transacciones(impresora); //paso 4.
-
-                            if (fu.respuesta == false)
-                                mensaje = fu.mensaje;
-                            else
-                            {
-                                mensaje = "";
-                                venta = true;
-                                TransaccionExitosa = fu.bandera;
-                                MensajeDelEstatus = fu.mensaje;
-                                switch ((fu.MODO_ENTRADA ?? "").ToUpper())
-                                {
-                                    case "CHIP":
-                                    case "C":
-                                        TipoEntrada = 1;
-                                        break;
-                                    case "BANDA":
-                                    case "S":
-                                        TipoEntrada = 2;
-                                        break;
-                                    case "FALLBACK":
-                                        TipoEntrada = 3;
-                                        break;
-                                    case "MANUAL":
-                                    case "M":
-                                        TipoEntrada = 4;
-                                        break;
-                                    case "CONTACTLESSCHIP":
-                                        TipoEntrada = 5;
-                                        break;
-                                }
-                                IdReferencia = fu.REFERENCIA;
-                                TipoTransaccion = "1";   
-                                if ((fu.fecha ?? "").Length >= 17)
-                                {
-                                    Fecha = DateTime.ParseExact(fu.fecha.Substring(0, 17), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
-
-                                }
-                                CodigoAutorizacion = fu.CODIGO_AUT;
-                                NumeroTarjeta = (fu.tarjeta ?? "").Length >= 4 ? fu.tarjeta.Substring(fu.tarjeta.Length - 4, 4) : "";
-                                TipoTarjeta = fu.tipo2;
-                            }
-                          
-                        }
+                        if (fu.respuesta == false)
+                            mensaje = fu.mensaje;
                         else
                         {
-                            mensaje = fu.mensaje;
-                        }
+                            mensaje = "";
+                            venta = true;
+                            TransaccionExitosa = fu.bandera;
+                            MensajeDelEstatus = fu.mensaje;
+                            switch ((fu.MODO_ENTRADA ?? "").ToUpper())
+                            {
+                                case "CHIP":
+                                case "C":
+                                    TipoEntrada = 1;
+                                    break;
+                                case "BANDA":
+                                case "S":
+                                    TipoEntrada = 2;
+                                    break;
+                                case "FALLBACK":
+                                    TipoEntrada = 3;
+                                    break;
+                                case "MANUAL":
+                                case "M":
+                                    TipoEntrada = 4;
+                                    break;
+                                case "CONTACTLESSCHIP":
+                                    TipoEntrada = 5;
+                                    break;
+                            }
+                            IdReferencia = fu.REFERENCIA;
+                            TipoTransaccion = "1";   
+                            if ((fu.fecha ?? "").Length >= 17)
+                            {
+                                Fecha = DateTime.ParseExact(fu.fecha.Substring(0, 17), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
 
+                            }
+                            CodigoAutorizacion = fu.CODIGO_AUT;
+                            NumeroTarjeta = (fu.tarjeta ?? "").Length >= 4 ? fu.tarjeta.Substring(fu.tarjeta.Length - 4, 4) : "";
+                            TipoTarjeta = fu.tipo2;
+                        }
+                          
                     }
                     else
+                    {
                         mensaje = fu.mensaje;
+                    }
+
                 }
                 else
                     mensaje = fu.mensaje;
+            }
+            else
+                mensaje = fu.mensaje;
 
             }
             finally
             {
-                /* Liberacion de recursos */
-                fu.endTransaction();
-                fu.releaseDevice();
+            /* Liberacion de recursos */
+            fu.endTransaction();
+            fu.releaseDevice();
             }
             fu = null;
             return venta;
@@ -260,63 +261,64 @@ namespace PS_Banorte
             bool cancelacion = false;
 
             fu.puerto = puerto;
+            // The pin pad is released whatever happens below.
             try
             {
-                fu.IniciaPinpad(); //paso 1.
+            fu.IniciaPinpad(); //paso 1.
+            if (fu.respuesta)
+            {
+                fu.DatosPinpad();//paso 2.
+
                 if (fu.respuesta)
                 {
-                    fu.DatosPinpad();//paso 2.
+                    fu.startTransaction(); //paso 3.
 
                     if (fu.respuesta)
                     {
-                        fu.startTransaction(); //paso 3.
-
-                        if (fu.respuesta)
-                        {
-                            fu.usuario = idUsuario;
-                            fu.password = password;
-                            fu.idAfilacion = idAfilacion;
-                            fu.terminal = terminal;
-                            fu.folioPS = referencia.ToString();
+                        fu.usuario = idUsuario;
+                        fu.password = password;
+                        fu.idAfilacion = idAfilacion;
+                        fu.terminal = terminal;
+                        fu.folioPS = referencia.ToString();
                         
-                            fu.Cancelar(impresora); //paso 5.
+                        fu.Cancelar(impresora); //paso 5.
 
-                            if (fu.respuesta == false)
-                                mensaje = fu.mensaje;
-                            else
-                            {
-                                mensaje = "";
-                                cancelacion = true;
-                                TransaccionExitosa = fu.bandera;
-                                MensajeDelEstatus = fu.mensaje;
-                                IdReferencia = fu.REFERENCIA;
-                                TipoTransaccion = "1";
-                                if ((fu.fecha ?? "").Length >= 17)
-                                {
-                                    Fecha = DateTime.ParseExact(fu.fecha.Substring(0, 17), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
-                                }                            
-                                CodigoAutorizacion = fu.CODIGO_AUT;
-                            }
-
-                        }
+                        if (fu.respuesta == false)
+                            mensaje = fu.mensaje;
                         else
                         {
-                            mensaje = fu.mensaje;
+                            mensaje = "";
+                            cancelacion = true;
+                            TransaccionExitosa = fu.bandera;
+                            MensajeDelEstatus = fu.mensaje;
+                            IdReferencia = fu.REFERENCIA;
+                            TipoTransaccion = "1";
+                            if ((fu.fecha ?? "").Length >= 17)
+                            {
+                                Fecha = DateTime.ParseExact(fu.fecha.Substring(0, 17), "yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
+                            }                            
+                            CodigoAutorizacion = fu.CODIGO_AUT;
                         }
 
                     }
                     else
+                    {
                         mensaje = fu.mensaje;
+                    }
+
                 }
                 else
                     mensaje = fu.mensaje;
+            }
+            else
+                mensaje = fu.mensaje;
 
             }
             finally
             {
-                /* Liberacion de recursos */
-                fu.endTransaction();
-                fu.releaseDevice();
+            /* Liberacion de recursos */
+            fu.endTransaction();
+            fu.releaseDevice();
             }
             return cancelacion;
         }
