@@ -4,9 +4,9 @@ set -e
 cd "$(dirname "$0")/.."
 nombre="$1"; shift || true
 case "$nombre" in
-  zenvitec)      proyecto=001_ZenviTec/src/ZenviTec; exe=ZenviTec.exe ;;
-  basculas)      proyecto=002_PSConexiones/src; exe=PSInterfacesBasculas.exe ;;
-  pruebabanorte) proyecto=005_PSBanorte/src/pruebaBanorte; exe=pruebaBanorte.exe ;;
+  zenvitec)      proyecto=ZenviTec/ZenviTec; exe=ZenviTec.exe ;;
+  basculas)      proyecto=PSInterfacesBasculas; exe=PSInterfacesBasculas.exe ;;
+  pruebabanorte) proyecto=PSBanorte/pruebaBanorte; exe=pruebaBanorte.exe ;;
   ejemplo)       proyecto=ejemplos; exe=ejemplos.exe ;;
   *) echo "uso: scripts/inicia.sh zenvitec EMPRESA USUARIO|basculas|pruebabanorte|ejemplo PARTE [args]" >&2; exit 2 ;;
 esac
