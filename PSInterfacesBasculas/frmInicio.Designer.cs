@@ -1,4 +1,7 @@
-using System.ComponentModel;using System.Drawing;using System.Windows.Forms;namespace PSInterfacesBasculas {
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace PSInterfacesBasculas {
 public partial class frmInicio : System.Windows.Forms.Form {
 	protected override void Dispose(bool disposing)
 	{

@@ -1,8 +1,23 @@
-using System;using System.Collections.Generic;using System.ComponentModel;using System.Data;using System.Drawing;using System.Linq;using System.Windows.Forms;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 
-using PS_VariablesGlobales;using PS_Conexiones;using PSInterfacesBasculas.BaseDatos;
+using PS_VariablesGlobales;
+using PS_Conexiones;
+using PSInterfacesBasculas.BaseDatos;
 
-using System.Data.SqlClient;using System.Data.OleDb;using FenvoTor;using PSRegistros;using PS_ControlesNET;using System.Data.Common;using System.IO;namespace PSInterfacesBasculas {
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using FenvoTor;
+using PSRegistros;
+using PS_ControlesNET;
+using System.Data.Common;
+using System.IO;
+namespace PSInterfacesBasculas {
 public partial class frmInicio : Form {
 	public static DbConnection cnn = DbProviderFactories.GetFactory("Jet").CreateConnection();
 	public DataTable tablaDeDatos = new DataTable();
@@ -82,59 +97,51 @@ public partial class frmInicio : Form {
 	/// </summary>
 	private static void DatosConexion(string IdEmpresa, string sCampoFiltro)
 	{
-		string sNombreArchivo = Application.StartupPath + @"\Delfin.mdb";
 		string sCadenaDeConexion = "";
 		string sPassword = "";
 		Globales.InicializarVariables();
-		var sCadenaDeConexion2 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\Delfin.mdb";
-		DbConnection Conexion2 = null;
-		Conexion2 = Conexiones.Conexion(sCadenaDeConexion2);
-		sCadenaDeConexion = Conexiones.DevuelveValorConSentencia(Conexion2, "SELECT CONEXION " + "FROM tblEmpresas " + "WHERE NUM_EMP=" + IdEmpresa + ";");
-		Conexion2.Close();
+		var sCadenaDelfin = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\Delfin.mdb";
+		DbConnection ConexionDelfin = Conexiones.Conexion(sCadenaDelfin);
+		sCadenaDeConexion = Conexiones.DevuelveValorConSentencia(ConexionDelfin, "SELECT CONEXION " + "FROM tblEmpresas " + "WHERE NUM_EMP=" + IdEmpresa + ";");
+		ConexionDelfin.Close();
 		Globales.bytManejadorBD = Conexiones.DevuelveManejadorBaseDeDatos(sCadenaDeConexion);
 		if (Globales.bytManejadorBD == 3)
 		{
-			string sServidor = sCadenaDeConexion;
-			string[] sCadenaAplicaciones = null;
+			string sCadenaNueva = sCadenaDeConexion;
 			//---
-			string CadenaDeDatos = sCadenaDeConexion;
-			sCadenaAplicaciones = CadenaDeDatos.Split(';');
-			if (sCadenaAplicaciones.Length >= 6)
+			string[] aCadenaDeDatosPartido = sCadenaDeConexion.Split(';');
+			if (aCadenaDeDatosPartido.Length >= 6)
 			{
-				string cadenaPassAplicaciones = sCadenaAplicaciones[1];
-				string[] falso = null;
-				falso = cadenaPassAplicaciones.Split('=');
-				// Everything after the first '=' is the password: "Password=ab=c" gives falso[0]
+				string[] aLlaveYValor = aCadenaDeDatosPartido[1].Split('=');
+				// Everything after the first '=' is the password: "Password=ab=c" gives aLlaveYValor[0]
 				// "Password", so Substring(9) yields "ab=c".
-				sPassword = sCadenaAplicaciones[1].Substring(falso[0].Length + 1);
+				sPassword = aCadenaDeDatosPartido[1].Substring(aLlaveYValor[0].Length + 1);
 				// With an empty value sPassword stays "" and the loop drops the second part
 				// entirely.
 				if (sPassword.Length > 0)
 				{
 					clsRegistros objRegistro = new clsRegistros();
-					string contraDesencriptada = objRegistro.Desencriptar(sPassword);
-					sPassword = contraDesencriptada;
-					sPassword = "Password=" + sPassword + ";";
+					sPassword = "Password=" + objRegistro.Desencriptar(sPassword) + ";";
 				}
-				sServidor = "";
+				sCadenaNueva = "";
 				// Example: "s0;Password=x;s2;s3;s4;s5" becomes "s0;Password=<plain>;s2;s3;s4;s5;"
 				// and the next line trims the final ';'.
-				for (int i = 0; i < sCadenaAplicaciones.Length; i++)
+				for (int i = 0; i < aCadenaDeDatosPartido.Length; i++)
 				{
 					if (i == 1)
 					{
-						sServidor = sServidor + sPassword;
+						sCadenaNueva = sCadenaNueva + sPassword;
 					}
 					else
 					{
-						sServidor = sServidor + sCadenaAplicaciones[i].Substring(0) + ";";
+						sCadenaNueva = sCadenaNueva + aCadenaDeDatosPartido[i] + ";";
 					}
 				}
-				sServidor = sServidor.Substring(0, sServidor.Length - 1);
+				sCadenaNueva = sCadenaNueva.Substring(0, sCadenaNueva.Length - 1);
 			}
-			// With fewer than six parts sServidor still holds the original string, so it is stored
+			// With fewer than six parts sCadenaNueva still holds the original string, so it is stored
 			// unchanged.
-			sCadenaDeConexion = sServidor;
+			sCadenaDeConexion = sCadenaNueva;
 		}
 		Globales.sCadenaDeConexionBD = sCadenaDeConexion;
 	}

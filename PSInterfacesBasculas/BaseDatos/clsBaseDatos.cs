@@ -1,6 +1,17 @@
-using System;using System.Collections.Generic;using System.Data;using System.Data.Common;using System.Drawing;using System.Linq;using System.Text;using System.Threading.Tasks;using System.Windows.Forms;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 
-using PS_Conexiones;using PS_VariablesGlobales;using PS_FacturarServicios;namespace PSInterfacesBasculas.BaseDatos {
+using PS_Conexiones;
+using PS_VariablesGlobales;
+using PS_FacturarServicios;
+namespace PSInterfacesBasculas.BaseDatos {
 	/// <summary>
 	/// Each method opens a fresh connection from the Globales values set at login, so they work
 	/// only after DatosConexion has filled them.
@@ -31,9 +42,9 @@ using PS_Conexiones;using PS_VariablesGlobales;using PS_FacturarServicios;namesp
 			DbConnection cnx = null;
 			cnx = Conexiones.Conexion(Globales.sCadenaDeConexionBD, Globales.bytManejadorBD);
 			//---
-			FrmBusqueda fInicio = new FrmBusqueda(sentencia, cnx);
-			fInicio.ShowDialog();
-			fInicio.Dispose();
+			FrmBusqueda fBusqueda = new FrmBusqueda(sentencia, cnx);
+			fBusqueda.ShowDialog();
+			fBusqueda.Dispose();
 			// The result is whatever FrmBusqueda left in Globales.sCodigoSeleccionado when the
 			// dialog closed.
 			regresa = Globales.sCodigoSeleccionado;

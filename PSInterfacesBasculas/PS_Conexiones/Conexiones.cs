@@ -1,4 +1,14 @@
-using System;using System.Collections.Generic;using System.Data.Common;using System.Data;using System.Drawing;using System.Linq;using System.Text;using System.Windows.Forms;using System.Data.OleDb;using System.Data.SqlClient;using System.Data.Odbc;
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Data.Odbc;
 
 using PSRegistros;
 namespace PS_Conexiones {
@@ -62,18 +72,15 @@ namespace PS_Conexiones {
 				string sServidor = "";
 				string sBaseDeDatos = "";
 				//---
-				var CadenaDeDatos = sCadenaDeConexion;
-				var aCadenaDeDatosPartido = CadenaDeDatos.Split(';');
+				var aCadenaDeDatosPartido = sCadenaDeConexion.Split(';');
 				if (aCadenaDeDatosPartido.Length >= 6 && aCadenaDeDatosPartido[5].Length >= 13)
 				{
 					sServidor = aCadenaDeDatosPartido[5].Substring(13, aCadenaDeDatosPartido[5].Length - 13);
 					sBaseDeDatos = aCadenaDeDatosPartido[4].Substring(1);
 					string sUsuario = aCadenaDeDatosPartido[3].Substring(1);
-					string cadenaPassAplicaciones = aCadenaDeDatosPartido[1];
-					string[] falso = null;
-					falso = cadenaPassAplicaciones.Split('=');
+					string[] aLlaveYValor = aCadenaDeDatosPartido[1].Split('=');
 					// Everything after the first '=' is kept, so "Password=a=b" gives "a=b".
-					string sPassword = aCadenaDeDatosPartido[1].Substring(falso[0].Length + 1);
+					string sPassword = aCadenaDeDatosPartido[1].Substring(aLlaveYValor[0].Length + 1);
 					CadenaDeConexionSQL = "Server=" + sServidor + ";" + sBaseDeDatos + ";Persist Security Info=False;" + sUsuario + ";Password=" + sPassword + ";";
 				}
 				else
@@ -237,24 +244,21 @@ namespace PS_Conexiones {
 		{
 			// Returns column 0 of the last row read, or "" when there are no rows; a one-row query
 			// such as COUNT returns its only value.
-			DbCommand comando1 = cnxBaseDatos.CreateCommand();
-			comando1.CommandText = sSentencia;
-			DbDataReader registros1 = comando1.ExecuteReader();
-			string sTemporal = null;
+			DbCommand comando = cnxBaseDatos.CreateCommand();
+			comando.CommandText = sSentencia;
+			DbDataReader registros = comando.ExecuteReader();
 			string sRegresa = "";
 			//---
-			sTemporal = "";
-			if (registros1.HasRows)
+			if (registros.HasRows)
 			{
-				while (registros1.Read())
+				while (registros.Read())
 				{
-					sTemporal = registros1.GetValue(0).ToString();
+					sRegresa = registros.GetValue(0).ToString();
 				}
-				sRegresa = sTemporal;
 			}
-			registros1.Close();
-			registros1.Dispose();
-			comando1.Dispose();
+			registros.Close();
+			registros.Dispose();
+			comando.Dispose();
 			//---
 			//'Finalizar *************************************************************************************
 			return sRegresa;

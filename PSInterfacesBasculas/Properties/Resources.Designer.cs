@@ -1,4 +1,5 @@
-using System;namespace PSInterfacesBasculas.Properties {
+using System;
+namespace PSInterfacesBasculas.Properties {
 
 	/// <summary>
 	///   A strongly-typed resource class, for looking up localized strings, etc.
