@@ -42,7 +42,6 @@ namespace ZenmeLio {
         }
 
         private void CheckIfDataIsCompleted() {
-            byte[] temp = receivedData.ToArray();
             // Set on every chunk, so true means some bytes arrived, not that a whole message did.
             dataAvailable = true;
             Console.WriteLine("Data is complete " + dataAvailable);

@@ -207,10 +207,10 @@ namespace ZenmeLio
             return response.data.storeId;
         }
         // ********* FIN METODOS GET ********* \\
-        // ********* METODOS ESET ********* \\
+        // ********* METODOS SET ********* \\
         public Boolean hasPin { get; set; }
 
-        // ********* FIN METODOS ESET ********* \\
+        // ********* FIN METODOS SET ********* \\
 
         public string findPortByDescription()
         {
@@ -296,7 +296,6 @@ namespace ZenmeLio
         /// </summary>
         public String ReceiveData()
         {
-            String result = "";
             String exceptionError = "";
             String resultSearch = findPortByDescription();
             try
@@ -316,9 +315,9 @@ namespace ZenmeLio
                     // comes back partial or empty and fails the Base64 decode.
                     String resultResponsePinpad = comPort.ReadExisting();
 
-                    byte[] b = Convert.FromBase64String(resultResponsePinpad);
-                    string trimmed_b = Encoding.UTF8.GetString(b);
-                    response = json_serializer.Deserialize<Response>(trimmed_b);
+                    byte[] bytes = Convert.FromBase64String(resultResponsePinpad);
+                    string decodedJson = Encoding.UTF8.GetString(bytes);
+                    response = json_serializer.Deserialize<Response>(decodedJson);
                     // Serializing again makes the returned text match what the getters see; a JSON
                     // null comes back as "null", caught below.
                     String resultExist = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(response);
@@ -336,11 +335,6 @@ namespace ZenmeLio
                 //if error then return empty and error;
                 comPort.Close();
                 exceptionError = e.Message;
-            }
-
-            if (exceptionError.Length > 0)
-            {
-                result = exceptionError;
             }
 
             // Returns the exception message, or "" when no terminal port was found.
@@ -402,19 +396,17 @@ namespace ZenmeLio
         public String sendPrint(String orderIdData)
         {
             response = null;
-            String result = "";
             String exceptionError = "";
-            Confirm dataSale = new Confirm();
+            Confirm request = new Confirm();
 
             try
             {
-                dataSale.idReport = 3;
-                dataSale.data = new Confirm.Data();
-                dataSale.data.orderId = orderIdData;
-                dataSale.data.disablePrintAnimation = disablePrintAnimation;
+                request.idReport = 3;
+                request.data = new Confirm.Data();
+                request.data.orderId = orderIdData;
+                request.data.disablePrintAnimation = disablePrintAnimation;
 
-                result = proccessData(dataSale);
-                return result;
+                return processData(request);
             }
             catch (Exception e)
             {
@@ -430,19 +422,17 @@ namespace ZenmeLio
         /// </summary>
         public String sendConfirm(String orderIdData)
         {
-            String result = "";
             String exceptionError = "";
-            Confirm dataSale = new Confirm();
+            Confirm request = new Confirm();
 
             try
             {
-                dataSale.idReport = 1;
-                dataSale.data = new Confirm.Data();
-                dataSale.data.orderId = orderIdData;
-                dataSale.data.disablePrintAnimation = disablePrintAnimation;
+                request.idReport = 1;
+                request.data = new Confirm.Data();
+                request.data.orderId = orderIdData;
+                request.data.disablePrintAnimation = disablePrintAnimation;
 
-                result = proccessData(dataSale);
-                return result;
+                return processData(request);
             }
             catch (Exception e)
             {
@@ -456,19 +446,17 @@ namespace ZenmeLio
         public String sendCancel(String orderIdData)
         {
             response = null;
-            String result = "";
             String exceptionError = "";
-            Confirm dataSale = new Confirm();
+            Confirm request = new Confirm();
 
             try
             {
-                dataSale.idReport = 2;
-                dataSale.data = new Confirm.Data();
-                dataSale.data.orderId = orderIdData;
-                dataSale.data.disablePrintAnimation = disablePrintAnimation;
+                request.idReport = 2;
+                request.data = new Confirm.Data();
+                request.data.orderId = orderIdData;
+                request.data.disablePrintAnimation = disablePrintAnimation;
 
-                result = proccessData(dataSale);
-                return result;
+                return processData(request);
             }
             catch (Exception e)
             {
@@ -533,13 +521,13 @@ namespace ZenmeLio
 
             comPort.Open();
             
-            byte[] b = System.Text.Encoding.UTF8.GetBytes(json);
-            string base64 = System.Convert.ToBase64String(b);
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(json);
+            string base64 = System.Convert.ToBase64String(bytes);
             // Pads the Base64 with spaces to 2048 characters; payloads longer than that are sent
             // unpadded at full length.
-            string d = base64.PadRight(2048, ' ');
+            string paddedBase64 = base64.PadRight(2048, ' ');
 
-            comPort.Write(d);
+            comPort.Write(paddedBase64);
 
             string resultEncode = comPort.ReadExisting();
 
@@ -556,7 +544,7 @@ namespace ZenmeLio
             }
         }
 
-        private String proccessData(Confirm dataSale)
+        private String processData(Confirm request)
         {
             String result = "";
             String exceptionError = "";
@@ -564,12 +552,12 @@ namespace ZenmeLio
 
             try
             {
-                result = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(dataSale);
+                result = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(request);
                 if (resultSearch.Length > 0)
                 {
                     // Exceptions here, such as a busy port, come back as the plain message rather
                     // than defaultError JSON.
-                    return retrieveResponse(result, resultSearch, comPort, dataSale.idReport);
+                    return retrieveResponse(result, resultSearch, comPort, request.idReport);
                 }
             }
             catch (Exception e)
@@ -596,8 +584,7 @@ namespace ZenmeLio
             // Reads the product version of the file this assembly was loaded from.
             System.Diagnostics.FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo(asm.Location);
 
-            string version = fvi.ProductVersion;
-            return version;
+            return fvi.ProductVersion;
         }
     }
 }

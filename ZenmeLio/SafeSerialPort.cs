@@ -35,18 +35,9 @@ namespace ZenmeLio
         /// </summary>
         public new void Open()
         {
-        
-            try
-            {
-                base.Open();
-                theBaseStream = BaseStream;
-                GC.SuppressFinalize(BaseStream);
-            }
-            catch
-            {
-                throw;
-            }
-
+            base.Open();
+            theBaseStream = BaseStream;
+            GC.SuppressFinalize(BaseStream);
         }
 
         public new void Dispose()

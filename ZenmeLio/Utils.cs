@@ -35,7 +35,7 @@ namespace ZenmeLio
             for (int i = 0; i < msg.Length; i += 2)
                 //convert each set of 2 characters to a byte
                 //and add to the array
-                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
 
             return comBuffer;
         }
@@ -62,7 +62,6 @@ namespace ZenmeLio
 
         public static char GetLRC(string s)
         {
-            String temp = s;
             return GetLRC(s.ToCharArray());
         }
 
@@ -107,9 +106,7 @@ namespace ZenmeLio
         public static byte ComputeAdditionChecksum(byte[] data)
         {
             var sum = data.Sum(x => (long)x);
-            var ret = (byte)sum;
-
-            return ret;
+            return (byte)sum;
         }
         
 
@@ -124,13 +121,12 @@ namespace ZenmeLio
         /// </summary>
         public static byte[] GetBytes(string str)
         {
-            CharEnumerator car = str.GetEnumerator();
+            CharEnumerator caracteres = str.GetEnumerator();
             byte[] bytes = new byte[str.Length];
             int i = 0;
-            while (car.MoveNext())
+            while (caracteres.MoveNext())
             {
-                Byte one = Convert.ToByte(car.Current);
-                bytes[i] = one;
+                bytes[i] = Convert.ToByte(caracteres.Current);
                 i++;
             }
             return bytes;
@@ -159,7 +155,7 @@ namespace ZenmeLio
         public static int Bytes2Int(byte b1, byte b2, byte b3)
         {
             int val = 0;
-            byte b = (byte)0xFF;
+            byte b = 0xFF;
             //extend sign
             if ((b1 & 0x80) != 0)
                 val |= b << 24;
@@ -208,14 +204,13 @@ namespace ZenmeLio
             {
                 sb.Append(hexString.Substring(0, 2)).Append(" ");
             }
-            var t = sb.ToString();
-            t = t.Substring(0, t.Length - 1);
-            string[] hexValuesSplit = t.Split(' ');
+            var pairs = sb.ToString();
+            pairs = pairs.Substring(0, pairs.Length - 1);
+            string[] hexValuesSplit = pairs.Split(' ');
             sb = new StringBuilder();
             foreach (var hex in hexValuesSplit)
             {
                 int value = Convert.ToInt32(hex, 16);
-                string stringValue = char.ConvertFromUtf32(value);
                 char charValue = (char)value;
                 sb.Append(charValue);
             }
@@ -229,10 +224,8 @@ namespace ZenmeLio
         /// </summary>
         public static string GetHexLengthAsString(string str, int desireLength)
         {
-            int convertInt = str.Length;
             //convert to hex
-            string convertString = convertInt.ToString("X" + desireLength.ToString());
-            return convertString;
+            return str.Length.ToString("X" + desireLength.ToString());
         }
 
         /// <summary>
@@ -243,8 +236,7 @@ namespace ZenmeLio
         {
             int convertInt = str.Length/2;
             //convert to hex
-            string convertString = convertInt.ToString("X" + desireLength.ToString());
-            return convertString;
+            return convertInt.ToString("X" + desireLength.ToString());
         }
 
         /// <summary>
@@ -253,8 +245,7 @@ namespace ZenmeLio
         /// </summary>
         public static string GetLengthAsString(string str, int desireLength)
         {
-            string convertString = str.Length.ToString().PadLeft(desireLength, ZERO);
-            return convertString;
+            return str.Length.ToString().PadLeft(desireLength, ZERO);
         }
 
         /// <summary>
@@ -279,8 +270,7 @@ namespace ZenmeLio
 
         public static string PadLeftString(String str, int desireLength)
         {
-            string convertString = str.PadLeft(desireLength, ZERO);
-            return convertString;
+            return str.PadLeft(desireLength, ZERO);
         }
 
         public static byte[] ConcatByteArrays(params byte[][] arrays)
@@ -328,13 +318,13 @@ namespace ZenmeLio
         public static string GetNextToken(string response)
         {
             int indexOf = response.IndexOf(HEX_FS);
-            string t = null;
+            string token = null;
             if (indexOf >= 0)
             {
-                t = response.Substring(0, indexOf);
+                token = response.Substring(0, indexOf);
             }
 
-            return t;
+            return token;
         }
 
         /// <summary>
@@ -500,9 +490,7 @@ namespace ZenmeLio
             // only characters below 127 then drops the marks, so "café" becomes "cafe". Non-Latin
             // letters are removed entirely.
             var normalizedString = s.Normalize(NormalizationForm.FormD);
-            var stringNormalized =  Regex.Replace(new String(normalizedString.Where(c => c < 127 && !char.IsControl(c)).ToArray()), "[^\\u0009^\\u000A^\\u000D^\\u0020-\\u007E]", "*");
-
-            return stringNormalized;
+            return Regex.Replace(new String(normalizedString.Where(c => c < 127 && !char.IsControl(c)).ToArray()), "[^\\u0009^\\u000A^\\u000D^\\u0020-\\u007E]", "*");
         }
 
         //Convert hex to plain text
@@ -513,9 +501,7 @@ namespace ZenmeLio
                 string ascii = string.Empty;
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    string hs = string.Empty;
-
-                    hs = hexString.Substring(i, 2);
+                    string hs = hexString.Substring(i, 2);
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     char character = System.Convert.ToChar(decval);
                     ascii += character;
