@@ -15,24 +15,18 @@ namespace LansaNix.Framework.CFDi.Common.Crypto
         /// <returns>The data read from the file.</returns>
         public static byte[] ReadFile(string path)
         {
-            try
+            // A missing path, or one File.Exists cannot check, raises ArgumentException rather
+            // than FileNotFoundException.
+            if (File.Exists(path))
             {
-                // A missing path, or one File.Exists cannot check, raises ArgumentException rather
-                // than FileNotFoundException.
-                if (File.Exists(path))
+                // FileShare.Read lets other readers open the file at the same time but blocks
+                // writers while it is read.
+                using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    // FileShare.Read lets other readers open the file at the same time but blocks
-                    // writers while it is read.
-                    using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
-                    {
-                        return ReadFully(stream, 1024);
-                    }
+                    return ReadFully(stream, 1024);
                 }
-                throw (new ArgumentException("El archivo no existe"));
             }
-            finally
-            {
-            }
+            throw (new ArgumentException("El archivo no existe"));
         }
 
         /// <summary>
@@ -42,17 +36,11 @@ namespace LansaNix.Framework.CFDi.Common.Crypto
         /// <returns></returns>
         public static byte[] ReadFile(FileInfo fileInfo)
         {
-            try
+            // fileInfo must not be null; a missing file throws FileNotFoundException here,
+            // unlike the path overload.
+            using (Stream stream = fileInfo.OpenRead())
             {
-                // fileInfo must not be null; a missing file throws FileNotFoundException here,
-                // unlike the path overload.
-                using (Stream stream = fileInfo.OpenRead())
-                {
-                    return ReadFully(stream, 1024);
-                }
-            }
-            finally
-            {
+                return ReadFully(stream, 1024);
             }
         }
 
