@@ -44,15 +44,15 @@ namespace PS_Banorte
         /// <returns>Regresa un valor booleano mediante la propiedad bandera.</returns>
         public bool ValidaSerie()
         {
-            frmValida F = new frmValida();
-            F.ShowDialog();
+            frmValida ventana = new frmValida();
+            ventana.ShowDialog();
 
-            if (F.bandera)
+            if (ventana.bandera)
             {
-                this.idAfiliacion = F.idAfiliacion;
+                this.idAfiliacion = ventana.idAfiliacion;
             }
 
-            return F.bandera;
+            return ventana.bandera;
         }
 
         /// <summary>
@@ -62,18 +62,18 @@ namespace PS_Banorte
         /// <returns>Regresa un valor booleano mediante la propiedad bandera.</returns>
         public bool DatosTerminal()
         {
-            frmLlaves F = new frmLlaves();
-            F.ShowDialog();
+            frmLlaves ventana = new frmLlaves();
+            ventana.ShowDialog();
 
-            if (F.bandera)
+            if (ventana.bandera)
             {
-                this.idUsuario = F.idUsuario;
-                this.password = F.password;
-                this.noTerminal = F.noTerminal;
-                this.puerto = F.puerto;
+                this.idUsuario = ventana.idUsuario;
+                this.password = ventana.password;
+                this.noTerminal = ventana.noTerminal;
+                this.puerto = ventana.puerto;
             }
 
-            return F.bandera;
+            return ventana.bandera;
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace PS_Banorte
                             }
                             CodigoAutorizacion = fu.CODIGO_AUT;
                             NumeroTarjeta = (fu.tarjeta ?? "").Length >= 4 ? fu.tarjeta.Substring(fu.tarjeta.Length - 4, 4) : "";
-                            TipoTarjeta = fu.tipo2;
+                            TipoTarjeta = fu.tipoTarjeta;
                         }
                           
                     }

@@ -31,7 +31,7 @@ namespace PS_Banorte
             if (datosTarjeta)
             {
                 impresor.TextoExtremos("VIGENCIA:", t.Vigencia);
-                impresor.TextoExtremos(t.Tipo1, t.Tipo2);
+                impresor.TextoExtremos(t.MarcaTarjeta, t.TipoTarjeta);
                 if (t.Modo.Trim().Length > 0) impresor.TextoExtremos("ENTRADA:", t.Modo);
             }
             impresor.LineasGuion();

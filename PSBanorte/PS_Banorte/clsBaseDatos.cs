@@ -45,14 +45,13 @@ namespace PS_Banorte
 
         public void ConexionBD(string conexion)
         {
-            string sCxn = conexion; 
             DbProviderFactory provider = null;
 
             //Para MySQL:
             conexionMySQL = null;
             provider = DbProviderFactories.GetFactory("System.Data.Odbc");
             conexionMySQL = provider.CreateConnection();
-            conexionMySQL.ConnectionString = sCxn;
+            conexionMySQL.ConnectionString = conexion;
 
             try
             {
@@ -209,18 +208,18 @@ namespace PS_Banorte
                 DbDataAdapter dataAdapter;
                 DbProviderFactory provider = null;
 
-                string tipo2 = "System.Data.";
+                string nombreProveedor = "System.Data.";
                 switch (tipo)
                 {
                     case "MySQL":
-                        tipo2 += "Odbc";
+                        nombreProveedor += "Odbc";
                         break;
                     case "MSSQL":
-                        tipo2 += "SqlClient";
+                        nombreProveedor += "SqlClient";
                         break;
                 }
 
-                provider = DbProviderFactories.GetFactory(tipo2);
+                provider = DbProviderFactories.GetFactory(nombreProveedor);
 
                 DbCommand comando = null;
                 comando = provider.CreateCommand();

@@ -51,7 +51,7 @@ namespace PS_Banorte
         public Boolean bandera = false;
 
         /*ICC*/
-        public String ARC = "";
+        public String ARQC = "";
         public String AID = "";
         public String AL = "";
         public String APN = "";
@@ -64,10 +64,10 @@ namespace PS_Banorte
         private String NUMERO_CONTROL = "";
         private String FECHA_EXP = "";
         private String TEXTO = "";
-        private String tipo1 = "";
-        public String tipo2 = "";
+        private String marcaTarjeta = "";
+        public String tipoTarjeta = "";
         private String BANCO = "";
-        private String Nommbre = "";
+        private String nombreTarjetahabiente = "";
 
         /// <summary>
         /// Field initializers run before this body, so tipo is already "ES" when the device object
@@ -81,7 +81,7 @@ namespace PS_Banorte
             this.bandera = false;
 
             /*ICC*/
-            this.ARC = "";
+            this.ARQC = "";
             this.AID = "";
             this.AL = "";
             this.APN = "";
@@ -94,10 +94,10 @@ namespace PS_Banorte
             this.NUMERO_CONTROL = "";
             this.FECHA_EXP = "";
             this.TEXTO = "";
-            this.tipo1 = "";
-            this.tipo2 = "";
+            this.marcaTarjeta = "";
+            this.tipoTarjeta = "";
             this.BANCO = "";
-            this.Nommbre = "";
+            this.nombreTarjetahabiente = "";
             this.mensaje = "";
         }
 
@@ -309,24 +309,24 @@ namespace PS_Banorte
                     this.mensaje = "Declinada Offline";
                     switch(this.tipo){
                         case "EN":
-                            this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                            this.fecha = (string)(response["CUST_RSP_DATE"]);
+                            this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                            this.fecha = (string)response["CUST_RSP_DATE"];
                             break;
                         case "ES":
-                            this.fecha = (string)(response["FECHA_RSP_CTE"]);
+                            this.fecha = (string)response["FECHA_RSP_CTE"];
                             // TVR and TSI are read here and then read again below. The second read
                             // gives the same values.
-                            this.TVR = (string)(response["TVR"]);
-                            this.TSI = (string)(response["TSI"]);
-                            this.REFERENCIA = (string)(response["REFERENCIA"]);
-                            this.NUMERO_CONTROL = (string)(response["NUMERO_CONTROL"]);
-                            this.TEXTO = (string)(response["TEXTO"]);
+                            this.TVR = (string)response["TVR"];
+                            this.TSI = (string)response["TSI"];
+                            this.REFERENCIA = (string)response["REFERENCIA"];
+                            this.NUMERO_CONTROL = (string)response["NUMERO_CONTROL"];
+                            this.TEXTO = (string)response["TEXTO"];
                             this.TEXTO = FormatoString(this.TEXTO);
-                            this.TAGS_EMV = (string)(response["TAGS_EMV"]);
-                            this.AL = (string)(response["AL"]);
-                            this.APN = (string)(response["APN"]);
-                            this.TVR = (string)(response["TVR"]);
-                            this.TSI = (string)(response["TSI"]);
+                            this.TAGS_EMV = (string)response["TAGS_EMV"];
+                            this.AL = (string)response["AL"];
+                            this.APN = (string)response["APN"];
+                            this.TVR = (string)response["TVR"];
+                            this.TSI = (string)response["TSI"];
                             break;
                     }
                       
@@ -388,30 +388,30 @@ namespace PS_Banorte
                             switch (this.tipo)
                             {
                                 case "EN":
-                                    this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                                    this.fecha = (string)(response["CUST_RSP_DATE"]);
+                                    this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                                    this.fecha = (string)response["CUST_RSP_DATE"];
                                     break;
                                 case "ES":
-                                    this.CODIGO_AUT = (string)(response["CODIGO_AUT"]);
-                                    this.fecha = (string)(response["FECHA_RSP_CTE"]);
-                                    this.ARC = (string)(response["ARQC"]);
-                                    this.AID = (string)(response["AID"]);
-                                    this.tarjeta = (string)(response["NUMERO_TARJETA"]);
-                                    this.AL = (string)(response["AL"]);
-                                    this.APN = (string)(response["APN"]);
-                                    this.TVR = (string)(response["TVR"]);
-                                    this.TSI = (string)(response["TSI"]);
-                                    this.REFERENCIA = (string)(response["REFERENCIA"]);
-                                    this.MODO_ENTRADA = (string)(response["MODO_ENTRADA"]);
-                                    this.NUMERO_CONTROL = (string)(response["NUMERO_CONTROL"]);
-                                    this.FECHA_EXP = (string)(response["FECHA_EXP"]);
-                                    this.TEXTO = (string)(response["TEXTO"]);
+                                    this.CODIGO_AUT = (string)response["CODIGO_AUT"];
+                                    this.fecha = (string)response["FECHA_RSP_CTE"];
+                                    this.ARQC = (string)response["ARQC"];
+                                    this.AID = (string)response["AID"];
+                                    this.tarjeta = (string)response["NUMERO_TARJETA"];
+                                    this.AL = (string)response["AL"];
+                                    this.APN = (string)response["APN"];
+                                    this.TVR = (string)response["TVR"];
+                                    this.TSI = (string)response["TSI"];
+                                    this.REFERENCIA = (string)response["REFERENCIA"];
+                                    this.MODO_ENTRADA = (string)response["MODO_ENTRADA"];
+                                    this.NUMERO_CONTROL = (string)response["NUMERO_CONTROL"];
+                                    this.FECHA_EXP = (string)response["FECHA_EXP"];
+                                    this.TEXTO = (string)response["TEXTO"];
                                     this.TEXTO = FormatoString(this.TEXTO);
-                                    this.tipo1 = (string)(response["MARCA_TARJETA"]);
-                                    this.tipo2 = (string)(response["TIPO_TARJETA"]);
-                                    this.BANCO = (string)(response["BANCO_EMISOR"]);
-                                    this.Nommbre = (string)(response["TARJETAHABIENTE"]);
-                                    this.CAPTURA_NIP = (string)(response["CAPTURA_NIP"]);
+                                    this.marcaTarjeta = (string)response["MARCA_TARJETA"];
+                                    this.tipoTarjeta = (string)response["TIPO_TARJETA"];
+                                    this.BANCO = (string)response["BANCO_EMISOR"];
+                                    this.nombreTarjetahabiente = (string)response["TARJETAHABIENTE"];
+                                    this.CAPTURA_NIP = (string)response["CAPTURA_NIP"];
                                     break;
                             }
                             
@@ -430,8 +430,8 @@ namespace PS_Banorte
                             // prints as "CD/AB". A value shorter than 4 characters throws.
                             t.Vigencia = this.FECHA_EXP == null ? "" : this.FECHA_EXP.Substring(2, 2) + "/" + this.FECHA_EXP.Substring(0, 2);
                             t.Mensaje = this.TEXTO == null ? "" : this.TEXTO;
-                            t.Tipo1 = this.tipo1 == null ? "" : this.tipo1;
-                            t.Tipo2 = this.tipo2 == null ? "" : this.tipo2;
+                            t.MarcaTarjeta = this.marcaTarjeta == null ? "" : this.marcaTarjeta;
+                            t.TipoTarjeta = this.tipoTarjeta == null ? "" : this.tipoTarjeta;
                             t.Banco = this.BANCO == null ? "" : this.BANCO;
                             t.Referencia = this.REFERENCIA == null ? "" : this.REFERENCIA;
                             // A null amount prints as "0" instead of an empty string.
@@ -444,7 +444,7 @@ namespace PS_Banorte
                             t.Fecha = oDate.ToLongDateString();
                             t.Hora = oDate.TimeOfDay.ToString();
                             t.Impresora = impresora;
-                            t.Nombre = this.Nommbre == null ? "" : Nommbre;
+                            t.Nombre = this.nombreTarjetahabiente == null ? "" : nombreTarjetahabiente;
                             t.Modo = this.MODO_ENTRADA == null ? "" : MODO_ENTRADA;
 
                             // Only a CAPTURA_NIP of exactly "0" selects the receipt without a PIN
@@ -468,12 +468,12 @@ namespace PS_Banorte
                             switch (this.tipo)
                             {
                                 case "EN":
-                                    this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                                    this.fecha = (string)(response["CUST_RSP_DATE"]);
+                                    this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                                    this.fecha = (string)response["CUST_RSP_DATE"];
                                     break;
                                 case "ES":
-                                    this.CODIGO_AUT = (string)(response["CODIGO_AUT"]);
-                                    this.fecha = (string)(response["FECHA_RSP_CTE"]);
+                                    this.CODIGO_AUT = (string)response["CODIGO_AUT"];
+                                    this.fecha = (string)response["FECHA_RSP_CTE"];
                                     break;
                             }
                             
@@ -578,32 +578,32 @@ namespace PS_Banorte
                         switch (this.tipo)
                         {
                             case "EN":
-                                referencia_pinpad = (string)(response["AUTH_CODE"]);
-                                this.fecha = (string)(response["CUST_RSP_DATE"]);
+                                referencia_pinpad = (string)response["AUTH_CODE"];
+                                this.fecha = (string)response["CUST_RSP_DATE"];
                                 break;
                             case "ES":
-                                this.CODIGO_AUT = (string)(response["CODIGO_AUT"]);
+                                this.CODIGO_AUT = (string)response["CODIGO_AUT"];
                                 // Chip and cardholder fields are blanked so the cancellation
                                 // receipt carries no data from the preceding sale.
-                                this.ARC = "";
+                                this.ARQC = "";
                                 this.AID = "";
-                                this.tarjeta = (string)(response["TARJETA_REFERIDA"]);
+                                this.tarjeta = (string)response["TARJETA_REFERIDA"];
                                 this.AL = "";
                                 this.APN = "";
                                 this.TVR = "";
                                 this.TSI = "";
-                                this.REFERENCIA = (string)(response["REFERENCIA"]);
+                                this.REFERENCIA = (string)response["REFERENCIA"];
                                 this.MODO_ENTRADA = "";
                                 this.NUMERO_CONTROL = "";
                                 // Cancellation receipts use the request date (FECHA_REQ_CTE),
                                 // while sales use the response date.
-                                this.fecha = (string)(response["FECHA_REQ_CTE"]);
-                                this.TEXTO = (string)(response["TEXTO"]);
+                                this.fecha = (string)response["FECHA_REQ_CTE"];
+                                this.TEXTO = (string)response["TEXTO"];
                                 this.TEXTO = FormatoString(this.TEXTO);
-                                this.tipo1 = "";
-                                this.tipo2 = "";
+                                this.marcaTarjeta = "";
+                                this.tipoTarjeta = "";
                                 this.BANCO = "";
-                                this.Nommbre = "";
+                                this.nombreTarjetahabiente = "";
                                 break;
                         }
 
@@ -619,8 +619,8 @@ namespace PS_Banorte
                         t.NumTarjeta = this.tarjeta == null ? "" : "xxxxxxxxxxxx" + this.tarjeta;
                         t.Vigencia = "";
                         t.Mensaje = this.TEXTO == null ? "" : this.TEXTO;
-                        t.Tipo1 = this.tipo1;
-                        t.Tipo2 = this.tipo2;
+                        t.MarcaTarjeta = this.marcaTarjeta;
+                        t.TipoTarjeta = this.tipoTarjeta;
                         t.Banco = this.BANCO;
                         t.Autorizacion = this.CODIGO_AUT;
                         t.Referencia = this.REFERENCIA == null ? "" : this.REFERENCIA;
@@ -632,7 +632,7 @@ namespace PS_Banorte
                         t.Fecha = oDate.ToLongDateString();
                         t.Hora = oDate.TimeOfDay.ToString();
                         t.Impresora = impresora;
-                        t.Nombre = this.Nommbre;
+                        t.Nombre = this.nombreTarjetahabiente;
                         crear.ticketCancelacion(t, clsBaseDatos.cxnBD);
                         // The receipt is printed twice, once for each copy.
                         crear.ticketCancelacion(t, clsBaseDatos.cxnBD);
@@ -726,22 +726,22 @@ namespace PS_Banorte
                     switch (this.tipo)
                     {
                         case "EN":
-                            this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                            this.fecha = (string)(response["CUST_RSP_DATE"]);
+                            this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                            this.fecha = (string)response["CUST_RSP_DATE"];
                             break;
                         case "ES":
-                            this.fecha = (string)(response["FECHA_RSP_CTE"]);
-                            this.TVR = (string)(response["TVR"]);
-                            this.TSI = (string)(response["TSI"]);
-                            this.REFERENCIA = (string)(response["REFERENCIA"]);
-                            this.NUMERO_CONTROL = (string)(response["NUMERO_CONTROL"]);
-                            this.TEXTO = (string)(response["TEXTO"]);
+                            this.fecha = (string)response["FECHA_RSP_CTE"];
+                            this.TVR = (string)response["TVR"];
+                            this.TSI = (string)response["TSI"];
+                            this.REFERENCIA = (string)response["REFERENCIA"];
+                            this.NUMERO_CONTROL = (string)response["NUMERO_CONTROL"];
+                            this.TEXTO = (string)response["TEXTO"];
                             this.TEXTO = FormatoString(this.TEXTO);
-                            this.TAGS_EMV = (string)(response["TAGS_EMV"]);
-                            this.AL = (string)(response["AL"]);
-                            this.APN = (string)(response["APN"]);
-                            this.TVR = (string)(response["TVR"]);
-                            this.TSI = (string)(response["TSI"]);
+                            this.TAGS_EMV = (string)response["TAGS_EMV"];
+                            this.AL = (string)response["AL"];
+                            this.APN = (string)response["APN"];
+                            this.TVR = (string)response["TVR"];
+                            this.TSI = (string)response["TSI"];
                             break;
                     }
                     CreaTicket crear = new CreaTicket();
@@ -786,8 +786,8 @@ namespace PS_Banorte
                             switch (this.tipo)
                             {
                                 case "EN":
-                                    this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                                    this.fecha = (string)(response["CUST_RSP_DATE"]);
+                                    this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                                    this.fecha = (string)response["CUST_RSP_DATE"];
                                     break;
                                 case "ES":
                                     // The Spanish text is a '|'-separated record. The code reads
@@ -798,7 +798,7 @@ namespace PS_Banorte
                                     // into a processing failure.
                                     String[] parametros = this.mensaje.Split('|');
                                     this.CODIGO_AUT = parametros[7];
-                                    this.ARC = "";
+                                    this.ARQC = "";
                                     this.AID = "";
                                     this.tarjeta = parametros[2];
                                     this.AL = "";
@@ -833,10 +833,10 @@ namespace PS_Banorte
                                             this.TEXTO = "Sin Respuesta";
                                             break;
                                     }
-                                    this.tipo1 = parametros[13];
-                                    this.tipo2 = parametros[14];
+                                    this.marcaTarjeta = parametros[13];
+                                    this.tipoTarjeta = parametros[14];
                                     this.BANCO = parametros[12];
-                                    this.Nommbre = "";
+                                    this.nombreTarjetahabiente = "";
                                     // An empty CAPTURA_NIP is not "0", so the Spanish path always
                                     // prints the PIN receipt.
                                     this.CAPTURA_NIP = "";
@@ -851,8 +851,8 @@ namespace PS_Banorte
                             t.NumTarjeta = this.tarjeta == null ? "" : "xxxxxxxxxxxx" + this.tarjeta.Substring(this.tarjeta.Length - 4, 4);
                             t.Vigencia = this.FECHA_EXP == null ? "" : this.FECHA_EXP.Substring(2, 2) + "/" + this.FECHA_EXP.Substring(0, 2);
                             t.Mensaje = this.TEXTO == null ? "" : this.TEXTO;
-                            t.Tipo1 = this.tipo1 == null ? "" : this.tipo1;
-                            t.Tipo2 = this.tipo2 == null ? "" : this.tipo2;
+                            t.MarcaTarjeta = this.marcaTarjeta == null ? "" : this.marcaTarjeta;
+                            t.TipoTarjeta = this.tipoTarjeta == null ? "" : this.tipoTarjeta;
                             t.Banco = this.BANCO == null ? "" : this.BANCO;
                             t.Referencia = this.REFERENCIA == null ? "" : this.REFERENCIA;
                             t.Importe = this.monto == null ? "0" : this.monto;
@@ -864,9 +864,9 @@ namespace PS_Banorte
                             t.Fecha = oDate.ToLongDateString();
                             t.Hora = oDate.TimeOfDay.ToString();
                             t.Impresora = impresora;
-                            t.Nombre = this.Nommbre == null ? "" : Nommbre;
-                            // Nommbre was set to "" above, so Modo prints a single space.
-                            t.Modo = this.Nommbre == null ? "" : " ";
+                            t.Nombre = this.nombreTarjetahabiente == null ? "" : nombreTarjetahabiente;
+                            // nombreTarjetahabiente was set to "" above, so Modo prints a single space.
+                            t.Modo = this.nombreTarjetahabiente == null ? "" : " ";
                             if (this.CAPTURA_NIP == "0")
                             {
                                 crear.ticketVenta(t, clsBaseDatos.cxnBD);
@@ -881,12 +881,12 @@ namespace PS_Banorte
                             switch (this.tipo)
                             {
                                 case "EN":
-                                    this.CODIGO_AUT = (string)(response["AUTH_CODE"]);
-                                    this.fecha = (string)(response["CUST_RSP_DATE"]);
+                                    this.CODIGO_AUT = (string)response["AUTH_CODE"];
+                                    this.fecha = (string)response["CUST_RSP_DATE"];
                                     break;
                                 case "ES":
-                                    this.CODIGO_AUT = (string)(response["CODIGO_AUT"]);
-                                    this.fecha = (string)(response["FECHA_RSP_CTE"]);
+                                    this.CODIGO_AUT = (string)response["CODIGO_AUT"];
+                                    this.fecha = (string)response["FECHA_RSP_CTE"];
                                     break;
                             }
 
@@ -937,8 +937,8 @@ namespace PS_Banorte
             t.NumTarjeta = "xxxxxxxxxxxx1701";
             t.Vigencia = "01/15";
             t.Mensaje = "Aprobada";
-            t.Tipo1 = "VISA";
-            t.Tipo2 = "CRÉDITO";
+            t.MarcaTarjeta = "VISA";
+            t.TipoTarjeta = "CRÉDITO";
             t.Banco = "BANORTE";
             t.Autorizacion = "072521";
             t.Referencia = "437615390672";

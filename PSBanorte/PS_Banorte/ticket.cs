@@ -14,8 +14,8 @@ namespace PS_Banorte
         public string NumTarjeta = "";
         public string Vigencia = "";
         public string Mensaje = "";
-        public string Tipo1 = "";
-        public string Tipo2 = "";
+        public string MarcaTarjeta = "";
+        public string TipoTarjeta = "";
         public string Banco = "";
         public string Importe = "";
         public string AID = "";
