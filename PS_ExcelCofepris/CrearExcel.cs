@@ -22,14 +22,10 @@ namespace PS_ExcelCofepris
             try
             {
 
-	        Excel._Worksheet excelSheetFirst = excelBook.Sheets[1];
-	        
-	        Excel.Range used = excelSheetFirst.UsedRange;
-	        
 	        foreach (DataTable table in ds.Tables)
 	        {
 	            //Add a second sheet in this Workbook.
-	            Excel.Worksheet excelSheet = (Excel.Worksheet)(excelBook.Sheets.Add(System.Reflection.Missing.Value,System.Reflection.Missing.Value,System.Reflection.Missing.Value,System.Reflection.Missing.Value));
+	            Excel.Worksheet excelSheet = (Excel.Worksheet)excelBook.Sheets.Add(System.Reflection.Missing.Value,System.Reflection.Missing.Value,System.Reflection.Missing.Value,System.Reflection.Missing.Value);
 	            excelSheet.Name = "Cofepris";
 	            // Formats columns A to D as text before writing, so codes keep their leading zeros
 	            // and are not turned into numbers.

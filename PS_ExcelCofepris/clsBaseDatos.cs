@@ -203,7 +203,6 @@ namespace PS_ExcelCofepris
 		        }//switch (clstipoBD)
 
 		        factory = DbProviderFactories.GetFactory(driver);
-		        comando = null;
 		        comando = factory.CreateCommand();
 		        comando.CommandText = sentencia;
 
@@ -289,36 +288,31 @@ namespace PS_ExcelCofepris
         private DataTable DatosDataTableMysql(string sentencia)
 		{
 			DataTable datatableTemporal = new DataTable();
-            DataSet contieneDS = new DataSet();
             // Any exception reaches the caller, so a failed query is not taken for one that
             // returns no rows.
-            try{
-                MySqlConnection cnn = new MySqlConnection(cxnMySQL.ConnectionString);
-                if (cnn.State == ConnectionState.Closed)
+            MySqlConnection cnn = new MySqlConnection(cxnMySQL.ConnectionString);
+            if (cnn.State == ConnectionState.Closed)
+            {
+                cnn.Open();
+                while (cnn.State != ConnectionState.Open)
                 {
-                    cnn.Open();
-                    while (cnn.State != ConnectionState.Open)
-                    {
-                        Thread.Sleep(500);
-                    }
+                    Thread.Sleep(500);
                 }
-                MySqlCommand comandoMySql = new MySqlCommand(sentencia, cnn);
-                using(MySqlDataAdapter adaptador = new MySqlDataAdapter(comandoMySql))
-                {
-	                adaptador.Fill(datatableTemporal);
-                }
-                if (cnn.State == ConnectionState.Open)
-                {
-                    cnn.Close();
-                    while (cnn.State != ConnectionState.Closed)
-                    {
-                        Thread.Sleep(500);
-                    }
-                }
-                cnn.Dispose();
-            } catch(Exception Ex){
-            	throw;
             }
+            MySqlCommand comandoMySql = new MySqlCommand(sentencia, cnn);
+            using(MySqlDataAdapter adaptador = new MySqlDataAdapter(comandoMySql))
+            {
+                adaptador.Fill(datatableTemporal);
+            }
+            if (cnn.State == ConnectionState.Open)
+            {
+                cnn.Close();
+                while (cnn.State != ConnectionState.Closed)
+                {
+                    Thread.Sleep(500);
+                }
+            }
+            cnn.Dispose();
             return datatableTemporal;
 		}//private DataTable DatosDataTableMysql(string sentencia)
 		
