@@ -31,7 +31,7 @@ namespace PS_Conexiones
         // Crea la conexión a la base de datos---------------------------------------------
         public static DbConnection Conexion(string sCadenaDeConexion, byte bytManejadorBDEmpresas)
         {
-            DbConnection cnxIDispositivoBaseDatos = null;
+            DbConnection cnxBaseDatos = null;
             // Zero means the caller did not know the provider, so it is derived from the string's
             // prefix.
             if (bytManejadorBDEmpresas == 0)
@@ -43,61 +43,59 @@ namespace PS_Conexiones
             // their first character.
             if (bytManejadorBDEmpresas == 3)
             {
-                string sConexionCadena = "";
                 string sBaseDeDatos = "";
-                string[] sDevuelveDatos;
-                string[] sDevuelveCadena;
-                string sCadenaResultado = "";
-                sDevuelveDatos = sCadenaDeConexion.Split(';');
+                string sServidor = "";
+                string CadenaDeConexionSQL = "";
+                string[] aCadenaDeDatosPartido = sCadenaDeConexion.Split(';');
                 // VALIDA SEGURIDAD DEL SERVIDOR (WINDOWS o SQL SERVER)
-                if (sDevuelveDatos.Length >= 6 && sDevuelveDatos[5].Length >= 13)
+                if (aCadenaDeDatosPartido.Length >= 6 && aCadenaDeDatosPartido[5].Length >= 13)
                 {
                     // SQL SERVER SECURITY
-                    sBaseDeDatos = sDevuelveDatos[5].Substring(13, sDevuelveDatos[5].Length - 13);
-                    sConexionCadena = sDevuelveDatos[4].Substring(1);
-                    string sUsuario = sDevuelveDatos[3].Substring(1);
+                    sServidor = aCadenaDeDatosPartido[5].Substring(13, aCadenaDeDatosPartido[5].Length - 13);
+                    sBaseDeDatos = aCadenaDeDatosPartido[4].Substring(1);
+                    string sUsuario = aCadenaDeDatosPartido[3].Substring(1);
                     // Split de la cadena en base al password que contiene ;
-                    sDevuelveCadena = sDevuelveDatos[1].Split('=');
+                    string[] aLlaveYValor = aCadenaDeDatosPartido[1].Split('=');
                     // The password is everything after the first '=' of field 1, so an '=' inside
                     // it survives. For example, "Password=a=b" splits to "Password", and the
                     // substring from index 9 gives "a=b".
-                    string sPassword = (sDevuelveDatos[1].Substring(sDevuelveCadena[0].Length + 1));
-                    sCadenaResultado = "Server=" + sBaseDeDatos + ";" + sConexionCadena + ";Persist Security Info=False;" + sUsuario + ";Password=" + sPassword + ";";
+                    string sPassword = aCadenaDeDatosPartido[1].Substring(aLlaveYValor[0].Length + 1);
+                    CadenaDeConexionSQL = "Server=" + sServidor + ";" + sBaseDeDatos + ";Persist Security Info=False;" + sUsuario + ";Password=" + sPassword + ";";
                 }
                 else
                 {
                     // WINDOWS SECURITY: no user nor password, the last two fields are the
                     // database and the server, cut the same way.
-                    int iUltimo = sDevuelveDatos.Length - 1;
-                    if (iUltimo > 0 && sDevuelveDatos[iUltimo].Length >= 13)
+                    int iUltimo = aCadenaDeDatosPartido.Length - 1;
+                    if (iUltimo > 0 && aCadenaDeDatosPartido[iUltimo].Length >= 13)
                     {
-                        sBaseDeDatos = sDevuelveDatos[iUltimo].Substring(13);
-                        sConexionCadena = sDevuelveDatos[iUltimo - 1].Substring(1);
+                        sServidor = aCadenaDeDatosPartido[iUltimo].Substring(13);
+                        sBaseDeDatos = aCadenaDeDatosPartido[iUltimo - 1].Substring(1);
                     }
-                    sCadenaResultado = "Server=" + sBaseDeDatos + ";" + sConexionCadena + ";Trusted_Connection=Yes;";
+                    CadenaDeConexionSQL = "Server=" + sServidor + ";" + sBaseDeDatos + ";Trusted_Connection=Yes;";
                 }
-                sCadenaDeConexion = sCadenaResultado;
+                sCadenaDeConexion = CadenaDeConexionSQL;
             }
             // On any failure the connection is returned as null and the exception text is kept in
             // sMensajeDeError. Callers must test for null.
             try
             {
-                cnxIDispositivoBaseDatos = DbProviderFactories.GetFactory(ManejadorSeleccionado(bytManejadorBDEmpresas)).CreateConnection();
-                cnxIDispositivoBaseDatos.ConnectionString = sCadenaDeConexion;
-                cnxIDispositivoBaseDatos.Open();
+                cnxBaseDatos = DbProviderFactories.GetFactory(ManejadorSeleccionado(bytManejadorBDEmpresas)).CreateConnection();
+                cnxBaseDatos.ConnectionString = sCadenaDeConexion;
+                cnxBaseDatos.Open();
             }
             catch (Exception ex)
             {
-                if (cnxIDispositivoBaseDatos != null)
+                if (cnxBaseDatos != null)
                 {
-                    cnxIDispositivoBaseDatos = null;
+                    cnxBaseDatos = null;
                 }
                 sMensajeDeError = ex.ToString();
             }
             // Assigned even when opening failed, so this always holds the last string tried. For
             // SqlClient that is the rebuilt string.
             sCadenaDeConexionGlobal = sCadenaDeConexion;
-            return cnxIDispositivoBaseDatos;
+            return cnxBaseDatos;
         }
 
         // ----------*******************---------- ----------*******************----------
@@ -203,16 +201,13 @@ namespace PS_Conexiones
             DbCommand sqlCCommand = cnxBaseDatos.CreateCommand();
             sqlCCommand.CommandText = sSentencia;
             DbDataReader sqlCReader = sqlCCommand.ExecuteReader();
-            string Result;
             string ResultValue = "";
-            Result = "";
             if (sqlCReader.HasRows == true)
             {
                 while (sqlCReader.Read())
                 {
-                    Result = sqlCReader.GetValue(0).ToString();
+                    ResultValue = sqlCReader.GetValue(0).ToString();
                 }
-                ResultValue = Result;
             }
             sqlCReader.Close();
             sqlCReader.Dispose();

@@ -19,12 +19,12 @@ namespace PS_FacturarServicios
         string sentencia = "";
         byte tablaBusqueda = 0;
         DataTable tablaDeDatos;
-        DataTable tablasDeDatos2;
-        DataTable tabla;
+        DataTable tablaGrupoVentaPublico;
+        DataTable tablaCatalogo;
         internal string sCampo = "";
         internal string sCodigoTA = "";
         internal string sActivoTA = "";
-        internal bool bBandera;
+        internal bool bElegido;
         DbConnection conexion;
 
         private IContainer components = null;
@@ -62,8 +62,8 @@ namespace PS_FacturarServicios
         // ------------------
         private void FrmBusqueda_Load(object sender, EventArgs e)
         {
-            // bBandera marks a confirmed choice. FormClosed clears the code unless it is true.
-            bBandera = false;
+            // bElegido marks a confirmed choice. FormClosed clears the code unless it is true.
+            bElegido = false;
 
             btnActualizar.BackColor = System.Drawing.Color.FromArgb(210, 230, 245);
             btnFiltrar.BackColor = System.Drawing.Color.FromArgb(210, 230, 245);
@@ -84,12 +84,12 @@ namespace PS_FacturarServicios
                     }
                     else
                     {
-                        tabla = Conexiones.DevuelveDataTable(conexion, sentencia);
+                        tablaCatalogo = Conexiones.DevuelveDataTable(conexion, sentencia);
                         sCodigoTA = Conexiones.DevuelveValorConSentencia(conexion, "SELECT TA_AGR FROM tblParametrosGenerales");
                         // TA_AGR must be numeric and within Int16 range, because it is converted
                         // before being put into the query.
-                        tablasDeDatos2 = Conexiones.DevuelveDataTable(conexion, "SELECT COD1_ART AS COD FROM tblGpoArticulos WHERE COD_AGR=" + Convert.ToInt16(sCodigoTA));
-                        tablaDeDatos = JuntaTablasArticulos(tabla, tablasDeDatos2);
+                        tablaGrupoVentaPublico = Conexiones.DevuelveDataTable(conexion, "SELECT COD1_ART AS COD FROM tblGpoArticulos WHERE COD_AGR=" + Convert.ToInt16(sCodigoTA));
+                        tablaDeDatos = JuntaTablasArticulos(tablaCatalogo, tablaGrupoVentaPublico);
                     }
                     break;
                 // LOAD A CLIENTES
@@ -104,21 +104,21 @@ namespace PS_FacturarServicios
 
         #region LOAD EXTERNO
         // ---------------------------------------------------
-        private DataTable JuntaTablasArticulos(DataTable Tabla1, DataTable Tabla2) // TABLA 1 ES TODO LO QUE CONTIENE EL CATALOGO
+        private DataTable JuntaTablasArticulos(DataTable TablaCatalogo, DataTable TablaExcluidos) // TablaCatalogo ES TODO LO QUE CONTIENE EL CATALOGO
         {
             int FilaTablaPrincipal, FilaTablaExterna;
             DataRow FilaNueva;
-            DataTable Tabla3 = new DataTable();
+            DataTable TablaResultado = new DataTable();
 
 
 
 
 
-            Tabla3.Columns.Add("COD");
-            Tabla3.Columns.Add("DESC");
+            TablaResultado.Columns.Add("COD");
+            TablaResultado.Columns.Add("DESC");
 
-            FilaTablaPrincipal = Tabla1.Rows.Count;
-            FilaTablaExterna = Tabla2.Rows.Count;
+            FilaTablaPrincipal = TablaCatalogo.Rows.Count;
+            FilaTablaExterna = TablaExcluidos.Rows.Count;
 
             bool Igual;
 
@@ -127,9 +127,9 @@ namespace PS_FacturarServicios
                 Igual = false;
                 for (int j = 0; j < FilaTablaExterna; j++)
                 {
-                    if (Tabla1.Rows[i]["COD"].ToString() != "VTADIA" && Tabla2.Rows[j]["COD"].ToString() != "VTADIA")
+                    if (TablaCatalogo.Rows[i]["COD"].ToString() != "VTADIA" && TablaExcluidos.Rows[j]["COD"].ToString() != "VTADIA")
                     {
-                        if (Tabla1.Rows[i]["COD"].ToString() == Tabla2.Rows[j]["COD"].ToString())
+                        if (TablaCatalogo.Rows[i]["COD"].ToString() == TablaExcluidos.Rows[j]["COD"].ToString())
                         {
                             Igual = true;
                             // Pushing j past the end ends the inner loop, just as a break would.
@@ -139,16 +139,16 @@ namespace PS_FacturarServicios
                 }
                 if (Igual == false)
                 {
-                    FilaNueva = Tabla3.NewRow();
-                    FilaNueva["COD"] = Tabla1.Rows[i][0].ToString();
-                    FilaNueva["DESC"] = Tabla1.Rows[i][1].ToString();
-                    Tabla3.Rows.Add(FilaNueva);
+                    FilaNueva = TablaResultado.NewRow();
+                    FilaNueva["COD"] = TablaCatalogo.Rows[i][0].ToString();
+                    FilaNueva["DESC"] = TablaCatalogo.Rows[i][1].ToString();
+                    TablaResultado.Rows.Add(FilaNueva);
                 }
             }
 
 
 
-            return Tabla3;
+            return TablaResultado;
         }
         // -------------------------------------------------
         #endregion
@@ -161,7 +161,7 @@ namespace PS_FacturarServicios
             if (txtFiltro.Text != "")
             {
                 string CampoTabla = "";
-                string SqlUltra = "";
+                string sSentenciaFiltro = "";
                 string FormatoFiltro = "";
                 // Doubles single quotes so the filter text stays inside the SQL string literal.
                 string sFiltro = txtFiltro.Text.Replace("'", "''");
@@ -189,7 +189,7 @@ namespace PS_FacturarServicios
                         {
                             CampoTabla = "DES1_ART";
                         }
-                        SqlUltra = "SELECT COD1_ART AS `COD`, DES1_ART AS `DESC` FROM tblCatArticulos WHERE " + CampoTabla + " LIKE " + FormatoFiltro + " ORDER BY " + CampoTabla;
+                        sSentenciaFiltro = "SELECT COD1_ART AS `COD`, DES1_ART AS `DESC` FROM tblCatArticulos WHERE " + CampoTabla + " LIKE " + FormatoFiltro + " ORDER BY " + CampoTabla;
                         break;
                     // FILTRA CLIENTES
                     case 2:
@@ -201,14 +201,13 @@ namespace PS_FacturarServicios
                         {
                             CampoTabla = "NOM_CLI";
                         }
-                        SqlUltra = "SELECT COD_CLI AS `COD`, NOM_CLI AS Nombre FROM tblCatClientes WHERE " + CampoTabla + " LIKE " + FormatoFiltro + " ORDER BY " + CampoTabla;
+                        sSentenciaFiltro = "SELECT COD_CLI AS `COD`, NOM_CLI AS Nombre FROM tblCatClientes WHERE " + CampoTabla + " LIKE " + FormatoFiltro + " ORDER BY " + CampoTabla;
                         break;
                 }
-                DataTable tablaFiltrada = new DataTable();
-                tablaFiltrada = Conexiones.DevuelveDataTable(conexion, SqlUltra);
+                DataTable tablaFiltrada = Conexiones.DevuelveDataTable(conexion, sSentenciaFiltro);
                 // The public-sale group's articles stay out of the filtered list as they do at open.
-                if (tablasDeDatos2 != null)
-                    tablaFiltrada = JuntaTablasArticulos(tablaFiltrada, tablasDeDatos2);
+                if (tablaGrupoVentaPublico != null)
+                    tablaFiltrada = JuntaTablasArticulos(tablaFiltrada, tablaGrupoVentaPublico);
                 ControlesNetGeneral.LlenaGrid(dgvBusqueda, tablaFiltrada);
             }
             else
@@ -242,7 +241,7 @@ namespace PS_FacturarServicios
         // -----------------
         private void FrmBusqueda_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (bBandera == false)
+            if (bElegido == false)
             {
                 Globales.sCodigoSeleccionado = "";
             }
@@ -279,7 +278,7 @@ namespace PS_FacturarServicios
                 // The code is always taken from column 0 of the current row, whichever cell is
                 // selected. sCampo keeps the name of the selected column.
                 Globales.sCodigoSeleccionado = dgvBusqueda[0, (dgvBusqueda.CurrentCell.RowIndex)].Value.ToString();
-                bBandera = true;
+                bElegido = true;
                 Close();
             }
         }
@@ -297,7 +296,7 @@ namespace PS_FacturarServicios
             iColumna = dgvBusqueda.CurrentCellAddress.X;
             sCampo = dgvBusqueda.Columns[iColumna].Name.ToString();
             Globales.sCodigoSeleccionado = dgvBusqueda[0, (dgvBusqueda.CurrentCell.RowIndex)].Value.ToString();
-            bBandera = true;
+            bElegido = true;
             Close();
         }
         # endregion

@@ -11,7 +11,7 @@ namespace PS_FacturarServicios
         /// Entry point of the module. It resets the session values, then stores the connection
         /// string and its derived manejador before the billing form reads them.
         /// </summary>
-        public void FacturaServicio(string sCodigoUsuario, int ManejadorBasedDatos, string CadenaConexion, Int32 VersionParaCfdi)
+        public void FacturaServicio(string sCodigoUsuario, int ManejadorBaseDatos, string CadenaConexion, Int32 VersionParaCfdi)
         {
             PS_VariablesGlobales.Globales.InicializarVariables();
             PS_VariablesGlobales.Globales.sCadenaDeConexionBD = CadenaConexion;

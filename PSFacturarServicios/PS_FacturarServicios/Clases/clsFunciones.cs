@@ -59,7 +59,7 @@ namespace PS_FacturarServicios.Clases
         }
         #endregion
 
-        public void TablaImuestos()
+        public void TablaImpuestos()
         {
             dtImpuestos = Tabla("SELECT COD_IMP, DES_IMP, POR_IMP, TIPO_IMP FROM tblImpuestos ORDER BY COD_IMP");
         }

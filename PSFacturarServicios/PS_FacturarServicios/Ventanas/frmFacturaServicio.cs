@@ -34,17 +34,17 @@ namespace PS_FacturarServicios.Ventanas
         internal static int iVersionCfdi;
 
         /*Guarda el tipo de combo para asignarlo a la columna de uNIDADES por articulo*/
-        private DataGridViewComboBoxCell col;
-        private bool bBandera = false;
-        private bool bBandera2 = false;
-        private bool bBandera3 = false;
+        private DataGridViewComboBoxCell celdaUnidades;
+        private bool bSoloNumeros = false;
+        private bool bCantidadCapturada = false;
+        private bool bArticuloNoExiste = false;
         private bool bRedireccion = false;
         clsBaseDatos bdFunciones = new clsBaseDatos();
         clsFunciones funciones = new clsFunciones();
 
         private string FOL_GRL;
         private Double dsubtotal = 0;
-        private Double dImpustos = 0; //este es el impuesto 1
+        private Double dImpuestos = 0; //este es el impuesto 1
         private Double dImpuestos2 = 0; //este es el impuesto 2
         private Double diva = 0;
         private Double disr = 0;
@@ -77,7 +77,7 @@ namespace PS_FacturarServicios.Ventanas
             cmbTipRel.BackColor = Color.FromArgb(210, 230, 245);
 
             /*llenamos el combo de impuestos*/
-            funciones.TablaImuestos();
+            funciones.TablaImpuestos();
             funciones.TablaTiposRelacion();
             cmbTipRel.DataSource = clsFunciones.dtTiposRelacion;
             cmbTipRel.DisplayMember = "Descripcion";
@@ -226,24 +226,24 @@ namespace PS_FacturarServicios.Ventanas
             if (dgv.CurrentCell.ColumnIndex != 1)
             {
                 // The grid reuses one editing control for every cell, so this handler can still be
-                // attached when the code column is edited. bBandera, not the subscription, decides
+                // attached when the code column is edited. bSoloNumeros, not the subscription, decides
                 // whether the filter applies.
                 e.Control.KeyPress -= new KeyPressEventHandler(SoloNumerosYSignosEnCelda); // una sola vez por control
                 e.Control.KeyPress += new KeyPressEventHandler(SoloNumerosYSignosEnCelda); // le asignamos la funcion que maneja el evento presionar tecla
 
                 // Si no esta en la celda CODIGO habilitamos la bandera
-                bBandera = true;
+                bSoloNumeros = true;
             }
             else // De lo contrario la deshabilitamos
             {
-                bBandera = false;
+                bSoloNumeros = false;
             }
         }
 
         private void SoloNumerosYSignosEnCelda(object sender, KeyPressEventArgs e)
         {
             // Valida que la bandera este habilitada
-            if (bBandera)
+            if (bSoloNumeros)
             {
                 // funcion que valida el contenido de la caja de texto sea numerico
                 funciones.SoloNumerosYSignos(e);
@@ -285,7 +285,7 @@ namespace PS_FacturarServicios.Ventanas
                         Convert.ToDouble(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c5"].Value).ToString("#,##0.00");
                 }
             }
-            // Enter on quantity moves the grid down one row, and bBandera2 makes SelectionChanged
+            // Enter on quantity moves the grid down one row, and bCantidadCapturada makes SelectionChanged
             // send the cursor to the code column of the row just filled.
             if (e.KeyCode == Keys.Return && dgvArticulos.CurrentCell.ColumnIndex == 0) // Si se presiono la tecla enter y se esta en la columna 0 que es la columna cantidad
             {
@@ -311,13 +311,13 @@ namespace PS_FacturarServicios.Ventanas
                 }
 
                 totales(); // llamamos a la funcion de totales
-                bBandera2 = true; // habilita la bandera para el redireccionamiento del cursor (SelectionChenged)
+                bCantidadCapturada = true; // habilita la bandera para el redireccionamiento del cursor (SelectionChenged)
                 dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value =
                     Convert.ToDouble(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value).ToString("0.00");
             }
             else // Para el redireccionamiento del cursor
             {
-                bBandera2 = false;
+                bCantidadCapturada = false;
             }
 
             // si se presiona la tecla enter y se esta situado en la columna 1 que es la columna código
@@ -332,14 +332,14 @@ namespace PS_FacturarServicios.Ventanas
                     dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c2"].Value = sCodigo;
                     if (sCodigo != "")//Si el articulo existe en la BD
                     {
-                        bBandera3 = false;
+                        bArticuloNoExiste = false;
                         f7Despliega();
                     }
                     else //Si el articulo no existe en la BD
                     {
-                        // For an unknown code, bBandera3 keeps SelectionChanged pulling the cursor
+                        // For an unknown code, bArticuloNoExiste keeps SelectionChanged pulling the cursor
                         // back to the code column.
-                        bBandera3 = true;
+                        bArticuloNoExiste = true;
                     }
                     totales();
                 } // Fin de la validacion de que la celda esta vacia
@@ -406,9 +406,9 @@ namespace PS_FacturarServicios.Ventanas
             lblinstruccion.Visible = false;
 
             txtCliente.Focus(); // le da el foco a la caja de texto de cliente
-            bBandera = false; // deshabilitamos la bandera
-            bBandera2 = false; // deshabilitamos la bandera
-            bBandera3 = false; // deshabilitamos la bandera
+            bSoloNumeros = false; // deshabilitamos la bandera
+            bCantidadCapturada = false; // deshabilitamos la bandera
+            bArticuloNoExiste = false; // deshabilitamos la bandera
         } // fin de la funcion limpia
 
         private void InicializarVariables()
@@ -420,7 +420,7 @@ namespace PS_FacturarServicios.Ventanas
             lblISR.Text = "$ 0.00";
             lblTotal.Text = "$ 0.00";
             dsubtotal = 0;
-            dImpustos = 0;
+            dImpuestos = 0;
             dImpuestos2 = 0;
             diva = 0;
             disr = 0;
@@ -478,8 +478,8 @@ namespace PS_FacturarServicios.Ventanas
                 // POR_IMP is a percentage, so 16 becomes a factor of 0.16. If this lookup fails,
                 // tax 1 stays at the zero set by InicializarVariables and its label keeps "$
                 // 0.00".
-                dImpustos = dsubtotal * (Convert.ToDouble(clsFunciones.dtImpuestos.Rows[cmbImpuesto.SelectedIndex]["POR_IMP"].ToString()) / 100);
-                lblImpuesto.Text = "$ " + dImpustos.ToString("#,##0.00");
+                dImpuestos = dsubtotal * (Convert.ToDouble(clsFunciones.dtImpuestos.Rows[cmbImpuesto.SelectedIndex]["POR_IMP"].ToString()) / 100);
+                lblImpuesto.Text = "$ " + dImpuestos.ToString("#,##0.00");
             }
             catch { }
 
@@ -489,12 +489,6 @@ namespace PS_FacturarServicios.Ventanas
             dImpuestos2 = dsubtotal * (Convert.ToDouble(clsFunciones.dtImpuestos.Rows[cmbImpuesto2.SelectedIndex]["POR_IMP"].ToString()) / 100);
             lblImpuesto2.Text = "$ " + dImpuestos2.ToString("#,##0.00");
 
-            //Calculate taxes
-            Double imp = 0;
-            if (imp1Tipo == 1)
-                imp += dImpustos;
-            if (imp2Tipo == 1)
-                imp += dImpuestos2;
             // An emptied withholding box counts as 0.
             if (txtIVA.Text.Trim() == "") txtIVA.Text = "0";
             if (txtISR.Text.Trim() == "") txtISR.Text = "0";
@@ -519,7 +513,7 @@ namespace PS_FacturarServicios.Ventanas
             lblISR.Text = "$ " + disr.ToString("#,##0.00");
 
             // Taxes add to the subtotal and withholdings subtract from it.
-            dtotal = dsubtotal + dImpustos + dImpuestos2 - diva - disr;
+            dtotal = dsubtotal + dImpuestos + dImpuestos2 - diva - disr;
             lblTotal.Text = "$ " + dtotal.ToString("#,##0.00");
         } //Fin de la funcion totales
 
@@ -543,12 +537,12 @@ namespace PS_FacturarServicios.Ventanas
                         {
                             if (funciones.sVerificaArticulo(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c2"].Value.ToString()) != "")
                             {
-                                bBandera3 = false;
+                                bArticuloNoExiste = false;
                                 f7Despliega();
                             }
                             else
                             {
-                                bBandera3 = true;
+                                bArticuloNoExiste = true;
                             }
                         }
 
@@ -590,14 +584,14 @@ namespace PS_FacturarServicios.Ventanas
             funciones.TablasUnidades(codigo);
 
             /*instanciamos la columna combo*/
-            col = (DataGridViewComboBoxCell)dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c4"];
+            celdaUnidades = (DataGridViewComboBoxCell)dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c4"];
 
             /*Le indicamos el tipo de dataSoruce*/
-            col.DataSource = clsFunciones.dtUnidades;
+            celdaUnidades.DataSource = clsFunciones.dtUnidades;
             // Each row's unit cell gets its own data source, taken from dtUnidades as loaded by
             // TablasUnidades for this code just above.
-            col.DisplayMember = "COD_UND";
-            col.ValueMember = "COD_UND";
+            celdaUnidades.DisplayMember = "COD_UND";
+            celdaUnidades.ValueMember = "COD_UND";
 
             /*Le asignamos el valor a la celda del combo*/
             dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c4"].Value = bdFunciones.sBusca("SELECT COD_UND FROM tblUndCosPreArt " +
@@ -847,7 +841,7 @@ namespace PS_FacturarServicios.Ventanas
                 {
                     dgvArticulos.CurrentCell = dgvArticulos[e.ColumnIndex, e.RowIndex];
                     dgvArticulos_CellEndEdit(sender, e);
-                    if (bBandera2)
+                    if (bCantidadCapturada)
                         dgvArticulos.CurrentCell = dgvArticulos[0, e.RowIndex + 1];
                 }));
                 return;
@@ -966,7 +960,7 @@ namespace PS_FacturarServicios.Ventanas
             if (bRedireccion) return;
             bRedireccion = true;
             // Si la celda de cantidad esta seleccionada, se redirecciona...
-            if (dgvArticulos.CurrentCell.ColumnIndex == 0 && bBandera2 == true)
+            if (dgvArticulos.CurrentCell.ColumnIndex == 0 && bCantidadCapturada == true)
             {
                 if (dgvArticulos.CurrentCellAddress.Y > 0) // Verifica que este en el primer renglon y que devie en el inmediato anterior
                 {
@@ -981,7 +975,7 @@ namespace PS_FacturarServicios.Ventanas
             }
 
             // Si la celda código esta seleccionada, se redirecciona...
-            if (dgvArticulos.CurrentCell.ColumnIndex == 1 && bBandera3 == true)
+            if (dgvArticulos.CurrentCell.ColumnIndex == 1 && bArticuloNoExiste == true)
             {
                 if (dgvArticulos.CurrentCellAddress.Y > 0) // Verifica que este en el primer renglon y que devie en el inmediato anterior
                 {
@@ -994,7 +988,7 @@ namespace PS_FacturarServicios.Ventanas
             }
 
             // Si la celda Descripción esta seleccionada, se redirecciona...
-            if (dgvArticulos.CurrentCell.ColumnIndex == 2 && bBandera3 == true)
+            if (dgvArticulos.CurrentCell.ColumnIndex == 2 && bArticuloNoExiste == true)
             {
                 if (dgvArticulos.CurrentCellAddress.Y > 0) // Verifica que este en el primer renglon y que devie en el inmediato anterior
                 {
