@@ -29,8 +29,7 @@ namespace FenvoTor
             // constructor runs, because the constructor reads it to choose the provider.
             clsBaseDatos.cxnBD = datosJson.cnx;
             clsBaseDatos xBase = new clsBaseDatos();
-            string sentencia = "";
-            sentencia = "SELECT * FROM tblpermisos WHERE PERFIL = " + xBase.Marca(0);
+            string sentencia = "SELECT * FROM tblpermisos WHERE PERFIL = " + xBase.Marca(0);
             var datos = xBase.datatableBD(sentencia, datosJson.Perfil);
             // A profile with no row gets one holding empty lists. Datos is not reloaded
             // afterwards, so the branches below start from fresh objects and the UPDATE overwrites
@@ -111,8 +110,7 @@ namespace FenvoTor
             Guarda datosJson = JsonConvert.DeserializeObject<Guarda>(json);
             clsBaseDatos.cxnBD = datosJson.cnx;
             clsBaseDatos xBase = new clsBaseDatos();
-            string sentencia = "";
-            sentencia = "SELECT * FROM tblpermisos WHERE PERFIL = " + xBase.Marca(0);
+            string sentencia = "SELECT * FROM tblpermisos WHERE PERFIL = " + xBase.Marca(0);
             bool respuesta = false;
             var datos = xBase.datatableBD(sentencia, datosJson.Perfil);
             if (datos.Rows.Count > 0)

@@ -72,12 +72,10 @@ namespace FenvoTor.Clases
         /// </summary>
         internal void ConexionBD(string conexion)
         {
-            var cadena = conexion;
             conexionMySQL = null;
-            DbProviderFactory factoria = null;
-            factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
+            DbProviderFactory factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
             conexionMySQL = factoria.CreateConnection();
-            conexionMySQL.ConnectionString = cadena;
+            conexionMySQL.ConnectionString = conexion;
 
             try
             {
@@ -230,7 +228,7 @@ namespace FenvoTor.Clases
             {
                 mensaje = sentencia;
                 DbDataAdapter dataAdapter;
-                DbProviderFactory factoria = null;
+                DbProviderFactory factoria;
                 String cadena = "System.Data.";
                 switch (TipoBaseDatos)
                 {
@@ -242,8 +240,7 @@ namespace FenvoTor.Clases
                         break;
                 }
                 factoria = DbProviderFactories.GetFactory(cadena);
-                DbCommand comando = null;
-                comando = factoria.CreateCommand();
+                DbCommand comando = factoria.CreateCommand();
                 comando.CommandText = sentencia;
                 agregaParametros(comando, valores);
                 switch (TipoBaseDatos)
@@ -271,7 +268,6 @@ namespace FenvoTor.Clases
         internal string stringValor(string sentencia)
         {
             string respuesta = "";
-            DataTable infoDatos;
 
             if (TipoBaseDatos == "MySQLNew")
             {
@@ -407,46 +403,43 @@ namespace FenvoTor.Clases
         /// </summary>
         private Boolean Guarda(String sentencia, object[] valores)
         {
+            Boolean respuesta = false;
+            try
             {
-                Boolean respuesta = false;
-                try
+                using (MySqlConnection cnn = new MySqlConnection(cxnMySQL.ConnectionString))
                 {
-                    DataTable dtDatos = new DataTable();
-                    using (MySqlConnection cnn = new MySqlConnection(cxnMySQL.ConnectionString))
+                    if (cnn.State == ConnectionState.Closed)
                     {
-                        if (cnn.State == ConnectionState.Closed)
+                        cnn.Open();
+                        while (!(cnn.State == ConnectionState.Open))
                         {
-                            cnn.Open();
-                            while (!(cnn.State == ConnectionState.Open))
-                            {
-                                Thread.Sleep(500);
-                            }
+                            Thread.Sleep(500);
                         }
-                        MySqlCommand cmd = new MySqlCommand(sentencia, cnn);
-                        cmd.CommandType = CommandType.Text;
-                        agregaParametros(cmd, valores);
-                        cmd.ExecuteReader();
-                        if (cnn.State == ConnectionState.Open)
-                        {
-                            cnn.Close();
-                            while (!(cnn.State == ConnectionState.Closed))
-                            {
-                                Thread.Sleep(500);
-                            }
-                        }
-                        // ClearPool removes the pooled connections for this connection string, so
-                        // the next call opens a new physical connection.
-                        MySqlConnection.ClearPool(cnn);
                     }
-                    respuesta = true;
+                    MySqlCommand cmd = new MySqlCommand(sentencia, cnn);
+                    cmd.CommandType = CommandType.Text;
+                    agregaParametros(cmd, valores);
+                    cmd.ExecuteReader();
+                    if (cnn.State == ConnectionState.Open)
+                    {
+                        cnn.Close();
+                        while (!(cnn.State == ConnectionState.Closed))
+                        {
+                            Thread.Sleep(500);
+                        }
+                    }
+                    // ClearPool removes the pooled connections for this connection string, so
+                    // the next call opens a new physical connection.
+                    MySqlConnection.ClearPool(cnn);
                 }
-                catch (Exception e)
-                {
-                    mensaje = e.Message + " --- " + e.InnerException + " --- " + sentencia;
-                    respuesta = false;
-                }
-                return respuesta;
+                respuesta = true;
             }
+            catch (Exception e)
+            {
+                mensaje = e.Message + " --- " + e.InnerException + " --- " + sentencia;
+                respuesta = false;
+            }
+            return respuesta;
         }
     }
 }
