@@ -160,19 +160,19 @@ namespace PS_Tickets
             if (PortablePrinter == 1) maxNameLength = maxNameLength - 2;
             parte1 = Truncate(par1, maxNameLength);
 
-            string str1 = cant.ToString();
+            string cantidadTexto = cant.ToString();
             // The "c" format uses the current culture, so the currency symbol and the length of
             // the column depend on the machine's regional settings.
-            string str2 = precio.ToString("c");
-            string str3 = total.ToString("c");
+            string precioTexto = precio.ToString("c");
+            string totalTexto = total.ToString("c");
 
             // The name column is padded out to maxNameLength + 1 characters. The price and total
             // columns are padded to 8 and 10 characters, with at least one space each. Currency
             // strings longer than that push the rest of the line to the right.
             int spaceNeeded = Math.Max(1, maxNameLength - parte1.Length + 1);
-            int spaceNeeded2 = Math.Max(1, 8 - str2.Length);
-            int spaceNeeded3 = Math.Max(1, 10 - str3.Length);
-            ticket = parte1 + new string(' ', spaceNeeded) + str1 + new string(' ', spaceNeeded2) + str2 + new string(' ', spaceNeeded3) +  str3;
+            int spaceBeforePrice = Math.Max(1, 8 - precioTexto.Length);
+            int spaceBeforeTotal = Math.Max(1, 10 - totalTexto.Length);
+            ticket = parte1 + new string(' ', spaceNeeded) + cantidadTexto + new string(' ', spaceBeforePrice) + precioTexto + new string(' ', spaceBeforeTotal) +  totalTexto;
 
             TextoIzquierda(ticket);
         }
@@ -211,7 +211,7 @@ namespace PS_Tickets
                 try
                 {
                     clsBaseDatos.cxnBD = conexion;
-                    clsBaseDatos s = new clsBaseDatos();
+                    clsBaseDatos baseDatos = new clsBaseDatos();
 
                     string sql = "";
                     // For any database type not listed here, sql stays empty.
@@ -229,7 +229,7 @@ namespace PS_Tickets
                             break;
                     }
 
-                    string base64 = s.stringValor(sql);
+                    string base64 = baseDatos.stringValor(sql);
                     if (!string.IsNullOrEmpty(base64))
                     {
                         byte[] imageBytes = Convert.FromBase64String(base64);
@@ -400,7 +400,7 @@ namespace PS_Tickets
                 case 4:
                     // The totals separator is one third of the line, for example 32 / 3 = 10
                     // dashes, with a minimum of one.
-                    sep = new string('-', Math.Max(1, (int)(chars / 3))) + "\n";
+                    sep = new string('-', Math.Max(1, chars / 3)) + "\n";
                     break;
             }
             AddText(sep, ThermalAlign.Center, false);
@@ -460,11 +460,9 @@ namespace PS_Tickets
                 element();
 
             // Ajustar exactamente al contenido
-            var finalBmp = ticketBitmap.Clone(
+            return ticketBitmap.Clone(
                 new Rectangle(0, 0, ticketWidth, Math.Min(ticketBitmap.Height, yPos + 10)),
                 ticketBitmap.PixelFormat);
-
-            return finalBmp;
         }
 
         public void PrintToThermal()
