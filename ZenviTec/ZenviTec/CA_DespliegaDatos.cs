@@ -34,11 +34,11 @@ namespace ZenviTec
         public static DataTable DatosMedico;
         public static DataTable DatosReceta;
         public static DataTable DatosConsulta;
-        public static DataTable DatosConcepto;
+        public static DataTable DatosServicio;
         public static DataTable DatosPaciente;
         public static DataTable tabladedatos;
         public static DataTable DatosConfiguracion;
-        public static DataTable DatosConcepto1;
+        public static DataTable DatosConceptos;
 
         public static string[] split;
         public static string[] Datos;
@@ -293,7 +293,6 @@ namespace ZenviTec
         {
             FrmAltaPaciente.caso = 1;
             DbCommand declaracion = conexion1.CreateCommand();
-            declaracion = conexion1.CreateCommand();
             DbDataReader lector;
             string consulta = "SELECT COD_CLI, NOM_CLI, CALL_NUM, COL_CLI, COP_CLI, COD_CID, COD_EST, COD_PAIS, TEL1_CLI, TEL2_CLI, FAX_CLI, RFC_CLI, MAIL_CLI, ARCHIVO, NUM_EXT, NUM_INT FROM tblCatClientes WHERE COD_CLI = ?";
             declaracion.CommandText = consulta;
@@ -349,7 +348,6 @@ namespace ZenviTec
         {
             FrmAltaPaciente.caso = 1;
             DbCommand declaracion = conexion.CreateCommand();
-            declaracion = conexion.CreateCommand();
             DbDataReader lector;
             string consulta = "SELECT * FROM tblExpedientes WHERE Num_Paciente = ?";
             declaracion.CommandText = consulta;
@@ -375,8 +373,7 @@ namespace ZenviTec
             DbDataAdapter DA;
             DataTable tabla;
 
-            DbProviderFactory factoria = null;
-            factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
+            DbProviderFactory factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
 
             DbCommand Declaracion = factoria.CreateCommand();
             Declaracion.CommandText = "SELECT Val_Concepto FROM tblHistorialConceptos WHERE Num_Paciente = ? AND Id_Consulta = 0 ORDER BY Cod_Concepto";
@@ -420,8 +417,7 @@ namespace ZenviTec
             DbDataAdapter DA;
             DataTable tabla;
 
-            DbProviderFactory factoria = null;
-            factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
+            DbProviderFactory factoria = DbProviderFactories.GetFactory("System.Data.Odbc");
             int contador = 0;
 
             DbCommand Declaracion = factoria.CreateCommand();
@@ -913,7 +909,7 @@ namespace ZenviTec
             //Obtiene los datos de la consulta en la que se expidió la receta
             DatosConsulta = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblHistorial WHERE Folio_Receta ='" + folio + "'", CA_General.ConexionCA);
             //Obtiene los datos del servicio medico del cuál se expidió la receta
-            DatosConcepto = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblServiciosMedicos WHERE Id_Servicio ='" + DatosConsulta.Rows[0]["Tipo_Consulta"].ToString() + "'", CA_General.ConexionCA);
+            DatosServicio = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblServiciosMedicos WHERE Id_Servicio ='" + DatosConsulta.Rows[0]["Tipo_Consulta"].ToString() + "'", CA_General.ConexionCA);
             //Obtiene los datos de las medicinas contenidas en la receta
             DatosReceta = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT * FROM tblHistorialRecetas WHERE Folio_Receta = '" + folio + "' Order By Cod_Art", CA_General.ConexionCA);
             //Contabilizamos la cantidad de medicinas contenidas dentro de la receta
@@ -1043,14 +1039,11 @@ namespace ZenviTec
 
                 //LÓGICA PARA LOS RENGLONES DE LA RECETA
                 int renglon = 2200;
-                int renglon2 = 2200;
-                int renglon3 = 2700;
-                int renglon4 = 2900;
                 int aumentarRenglon = 430;
-                int Part1 = renglon2 - 100;
+                int renglonConceptos = renglon - 100;
                 if (DatosConfiguracion.Rows[0]["Conceptos_Cons"].ToString() == "1")
                 {
-                    DatosConcepto1 = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT * FROM tblConceptosCA WHERE Tipo_Concepto = 2", CA_General.ConexionCA);
+                    DatosConceptos = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT * FROM tblConceptosCA WHERE Tipo_Concepto = 2", CA_General.ConexionCA);
                     DataTable conceptos = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT tblhistorialconceptos.Val_Concepto, tblhistorialconceptos.Cod_Concepto " +
                     "FROM tblhistorialconceptos INNER JOIN tblhistorial " +
                     "ON tblhistorialconceptos.Id_Consulta = tblhistorial.ID_Consulta WHERE tblhistorial.Num_Paciente = '" +
@@ -1059,12 +1052,12 @@ namespace ZenviTec
                     {
                         if (p < conceptos.Rows.Count)
                         {
-                             if (DatosConcepto1.Rows[p]["Imprimir_Concepto"].ToString() == "1")
+                             if (DatosConceptos.Rows[p]["Imprimir_Concepto"].ToString() == "1")
                              {
-                                axViewPro1.DrawText(0,Part1 , ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Desc_Concepto FROM tblConceptosca WHERE ID_Concepto=" + Convert.ToInt16(conceptos.Rows[p]["Cod_Concepto"].ToString()), CA_General.ConexionCA));
-                                axViewPro1.DrawText(1600,Part1, conceptos.Rows[p]["Val_Concepto"].ToString());
-                                Part1 = Part1 + 400;
-                                if (p == DatosConcepto1.Rows.Count - 1)
+                                axViewPro1.DrawText(0,renglonConceptos , ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Desc_Concepto FROM tblConceptosca WHERE ID_Concepto=" + Convert.ToInt16(conceptos.Rows[p]["Cod_Concepto"].ToString()), CA_General.ConexionCA));
+                                axViewPro1.DrawText(1600,renglonConceptos, conceptos.Rows[p]["Val_Concepto"].ToString());
+                                renglonConceptos = renglonConceptos + 400;
+                                if (p == DatosConceptos.Rows.Count - 1)
                                 {
                                     break;
                                 }
@@ -1085,7 +1078,7 @@ namespace ZenviTec
                 {
                     if (DatosConfiguracion.Rows[0]["Codigo_Producto"].ToString() == "1")
                     {
-                        axViewPro1.DrawText(3450, renglon2, DatosReceta.Rows[i]["Cod_Art"].ToString());
+                        axViewPro1.DrawText(3450, renglon, DatosReceta.Rows[i]["Cod_Art"].ToString());
                     }
 
                     string ingAct = "";
@@ -1097,61 +1090,58 @@ namespace ZenviTec
                             ingAct = " (" + ingAct + ")";
                     }
 
-                    axViewPro1.DrawText(4700, renglon2, DatosReceta.Rows[i]["Des_Art"].ToString() + ingAct);
-                    axViewPro1.DrawText(4700, renglon2 + 180, DatosReceta.Rows[i]["Dosis_Art"].ToString());
+                    axViewPro1.DrawText(4700, renglon, DatosReceta.Rows[i]["Des_Art"].ToString() + ingAct);
+                    axViewPro1.DrawText(4700, renglon + 180, DatosReceta.Rows[i]["Dosis_Art"].ToString());
                     renglon = renglon + aumentarRenglon;
-                    renglon2 = renglon2 + aumentarRenglon;
-                    renglon3 = renglon3 + aumentarRenglon;
-                    renglon4 = renglon4 + aumentarRenglon;
                 }
-                int sup2 = 6175;
+                int limiteNotas = 6175;
                 if (DatosConfiguracion.Rows[0]["Comentarios"].ToString() == "1")
                 {
                     axViewPro1.FontBold = true;
-                    axViewPro1.DrawText(3450, renglon2, "NOTAS:");
+                    axViewPro1.DrawText(3450, renglon, "NOTAS:");
                     axViewPro1.FontBold = false;
-                    string aux = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Comentarios FROM tblHistorial WHERE Id_Consulta = " + CA_Guardar.numeroConsulta, CA_General.ConexionCA);
+                    string comentarios = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Comentarios FROM tblHistorial WHERE Id_Consulta = " + CA_Guardar.numeroConsulta, CA_General.ConexionCA);
                     int Av = 0;
                     int an = 0;
-                    int RES2 = 72; //limite de caracteres para poder mostrar en cada mensaje, esto por el tamaño de letra y el contorno del paper
+                    int limiteCaracteres = 72; //limite de caracteres para poder mostrar en cada mensaje, esto por el tamaño de letra y el contorno del paper
                     string c = "";
                     bool printFlag = false;
 
-                    while (aux != "")
+                    while (comentarios != "")
                     {
                         if (printFlag)
                             break;
 
-                        Av = aux.IndexOf(" ", 0);
-                        an = aux.IndexOf(" ", Av = Av + 1);
+                        Av = comentarios.IndexOf(" ", 0);
+                        an = comentarios.IndexOf(" ", Av = Av + 1);
 
-                        while (an < RES2)
+                        while (an < limiteCaracteres)
                         {
-                            Av = aux.IndexOf(" ", Av = Av + 1);
-                            an = aux.IndexOf(" ", an = an + 1);
+                            Av = comentarios.IndexOf(" ", Av = Av + 1);
+                            an = comentarios.IndexOf(" ", an = an + 1);
                             if (!(an > 0))
                                 break;//si supera ya no tiene mas lettras el mensaje, y se rompe el ciclo
                         }
 
-                        if (renglon2 < sup2 - 250)
+                        if (renglon < limiteNotas - 250)
                         {
                             if(Av > 0)
-                                c = aux.Substring(0, Av);
+                                c = comentarios.Substring(0, Av);
                             else
-                                c = aux.Substring(0);
+                                c = comentarios.Substring(0);
 
-                            axViewPro1.DrawText(4100, renglon2, c);
+                            axViewPro1.DrawText(4100, renglon, c);
 
                             if (Av > 0)
                             {
-                                aux = aux.Substring(Av);
+                                comentarios = comentarios.Substring(Av);
 
-                                if(aux != "")
+                                if(comentarios != "")
                                 {
-                                    while(aux != "")
+                                    while(comentarios != "")
                                     {
-                                        if(aux.Substring(0,1) == " ")
-                                            aux = aux.Substring(1);
+                                        if(comentarios.Substring(0,1) == " ")
+                                            comentarios = comentarios.Substring(1);
                                         else
                                             break;
                                     }
@@ -1159,11 +1149,11 @@ namespace ZenviTec
                             }
                             else
                             {
-                                aux = aux.Substring(0);
+                                comentarios = comentarios.Substring(0);
                                 printFlag = true;
                             }
 
-                            renglon2 += aumentarRenglon / 2;//the space between line vertical
+                            renglon += aumentarRenglon / 2;//the space between line vertical
                         }
                         else
                         {
@@ -1182,10 +1172,10 @@ namespace ZenviTec
                         }
                     }
                     //CONSULTA PRECIO Y NOMBRE 
-                    axViewPro1.DrawText(1000, 50 + sup, "CONSULTA: " + DatosConcepto.Rows[0]["Desc_Servicio"].ToString());
+                    axViewPro1.DrawText(1000, 50 + sup, "CONSULTA: " + DatosServicio.Rows[0]["Desc_Servicio"].ToString());
                     if (DatosConfiguracion.Rows[0]["Precio_Receta"].ToString() == "1")
                     {
-                        axViewPro1.DrawText(4000, 50 + sup, "  $" + DatosConcepto.Rows[0]["Precio"].ToString());
+                        axViewPro1.DrawText(4000, 50 + sup, "  $" + DatosServicio.Rows[0]["Precio"].ToString());
                     }
                     
                     //PIE DE PAGINA DONDE SE ENCUENTRAN LOS DATOS FIJOS DEL CONSULTORIO
@@ -1236,7 +1226,7 @@ namespace ZenviTec
             //Obtiene los datos de la consulta en la que se expidió la receta
             DatosConsulta = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblHistorial WHERE Folio_Receta ='" + folio + "'", CA_General.ConexionCA);
             //Obtiene los datos del servicio medico del cuál se expidió la receta
-            DatosConcepto = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblServiciosMedicos WHERE Id_Servicio ='" + DatosConsulta.Rows[0]["Tipo_Consulta"].ToString() + "'", CA_General.ConexionCA);
+            DatosServicio = ComponentesNetGeneral.ObtieneDatosParaDataTable("Select * FROM tblServiciosMedicos WHERE Id_Servicio ='" + DatosConsulta.Rows[0]["Tipo_Consulta"].ToString() + "'", CA_General.ConexionCA);
 
             //Obtiene los datos de las medicinas contenidas en la receta
             DatosReceta = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT * FROM tblHistorialRecetas WHERE Folio_Receta = '" + folio + "' Order By Cod_Art", CA_General.ConexionCA);
@@ -1307,7 +1297,7 @@ namespace ZenviTec
             //DATOS DEL RECIBO
             axViewPro1.DrawText(100, 2300, "RECIBÍ DE " + DatosPaciente.Rows[0]["NOM_CLI"].ToString());
             axViewPro1.DrawText(100, 2600, "LA CANTIDAD DE $" + CostoDelServicio + "  " + CA_Consultas.NumeroALetras(CostoDelServicio));
-            axViewPro1.DrawText(100, 2900, "Por concepto de pago de Consulta: " + DatosConcepto.Rows[0]["Desc_Servicio"].ToString());
+            axViewPro1.DrawText(100, 2900, "Por concepto de pago de Consulta: " + DatosServicio.Rows[0]["Desc_Servicio"].ToString());
 
 
             int sup = 5575;
@@ -1362,7 +1352,7 @@ namespace ZenviTec
                     + "INNER JOIN " + db_PV + ".tblCatClientes ON " + db_PV + ".tblCatClientes.COD_CLI = " + db_CA + ".tblHistorial.Num_Paciente)"
                     + "INNER JOIN " + db_CA + ".tblHistorialRecetas ON " + db_CA + ".tblHistorialRecetas.Folio_Receta = " + db_CA + ".tblHistorial.Folio_Receta) "
                     + " WHERE " + db_CA + ".tblHistorial.Fch_Consulta BETWEEN '" + desde + "' AND '" + hasta + "'";
-                    string ordenamiento2 = " ORDER BY " + db_CA + ".tblConsultorios.Id_Consultorio, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblHistorial.Hora_Inicio";
+                    string clausulaOrden = " ORDER BY " + db_CA + ".tblConsultorios.Id_Consultorio, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblHistorial.Hora_Inicio";
                     if (medico != "")
                         sql = sql + " AND " + db_CA + ".tblHistorial.Medico_Consulta = '" + idMedico + "'"; 
                     if (paciente != "")
@@ -1388,8 +1378,8 @@ namespace ZenviTec
                     }
                     if (contador == 1)
                         sql = sql + ")";
-                    string sql1 = sql + ordenamiento2;
-                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                    string sqlOrdenado = sql + clausulaOrden;
+                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
                     CuerpoReporteRelacionConsultas(axViewPro1, tabladedatos, numeroConsultorios);
                     break;
 
@@ -1443,9 +1433,9 @@ namespace ZenviTec
                     if (contador == 1)
                         sql = sql + ")";
 
-                    ordenamiento2 = "ORDER BY " + db_CA + ".tblPersonas.Nombre, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblServiciosMedicos.Desc_Servicio";
-                    sql1 = sql + ordenamiento2;
-                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                    clausulaOrden = "ORDER BY " + db_CA + ".tblPersonas.Nombre, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblServiciosMedicos.Desc_Servicio";
+                    sqlOrdenado = sql + clausulaOrden;
+                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
                     if (tipoReporte == 0)
                         CuerpoReporteIngresosPorConsulta(axViewPro1, tabladedatos);
                     else
@@ -1463,14 +1453,14 @@ namespace ZenviTec
                     + "INNER JOIN " + db_CA + ".tblHistorialRecetas ON " + db_CA + ".tblHistorialRecetas.Folio_Receta = " + db_CA + ".tblHistorial.Folio_Receta) "
                     + "WHERE " + db_CA + ".tblHistorial.Fch_Consulta BETWEEN '" + desde + "' AND '" + hasta + "'";
 
-                    ordenamiento2 = " ORDER BY " + db_CA + ".tblPersonas.Nombre, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblHistorialRecetas.Folio_Receta";
+                    clausulaOrden = " ORDER BY " + db_CA + ".tblPersonas.Nombre, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblHistorialRecetas.Folio_Receta";
                     if (medico != "")
                         sql = sql + " AND " + db_CA + ".tblHistorial.Medico_Consulta = '" + idMedico + "'";
                     if (medicamento != "")
                         sql = sql + " AND " + db_CA + ".tblHistorialRecetas.Cod_Art = '" + idmedicamento + "'";
 
-                    sql1 = sql + ordenamiento2;
-                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                    sqlOrdenado = sql + clausulaOrden;
+                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
                     CuerpoReporteRelacionRecetas(axViewPro1, tabladedatos);
                     break;
 
@@ -1479,8 +1469,8 @@ namespace ZenviTec
                     encabezado = "Expedientes";
                     EncabezadoReportes(axViewPro1, encabezado, delFecha, alFecha);
                     EncabezadoColumnasReportesExpedientes(axViewPro1);
-                    sql1 = "";
-                    ordenamiento2 = "";
+                    sqlOrdenado = "";
+                    clausulaOrden = "";
                     sql = "";
 
                     if (tipoReporte == 0)
@@ -1510,45 +1500,45 @@ namespace ZenviTec
                             sql = sql + " HAVING MAX(" + db_CA + ".tblhistorial.Fch_Consulta)='" + ultimaConsultadePaciente + "'";
 
                             if (ordenamiento == 0)
-                                ordenamiento2 = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
+                                clausulaOrden = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
 
                             if (ordenamiento == 1)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
 
                             if (ordenamiento == 2)
-                                ordenamiento2 = " ORDER BY UltimaConsulta"; //antigüedad de la visita
+                                clausulaOrden = " ORDER BY UltimaConsulta"; //antigüedad de la visita
 
                             if (ordenamiento == 3)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
 
                             if (ordenamiento == 4)
-                                ordenamiento2 = " ORDER By Edad";  //por edad
+                                clausulaOrden = " ORDER By Edad";  //por edad
 
-                            sql1 = sql + ordenamiento2;
-                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                            sqlOrdenado = sql + clausulaOrden;
+                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
 
-                            string sql2 = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
+                            string sqlAntecedentes = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
                             + "FROM (" + db_CA + ".tblhistorialconceptos INNER JOIN " + db_CA + ".tblconceptosca ON " + db_CA + ".tblconceptosca.Id_Concepto = " + db_CA + ".tblhistorialconceptos.Cod_Concepto) WHERE " + db_CA + ".tblconceptosca.Tipo_Concepto =1 AND " + db_CA + ".tblhistorialconceptos.Id_Consulta = 0 ";
 
-                            DataTable tabladedatos2 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql2, CA_General.ConexionPV);
+                            DataTable tablaAntecedentes = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlAntecedentes, CA_General.ConexionPV);
 
-                            string sql3 = "SELECT  " + db_CA + ".tblhistorial.Fch_Consulta,  " + db_CA + ".tblhistorial.Medico_Consulta,  " + db_CA + ".tblhistorial.Folio_Receta,  " + db_CA + ".tblserviciosmedicos.Desc_Servicio,  " + db_CA + ".tblhistorial.Num_Paciente, " + db_CA + ".tblhistorial.Id_Consulta "
+                            string sqlHistorial = "SELECT  " + db_CA + ".tblhistorial.Fch_Consulta,  " + db_CA + ".tblhistorial.Medico_Consulta,  " + db_CA + ".tblhistorial.Folio_Receta,  " + db_CA + ".tblserviciosmedicos.Desc_Servicio,  " + db_CA + ".tblhistorial.Num_Paciente, " + db_CA + ".tblhistorial.Id_Consulta "
                             + "FROM (" + db_CA + ".tblhistorial INNER JOIN  " + db_CA + ".tblserviciosmedicos ON  " + db_CA + ".tblserviciosmedicos.Id_Servicio = " + db_CA + ".tblhistorial.Tipo_Consulta)";
 
-                            DataTable tabladedatos3 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql3, CA_General.ConexionPV);
+                            DataTable tablaHistorial = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlHistorial, CA_General.ConexionPV);
 
-                            string sql4 = "SELECT " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblhistorial.Id_Consulta "
+                            string sqlConceptosConsulta = "SELECT " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblhistorial.Id_Consulta "
                             + "FROM (( " + db_CA + ".tblhistorial INNER JOIN " + db_CA + ".tblhistorialconceptos ON " + db_CA + ".tblhistorialconceptos.Id_Consulta = " + db_CA + ".tblhistorial.Id_Consulta) "
                             + "INNER JOIN " + db_CA + ".tblconceptosca ON " + db_CA + ".tblconceptosca.Id_Concepto = " + db_CA + ".tblhistorialconceptos.Cod_Concepto)";
 
-                            DataTable tabladedatos4 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql4, CA_General.ConexionPV);
+                            DataTable tablaConceptosConsulta = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlConceptosConsulta, CA_General.ConexionPV);
 
-                            string sql5 = "SELECT " + db_CA + ".tblhistorial.Sintomas, " + db_CA + ".tblhistorial.Diagnostico, " + db_CA + ".tblhistorial.Comentarios, " + db_CA + ".tblhistorialrecetas.Des_Art, " + db_CA + ".tblhistorial.Id_Consulta "
+                            string sqlDiagnosticos = "SELECT " + db_CA + ".tblhistorial.Sintomas, " + db_CA + ".tblhistorial.Diagnostico, " + db_CA + ".tblhistorial.Comentarios, " + db_CA + ".tblhistorialrecetas.Des_Art, " + db_CA + ".tblhistorial.Id_Consulta "
                             + "FROM (" + db_CA + ".tblhistorial INNER JOIN " + db_CA + ".tblhistorialrecetas ON " + db_CA + ".tblhistorialrecetas.Folio_Receta = " + db_CA + ".tblhistorial.Folio_Receta)";
 
-                            DataTable tabladedatos5 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql5, CA_General.ConexionPV);
+                            DataTable tablaDiagnosticos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlDiagnosticos, CA_General.ConexionPV);
 
-                            CuerpoReporteRelacionDetalladaExpedienteConHistorialConAtecedentes(axViewPro1, tabladedatos, tabladedatos2, tabladedatos3, tabladedatos4, tabladedatos5);
+                            CuerpoReporteRelacionDetalladaExpedienteConHistorialConAtecedentes(axViewPro1, tabladedatos, tablaAntecedentes, tablaHistorial, tablaConceptosConsulta, tablaDiagnosticos);
                         }
                         else//NO TIENE HISTORIAL
                         {
@@ -1575,30 +1565,30 @@ namespace ZenviTec
                             sql = sql + " HAVING MAX(" + db_CA + ".tblhistorial.Fch_Consulta)='" + ultimaConsultadePaciente + "'";
 
                             if (ordenamiento == 0)
-                                ordenamiento2 = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
+                                clausulaOrden = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
 
                             if (ordenamiento == 1)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
 
                             if (ordenamiento == 2)
-                                ordenamiento2 = " ORDER BY UltimaConsulta"; //antigüedad de la visita
+                                clausulaOrden = " ORDER BY UltimaConsulta"; //antigüedad de la visita
 
                             if (ordenamiento == 3)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
 
                             if (ordenamiento == 4)
-                                ordenamiento2 = " ORDER By Edad"; //por edad
+                                clausulaOrden = " ORDER By Edad"; //por edad
 
-                            sql1 = sql + ordenamiento2;
-                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                            sqlOrdenado = sql + clausulaOrden;
+                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
 
-                            string sql2 = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
+                            string sqlAntecedentes = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
                             + "FROM (" + db_CA + ".tblhistorialconceptos INNER JOIN " + db_CA + ".tblconceptosca ON " + db_CA + ".tblconceptosca.Id_Concepto = " + db_CA + ".tblhistorialconceptos.Cod_Concepto) WHERE " + db_CA + ".tblconceptosca.Tipo_Concepto =1 AND " + db_CA + ".tblhistorialconceptos.Id_Consulta <> 0 ";
 
-                            DataTable tabladedatos2 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql2, CA_General.ConexionPV);
+                            DataTable tablaAntecedentes = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlAntecedentes, CA_General.ConexionPV);
 
 
-                            CuerpoReporteRelacionDetalladaExpedienteNoHistorial(axViewPro1, tabladedatos, tabladedatos2);
+                            CuerpoReporteRelacionDetalladaExpedienteNoHistorial(axViewPro1, tabladedatos, tablaAntecedentes);
                         }
                     }
 
@@ -1630,34 +1620,34 @@ namespace ZenviTec
                             sql = sql + " HAVING MAX(" + db_CA + ".tblhistorial.Fch_Consulta ) = '" + ultimaConsultadePaciente + "'";
 
                             if (ordenamiento == 0)
-                                ordenamiento2 = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
+                                clausulaOrden = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
 
                             if (ordenamiento == 1)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
 
                             if (ordenamiento == 2)
-                                ordenamiento2 = " ORDER BY UltimaConsulta"; //antigüedad de la visita
+                                clausulaOrden = " ORDER BY UltimaConsulta"; //antigüedad de la visita
 
                             if (ordenamiento == 3)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
 
                             if (ordenamiento == 4)
-                                ordenamiento2 = " ORDER BY Edad";  //por edad
+                                clausulaOrden = " ORDER BY Edad";  //por edad
 
-                            sql1 = sql + ordenamiento2;
-                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                            sqlOrdenado = sql + clausulaOrden;
+                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
 
-                            string sql2 = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
+                            string sqlAntecedentes = "SELECT " + db_CA + ".tblhistorialconceptos.Val_Concepto, " + db_CA + ".tblconceptosca.Desc_Concepto, " + db_CA + ".tblconceptosca.Id_Concepto, " + db_CA + ".tblhistorialconceptos.Num_Paciente "
                             + "FROM (" + db_CA + ".tblhistorialconceptos INNER JOIN " + db_CA + ".tblconceptosca ON " + db_CA + ".tblconceptosca.Id_Concepto = " + db_CA + ".tblhistorialconceptos.Cod_Concepto) WHERE " + db_CA + ".tblconceptosca.Tipo_Concepto =1 AND " + db_CA + ".tblhistorialconceptos.Id_Consulta = 0 ";
 
-                            DataTable tabladedatos2 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql2, CA_General.ConexionPV);
+                            DataTable tablaAntecedentes = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlAntecedentes, CA_General.ConexionPV);
 
-                            string sql3 = "SELECT  " + db_CA + ".tblhistorial.Fch_Consulta,  " + db_CA + ".tblhistorial.Medico_Consulta,  " + db_CA + ".tblhistorial.Folio_Receta,  " + db_CA + ".tblserviciosmedicos.Desc_Servicio,  " + db_CA + ".tblhistorial.Num_Paciente "
+                            string sqlHistorial = "SELECT  " + db_CA + ".tblhistorial.Fch_Consulta,  " + db_CA + ".tblhistorial.Medico_Consulta,  " + db_CA + ".tblhistorial.Folio_Receta,  " + db_CA + ".tblserviciosmedicos.Desc_Servicio,  " + db_CA + ".tblhistorial.Num_Paciente "
                             + "FROM (" + db_CA + ".tblhistorial INNER JOIN  " + db_CA + ".tblserviciosmedicos ON  " + db_CA + ".tblserviciosmedicos.Id_Servicio = " + db_CA + ".tblhistorial.Tipo_Consulta)";
 
-                            DataTable tabladedatos3 = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql3, CA_General.ConexionPV);
+                            DataTable tablaHistorial = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlHistorial, CA_General.ConexionPV);
 
-                            CuerpoReporteRelacionResumidaExpedienteConHistorial(axViewPro1, tabladedatos, tabladedatos2, tabladedatos3);
+                            CuerpoReporteRelacionResumidaExpedienteConHistorial(axViewPro1, tabladedatos, tablaAntecedentes, tablaHistorial);
                         }
                         else //NO TIENE HISTORIAL
                         {
@@ -1682,22 +1672,22 @@ namespace ZenviTec
                             sql = sql + " HAVING MAX(" + db_CA + ".tblhistorial.Fch_Consulta)='" + ultimaConsultadePaciente + "'";
 
                             if (ordenamiento == 0)
-                                ordenamiento2 = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
+                                clausulaOrden = " ORDER BY " + db_PV + ".tblcatclientes.NOM_CLI"; //por orden alfabético
 
                             if (ordenamiento == 1)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Fch_Apertura"; //antigüedad de los datos, paciente mas viejos
 
                             if (ordenamiento == 2)
-                                ordenamiento2 = " ORDER BY UltimaConsulta"; //antigüedad de la visita
+                                clausulaOrden = " ORDER BY UltimaConsulta"; //antigüedad de la visita
 
                             if (ordenamiento == 3)
-                                ordenamiento2 = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
+                                clausulaOrden = " ORDER BY " + db_CA + ".tblexpedientes.Num_Paciente";
 
                             if (ordenamiento == 4)
-                                ordenamiento2 = " ORDER By Edad"; //por edad
+                                clausulaOrden = " ORDER By Edad"; //por edad
 
-                            sql1 = sql + ordenamiento2;
-                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                            sqlOrdenado = sql + clausulaOrden;
+                            tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
 
                             CuerpoReporteExpedientesResumidoNoHistorial(axViewPro1, tabladedatos);
                         }
@@ -1709,8 +1699,8 @@ namespace ZenviTec
                     encabezado = "Medicamentos No Manejados";
                     EncabezadoReportes(axViewPro1, encabezado, delFecha, alFecha);
                     EncabezadoColumnasReporteMedicamentoNoManejados(axViewPro1);
-                    sql1 = "";
-                    ordenamiento2 = "";
+                    sqlOrdenado = "";
+                    clausulaOrden = "";
                     sql = "";
                     sql = "SELECT " + db_CA + ".tblArticulosNoManejados.Folio_Receta, " + db_CA + ".tblArticulosNoManejados.Desc_Articulo, " + db_CA + ".tblHistorial.Fch_Consulta, " + db_CA + ".tblHistorial.Medico_Consulta "
                     + "FROM (" + db_CA + ".tblHistorial INNER JOIN " + db_CA + ".tblArticulosNoManejados ON " + db_CA + ".tblHistorial.Folio_Receta = " + db_CA + ".tblArticulosNoManejados.Folio_Receta) "
@@ -1718,9 +1708,9 @@ namespace ZenviTec
 
                     if (medico != "")
                         sql = sql + " AND " + db_CA + ".tblHistorial.Medico_Consulta = '" + idMedico + "'";
-                    ordenamiento2 = " ORDER BY " + db_CA + ".tblArticulosNoManejados.Desc_Articulo, " + db_CA + ".tblHistorial.Fch_Consulta";
-                    sql1 = sql + ordenamiento2;
-                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sql1, CA_General.ConexionPV);
+                    clausulaOrden = " ORDER BY " + db_CA + ".tblArticulosNoManejados.Desc_Articulo, " + db_CA + ".tblHistorial.Fch_Consulta";
+                    sqlOrdenado = sql + clausulaOrden;
+                    tabladedatos = ComponentesNetGeneral.ObtieneDatosParaDataTable(sqlOrdenado, CA_General.ConexionPV);
 
                     CuerpoReporteMedicamentosNoManejdos(axViewPro1, tabladedatos);
                     break;
@@ -1778,11 +1768,11 @@ namespace ZenviTec
                     axViewPro1.FontBold = true;
                     axViewPro1.DrawText(10, iRenglon, "Consultorio:   " + tabladedatos.Rows[i]["Desc_Consultorio"].ToString());
                     axViewPro1.FontBold = false;
-                    string aux = tabladedatos.Rows[i]["Id_Consultorio"].ToString();
-                    int aux1 = 0;
-                    while (i < tabladedatos.Rows.Count && aux1 != 1)
+                    string consultorioActual = tabladedatos.Rows[i]["Id_Consultorio"].ToString();
+                    int finDeGrupo = 0;
+                    while (i < tabladedatos.Rows.Count && finDeGrupo != 1)
                     {
-                        if (aux == tabladedatos.Rows[i]["Id_Consultorio"].ToString())
+                        if (consultorioActual == tabladedatos.Rows[i]["Id_Consultorio"].ToString())
                         {
                             iRenglon += 300;
                             if (iRenglon >= longitudMax)
@@ -1793,14 +1783,14 @@ namespace ZenviTec
                             fecha = tabladedatos.Rows[i]["Fch_Consulta"].ToString();
                             fecha = fecha.Substring(0, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(6, 4);
                             axViewPro1.DrawText(10, iRenglon, fecha);
-                            string hora;
-                            hora = tabladedatos.Rows[i]["Hora_Inicio"].ToString();
-                            hora = hora.Substring(0, 5);
-                            axViewPro1.DrawText(970, iRenglon, hora);
-                            string hora1;
-                            hora1 = tabladedatos.Rows[i]["Hora_Fin"].ToString();
-                            hora1 = hora1.Substring(0, 5);
-                            axViewPro1.DrawText(1550, iRenglon, hora1);
+                            string horaInicio;
+                            horaInicio = tabladedatos.Rows[i]["Hora_Inicio"].ToString();
+                            horaInicio = horaInicio.Substring(0, 5);
+                            axViewPro1.DrawText(970, iRenglon, horaInicio);
+                            string horaFin;
+                            horaFin = tabladedatos.Rows[i]["Hora_Fin"].ToString();
+                            horaFin = horaFin.Substring(0, 5);
+                            axViewPro1.DrawText(1550, iRenglon, horaFin);
                             axViewPro1.DrawText(2200, iRenglon, tabladedatos.Rows[i]["Desc_Servicio"].ToString());
                             axViewPro1.DrawText(3850, iRenglon, tabladedatos.Rows[i]["Medico_Consulta"].ToString());
                             axViewPro1.DrawText(4710, iRenglon, tabladedatos.Rows[i]["NOM_CLI"].ToString());
@@ -1809,7 +1799,7 @@ namespace ZenviTec
                         }
                         else
                         {
-                            aux1 = 1;
+                            finDeGrupo = 1;
                             continue; // the row opens the next group: i stays on it
                         }
                         i++;
@@ -1879,12 +1869,12 @@ namespace ZenviTec
                 if (tabladedatos.Rows.Count != 0 && i < tabladedatos.Rows.Count)
                 {
                     axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
-                    string aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
-                    int aux1 = 0;
+                    string medicoActual = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
+                    int finDeGrupo = 0;
                     string sImp, sComi;
-                    while (i < tabladedatos.Rows.Count && aux1 != 1)
+                    while (i < tabladedatos.Rows.Count && finDeGrupo != 1)
                     {
-                        if (aux == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
+                        if (medicoActual == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
                         {
                             iRenglon += 300;
                             if (iRenglon >= longitudMax)
@@ -1906,14 +1896,14 @@ namespace ZenviTec
 
                             decimal comi = Convert.ToDecimal(tabladedatos.Rows[i]["Imp_Consulta"]) * Convert.ToDecimal(tabladedatos.Rows[i]["Com_Consulta"]) / 100;
                             Sub_Comi = Sub_Comi + comi;
-                            string imp1 = string.Format("{0:##0.00}", comi);
-                            axViewPro1.DrawText(8800, iRenglon, imp1);
+                            string comisionTexto = string.Format("{0:##0.00}", comi);
+                            axViewPro1.DrawText(8800, iRenglon, comisionTexto);
                             axViewPro1.DrawText(9650, iRenglon, tabladedatos.Rows[i]["Folio_Receta"].ToString());
                             iRenglon += 300;
                         }
                         else
                         {
-                            aux1 = 1;
+                            finDeGrupo = 1;
                             continue; // the row opens the next group: i stays on it
                         }
                         i++;
@@ -2010,30 +2000,30 @@ namespace ZenviTec
             decimal Sub_Imp = 0;
             decimal Total_Imp = 0;
             decimal TotalGlobal_Imp = 0;
-            string aux = "";
+            string medicoAnterior = "";
             int cuantosmedicosdif = 0;
             for (int n = 0; n < tabladedatos.Rows.Count; n++)
             {
-                if (tabladedatos.Rows[n]["Medico_Consulta"].ToString() != aux)
+                if (tabladedatos.Rows[n]["Medico_Consulta"].ToString() != medicoAnterior)
                 {
                     cuantosmedicosdif++;
-                    aux = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
+                    medicoAnterior = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
 
                 }
-                else aux = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
+                else medicoAnterior = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
             }
-            string[] arr = new string[cuantosmedicosdif];
-            aux = "";
-            int cuantosmedicosdif1 = 0;
+            string[] medicos = new string[cuantosmedicosdif];
+            medicoAnterior = "";
+            int posicion = 0;
             for (int n = 0; n < tabladedatos.Rows.Count; n++)
             {
-                if (tabladedatos.Rows[n]["Medico_Consulta"].ToString() != aux)
+                if (tabladedatos.Rows[n]["Medico_Consulta"].ToString() != medicoAnterior)
                 {
-                    arr[cuantosmedicosdif1] = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
-                    aux = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
-                    cuantosmedicosdif1++;
+                    medicos[posicion] = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
+                    medicoAnterior = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
+                    posicion++;
                 }
-                else aux = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
+                else medicoAnterior = tabladedatos.Rows[n]["Medico_Consulta"].ToString();
             }
 
             string priFecha = tabladedatos.Rows[0]["Fch_Consulta"].ToString();
@@ -2043,7 +2033,7 @@ namespace ZenviTec
             {
                 if (i < tabladedatos.Rows.Count)
                 {
-                    if (arr[j] == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
+                    if (medicos[j] == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
                     {
                         axViewPro1.FontBold = true;
                         axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
@@ -2053,12 +2043,12 @@ namespace ZenviTec
                         {
                             SaltoDePaginaReporteIngresosPorConsultasResumida(axViewPro1);
                         }
-                        int aux1 = 0;
+                        int finDeGrupo = 0;
                         bool banderafecha = true;
                         string fecha;
-                        while (i < tabladedatos.Rows.Count && aux1 != 1)
+                        while (i < tabladedatos.Rows.Count && finDeGrupo != 1)
                         {
-                            if (arr[j] == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
+                            if (medicos[j] == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
                             {
                                 fecha = tabladedatos.Rows[i]["Fch_Consulta"].ToString();
                                 fecha = fecha.Substring(0, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(6, 4);
@@ -2093,7 +2083,7 @@ namespace ZenviTec
                             }
                             else
                             {
-                                aux1 = 1;
+                                finDeGrupo = 1;
                                 axViewPro1.DrawText(3110, iRenglon, tabladedatos.Rows[i - 1]["Desc_Servicio"].ToString());
                                 axViewPro1.DrawText(5420, iRenglon, Sub_Imp.ToString());
                                 iRenglon = iRenglon + 250;
@@ -2202,12 +2192,12 @@ namespace ZenviTec
                     axViewPro1.FontBold = true;
                     axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
                     axViewPro1.FontBold = false;
-                    string aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
+                    string medicoActual = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
                     string med_aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
-                    int aux1 = 0;
-                    while (i < tabladedatos.Rows.Count && aux1 != 1)
+                    int finDeGrupo = 0;
+                    while (i < tabladedatos.Rows.Count && finDeGrupo != 1)
                     {
-                        if (aux == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
+                        if (medicoActual == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
                         {
                             iRenglon += 300;
                             if (iRenglon >= longitudMax)
@@ -2219,11 +2209,11 @@ namespace ZenviTec
                             fecha = tabladedatos.Rows[i]["Fch_Consulta"].ToString();
                             fecha = fecha.Substring(0, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(6, 4);
                             axViewPro1.DrawText(1410, iRenglon, fecha);
-                            int aux2 = 0;
-                            string aux3 = tabladedatos.Rows[i]["Folio_Receta"].ToString();
-                            while (i < tabladedatos.Rows.Count && aux2 != 1)
+                            int finDeReceta = 0;
+                            string recetaActual = tabladedatos.Rows[i]["Folio_Receta"].ToString();
+                            while (i < tabladedatos.Rows.Count && finDeReceta != 1)
                             {
-                                if (aux3 == tabladedatos.Rows[i]["Folio_Receta"].ToString())
+                                if (recetaActual == tabladedatos.Rows[i]["Folio_Receta"].ToString())
                                 {
                                     axViewPro1.DrawText(4010, iRenglon, tabladedatos.Rows[i]["Cant_Art"].ToString());
                                     axViewPro1.DrawText(4910, iRenglon, tabladedatos.Rows[i]["Des_Art"].ToString());
@@ -2233,21 +2223,21 @@ namespace ZenviTec
                                 }
                                 else
                                 {
-                                    aux2 = 1;
+                                    finDeReceta = 1;
                                     med_aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
-                                    if (aux != med_aux)
+                                    if (medicoActual != med_aux)
                                     {
                                         axViewPro1.FontBold = true;
                                         axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
                                         axViewPro1.FontBold = false;
-                                        aux = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
+                                        medicoActual = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
                                     }
                                 }
                             }
 
                         }
                         else
-                            aux1 = 1;
+                            finDeGrupo = 1;
                     }
                     iRenglon = iRenglon + 300;
                     axViewPro1.PenStyle = VIEWPR32Lib.enumPenStyle.Dash;
@@ -2409,7 +2399,7 @@ namespace ZenviTec
         /// IMPRIME LOS DATOS DEL REPORTE RELACION DE EXPEDIENTE TIPO DETALLADA Y NO HISTORIAL
         /// PARA Reportes
         /// </summary>
-        public static void CuerpoReporteRelacionDetalladaExpedienteNoHistorial(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tabladedatos2)
+        public static void CuerpoReporteRelacionDetalladaExpedienteNoHistorial(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tablaAntecedentes)
         {
             int i = 0;
             for (int j = 0; j < tabladedatos.Rows.Count; j++)
@@ -2439,13 +2429,12 @@ namespace ZenviTec
                     axViewPro1.FontBold = false;
                     string propiedad = "Num_Paciente";
                     string filtro = propiedad + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
-                    DataView TablaFiltrada = new DataView(tabladedatos2);
+                    DataView TablaFiltrada = new DataView(tablaAntecedentes);
                     TablaFiltrada.AllowDelete = true;
                     TablaFiltrada.AllowEdit = true;
                     TablaFiltrada.AllowNew = true;
                     TablaFiltrada.RowFilter = filtro;
-                    DataTable tabla = new DataTable();
-                    tabla = TablaFiltrada.ToTable();
+                    DataTable tabla = TablaFiltrada.ToTable();
                     for (int k = 0; k < tabla.Rows.Count; k++)
                     {
                         axViewPro1.DrawText(2500, iRenglon, tabla.Rows[k]["Desc_Concepto"].ToString());
@@ -2493,7 +2482,7 @@ namespace ZenviTec
         /// IMPRIME LOS DATOS DEL REPORTE DE EXPEDIENTE RESUMIDO CON HISTORIAL
         /// PARA Reportes
         /// </summary>
-        public static void CuerpoReporteRelacionResumidaExpedienteConHistorial(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tabladedatos2, DataTable tabladedatos3)
+        public static void CuerpoReporteRelacionResumidaExpedienteConHistorial(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tablaAntecedentes, DataTable tablaHistorial)
         {
             int i = 0;
 
@@ -2525,13 +2514,12 @@ namespace ZenviTec
                     axViewPro1.FontBold = false;
                     string propiedad = "Num_Paciente";
                     string filtro = propiedad + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
-                    DataView TablaFiltrada = new DataView(tabladedatos2);
+                    DataView TablaFiltrada = new DataView(tablaAntecedentes);
                     TablaFiltrada.AllowDelete = true;
                     TablaFiltrada.AllowEdit = true;
                     TablaFiltrada.AllowNew = true;
                     TablaFiltrada.RowFilter = filtro;
-                    DataTable tabla = new DataTable();
-                    tabla = TablaFiltrada.ToTable();
+                    DataTable tabla = TablaFiltrada.ToTable();
                     for (int k = 0; k < tabla.Rows.Count; k++)
                     {
                         axViewPro1.DrawText(2500, iRenglon, tabla.Rows[k]["Desc_Concepto"].ToString());
@@ -2547,25 +2535,24 @@ namespace ZenviTec
                     axViewPro1.FontBold = true;
                     axViewPro1.DrawText(10, iRenglon, "HISTORIAL: ");
                     axViewPro1.FontBold = false;
-                    string propiedad1 = "Num_Paciente";
-                    string filtro1 = propiedad1 + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
-                    DataView TablaFiltrada1 = new DataView(tabladedatos3);
-                    TablaFiltrada1.AllowDelete = true;
-                    TablaFiltrada1.AllowEdit = true;
-                    TablaFiltrada1.AllowNew = true;
-                    TablaFiltrada1.RowFilter = filtro1;
-                    DataTable tabla1 = new DataTable();
-                    tabla1 = TablaFiltrada1.ToTable();
-                    for (int l = 0; l < tabla1.Rows.Count; l++)
+                    string propiedadHistorial = "Num_Paciente";
+                    string filtroHistorial = propiedadHistorial + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
+                    DataView TablaFiltradaHistorial = new DataView(tablaHistorial);
+                    TablaFiltradaHistorial.AllowDelete = true;
+                    TablaFiltradaHistorial.AllowEdit = true;
+                    TablaFiltradaHistorial.AllowNew = true;
+                    TablaFiltradaHistorial.RowFilter = filtroHistorial;
+                    DataTable historialPaciente = TablaFiltradaHistorial.ToTable();
+                    for (int l = 0; l < historialPaciente.Rows.Count; l++)
                     {
                         string fecha;
-                        fecha = tabla1.Rows[l]["Fch_Consulta"].ToString();
+                        fecha = historialPaciente.Rows[l]["Fch_Consulta"].ToString();
                         fecha = fecha.Substring(0, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(6, 4);
                         axViewPro1.DrawText(2500, iRenglon, fecha);
-                        axViewPro1.DrawText(3450, iRenglon, tabla1.Rows[l]["Desc_Servicio"].ToString());
-                        axViewPro1.DrawText(6950, iRenglon, tabla1.Rows[l]["Medico_Consulta"].ToString());
+                        axViewPro1.DrawText(3450, iRenglon, historialPaciente.Rows[l]["Desc_Servicio"].ToString());
+                        axViewPro1.DrawText(6950, iRenglon, historialPaciente.Rows[l]["Medico_Consulta"].ToString());
 
-                        axViewPro1.DrawText(7800, iRenglon, tabla1.Rows[l]["Folio_Receta"].ToString());
+                        axViewPro1.DrawText(7800, iRenglon, historialPaciente.Rows[l]["Folio_Receta"].ToString());
                         iRenglon = iRenglon + 250;
                         //SALTO DE PÁGINA!
                         if (iRenglon >= longitudMax)
@@ -2609,7 +2596,7 @@ namespace ZenviTec
         /// IMPRIME LOS DATOS DEL REPORTE DE EXPEDIENTE RESUMIDO CON HISTORIAL CON ANATECEDENTES
         /// PARA Reportes
         /// </summary>
-        public static void CuerpoReporteRelacionDetalladaExpedienteConHistorialConAtecedentes(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tabladedatos2, DataTable tabladedatos3, DataTable tabladedatos4, DataTable tabladedatos5)
+        public static void CuerpoReporteRelacionDetalladaExpedienteConHistorialConAtecedentes(AxViewPro axViewPro1, DataTable tabladedatos, DataTable tablaAntecedentes, DataTable tablaHistorial, DataTable tablaConceptosConsulta, DataTable tablaDiagnosticos)
         {
             int i = 0;
 
@@ -2641,13 +2628,12 @@ namespace ZenviTec
                     axViewPro1.FontBold = false;
                     string propiedad = "Num_Paciente";
                     string filtro = propiedad + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
-                    DataView TablaFiltrada = new DataView(tabladedatos2);
+                    DataView TablaFiltrada = new DataView(tablaAntecedentes);
                     TablaFiltrada.AllowDelete = true;
                     TablaFiltrada.AllowEdit = true;
                     TablaFiltrada.AllowNew = true;
                     TablaFiltrada.RowFilter = filtro;
-                    DataTable tabla = new DataTable();
-                    tabla = TablaFiltrada.ToTable();
+                    DataTable tabla = TablaFiltrada.ToTable();
                     for (int k = 0; k < tabla.Rows.Count; k++)
                     {
                         axViewPro1.DrawText(2500, iRenglon, tabla.Rows[k]["Desc_Concepto"].ToString());
@@ -2666,25 +2652,24 @@ namespace ZenviTec
                     axViewPro1.FontBold = true;
                     axViewPro1.DrawText(10, iRenglon, "HISTORIAL: ");
                     axViewPro1.FontBold = false;
-                    string propiedad1 = "Num_Paciente";
-                    string filtro1 = propiedad1 + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
-                    DataView TablaFiltrada1 = new DataView(tabladedatos3);
-                    TablaFiltrada1.AllowDelete = true;
-                    TablaFiltrada1.AllowEdit = true;
-                    TablaFiltrada1.AllowNew = true;
-                    TablaFiltrada1.RowFilter = filtro1;
-                    DataTable tabla1 = new DataTable();
-                    tabla1 = TablaFiltrada1.ToTable();
-                    for (int l = 0; l < tabla1.Rows.Count; l++)
+                    string propiedadHistorial = "Num_Paciente";
+                    string filtroHistorial = propiedadHistorial + " = '" + tabladedatos.Rows[j]["Num_Paciente"].ToString() + "'";
+                    DataView TablaFiltradaHistorial = new DataView(tablaHistorial);
+                    TablaFiltradaHistorial.AllowDelete = true;
+                    TablaFiltradaHistorial.AllowEdit = true;
+                    TablaFiltradaHistorial.AllowNew = true;
+                    TablaFiltradaHistorial.RowFilter = filtroHistorial;
+                    DataTable historialPaciente = TablaFiltradaHistorial.ToTable();
+                    for (int l = 0; l < historialPaciente.Rows.Count; l++)
                     {
                         //FECHA
                         string fecha;
-                        fecha = tabla1.Rows[l]["Fch_Consulta"].ToString();
+                        fecha = historialPaciente.Rows[l]["Fch_Consulta"].ToString();
                         fecha = fecha.Substring(0, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(6, 4);
                         axViewPro1.DrawText(2500, iRenglon, fecha);
-                        axViewPro1.DrawText(3450, iRenglon, tabla1.Rows[l]["Desc_Servicio"].ToString());
-                        axViewPro1.DrawText(6950, iRenglon, tabla1.Rows[l]["Medico_Consulta"].ToString());
-                        axViewPro1.DrawText(7800, iRenglon, tabla1.Rows[l]["Folio_Receta"].ToString());
+                        axViewPro1.DrawText(3450, iRenglon, historialPaciente.Rows[l]["Desc_Servicio"].ToString());
+                        axViewPro1.DrawText(6950, iRenglon, historialPaciente.Rows[l]["Medico_Consulta"].ToString());
+                        axViewPro1.DrawText(7800, iRenglon, historialPaciente.Rows[l]["Folio_Receta"].ToString());
                         iRenglon = iRenglon + 250;
                         //SALTO!
                         if (iRenglon >= longitudMax)
@@ -2694,20 +2679,19 @@ namespace ZenviTec
 
 
                         //ANTECEDENTES
-                        string propiedad9 = "Id_Consulta"; //la de arriba de la recorrida que hace de la tabla 2 rrecupeara los antecedentes
-                        string filtro9 = propiedad9 + " = '" + tabla1.Rows[l]["Id_Consulta"].ToString() + "'";
-                        DataView TablaFiltrada9 = new DataView(tabladedatos4);
-                        TablaFiltrada9.AllowDelete = true;
-                        TablaFiltrada9.AllowEdit = true;
-                        TablaFiltrada9.AllowNew = true;
-                        TablaFiltrada9.RowFilter = filtro9;
-                        DataTable tabla9 = new DataTable();
-                        tabla9 = TablaFiltrada9.ToTable();
+                        string propiedadConceptos = "Id_Consulta"; //la de arriba de la recorrida que hace de la tabla 2 rrecupeara los antecedentes
+                        string filtroConceptos = propiedadConceptos + " = '" + historialPaciente.Rows[l]["Id_Consulta"].ToString() + "'";
+                        DataView TablaFiltradaConceptos = new DataView(tablaConceptosConsulta);
+                        TablaFiltradaConceptos.AllowDelete = true;
+                        TablaFiltradaConceptos.AllowEdit = true;
+                        TablaFiltradaConceptos.AllowNew = true;
+                        TablaFiltradaConceptos.RowFilter = filtroConceptos;
+                        DataTable conceptosConsulta = TablaFiltradaConceptos.ToTable();
                         int contador = 0;
-                        foreach (DataRow rows in tabla9.Rows)//foreach porque el clicleo no se va a cortar ny va ser necesario regresarse a cero
+                        foreach (DataRow rows in conceptosConsulta.Rows)//foreach porque el clicleo no se va a cortar ny va ser necesario regresarse a cero
                         {
-                            axViewPro1.DrawText(2500, iRenglon, tabla9.Rows[contador]["Desc_Concepto"].ToString());
-                            axViewPro1.DrawText(4850, iRenglon, tabla9.Rows[contador]["Val_Concepto"].ToString());
+                            axViewPro1.DrawText(2500, iRenglon, conceptosConsulta.Rows[contador]["Desc_Concepto"].ToString());
+                            axViewPro1.DrawText(4850, iRenglon, conceptosConsulta.Rows[contador]["Val_Concepto"].ToString());
                             iRenglon = iRenglon + 250;
                             contador++;
                         }
@@ -2716,23 +2700,22 @@ namespace ZenviTec
                         axViewPro1.FontUnderline = true;
                         axViewPro1.DrawText(700, iRenglon, "Sintomas:");
                         axViewPro1.FontUnderline = false;
-                        string propiedad1111 = "Id_Consulta"; //la de arriba de la recorrida que hace de la tabla 2 rrecupeara los antecedentes
-                        string filtro1111 = propiedad1111 + "='" + tabla1.Rows[l]["Id_Consulta"].ToString() + "'";
-                        DataView TablaFiltrada1111 = new DataView(tabladedatos5);
-                        TablaFiltrada1111.AllowDelete = true;
-                        TablaFiltrada1111.AllowEdit = true;
-                        TablaFiltrada1111.AllowNew = true;
-                        TablaFiltrada1111.RowFilter = filtro1111;
-                        DataTable tabla1111 = new DataTable();
-                        tabla1111 = TablaFiltrada1111.ToTable();
+                        string propiedadDiagnostico = "Id_Consulta"; //la de arriba de la recorrida que hace de la tabla 2 rrecupeara los antecedentes
+                        string filtroDiagnostico = propiedadDiagnostico + "='" + historialPaciente.Rows[l]["Id_Consulta"].ToString() + "'";
+                        DataView TablaFiltradaDiagnostico = new DataView(tablaDiagnosticos);
+                        TablaFiltradaDiagnostico.AllowDelete = true;
+                        TablaFiltradaDiagnostico.AllowEdit = true;
+                        TablaFiltradaDiagnostico.AllowNew = true;
+                        TablaFiltradaDiagnostico.RowFilter = filtroDiagnostico;
+                        DataTable diagnosticoConsulta = TablaFiltradaDiagnostico.ToTable();
                         int contador2 = 0;
-                        if (contador2 < tabla1111.Rows.Count)
+                        if (contador2 < diagnosticoConsulta.Rows.Count)
                         {
-                            saltodelinea(tabla1111.Rows[contador2]["Sintomas"].ToString());
+                            saltodelinea(diagnosticoConsulta.Rows[contador2]["Sintomas"].ToString());
                         }
-                        for (int k1 = 0; k1 < 1 && k1 < tabla1111.Rows.Count; k1++)
+                        for (int k1 = 0; k1 < 1 && k1 < diagnosticoConsulta.Rows.Count; k1++)
                         {
-                            axViewPro1.DrawText(1850, iRenglon, tabla1111.Rows[k1]["Sintomas"].ToString());
+                            axViewPro1.DrawText(1850, iRenglon, diagnosticoConsulta.Rows[k1]["Sintomas"].ToString());
                             iRenglon = iRenglon + 250;
                             //SALTO DE PÁGINA!
                             if (iRenglon >= longitudMax)
@@ -2744,13 +2727,13 @@ namespace ZenviTec
                         axViewPro1.FontUnderline = true;
                         axViewPro1.DrawText(700, iRenglon, "Diagnóstico:");
                         axViewPro1.FontUnderline = false;
-                        if (contador2 < tabla1111.Rows.Count)
+                        if (contador2 < diagnosticoConsulta.Rows.Count)
                         {
-                            saltodelinea(tabla1111.Rows[contador2]["Diagnostico"].ToString());
+                            saltodelinea(diagnosticoConsulta.Rows[contador2]["Diagnostico"].ToString());
                         }
-                        for (int k2 = 0; k2 < 1 && k2 < tabla1111.Rows.Count; k2++)
+                        for (int k2 = 0; k2 < 1 && k2 < diagnosticoConsulta.Rows.Count; k2++)
                         {
-                            axViewPro1.DrawText(1850, iRenglon, tabla1111.Rows[k2]["Diagnostico"].ToString());
+                            axViewPro1.DrawText(1850, iRenglon, diagnosticoConsulta.Rows[k2]["Diagnostico"].ToString());
                             iRenglon = iRenglon + 250;
                             //SALTO DE PÁGINA!
                             if (iRenglon >= longitudMax)
@@ -2762,13 +2745,13 @@ namespace ZenviTec
                         axViewPro1.FontUnderline = true;
                         axViewPro1.DrawText(700, iRenglon, "Comentarios:");
                         axViewPro1.FontUnderline = false;
-                        if (contador2 < tabla1111.Rows.Count)
+                        if (contador2 < diagnosticoConsulta.Rows.Count)
                         {
-                            saltodelinea(tabla1111.Rows[contador2]["Comentarios"].ToString());
+                            saltodelinea(diagnosticoConsulta.Rows[contador2]["Comentarios"].ToString());
                         }
-                        for (int k3 = 0; k3 < 1 && k3 < tabla1111.Rows.Count; k3++)
+                        for (int k3 = 0; k3 < 1 && k3 < diagnosticoConsulta.Rows.Count; k3++)
                         {
-                            axViewPro1.DrawText(1850, iRenglon, tabla1111.Rows[k3]["Comentarios"].ToString());
+                            axViewPro1.DrawText(1850, iRenglon, diagnosticoConsulta.Rows[k3]["Comentarios"].ToString());
                             iRenglon = iRenglon + 250;
                             //SALTO DE PÁGINA!
                             if (iRenglon >= longitudMax)
@@ -2783,9 +2766,9 @@ namespace ZenviTec
                         axViewPro1.FontUnderline = true;
                         axViewPro1.DrawText(700, iRenglon, "Medicamentos:");
                         axViewPro1.FontUnderline = false;
-                        for (int k4 = 0; k4 < tabla1111.Rows.Count; k4++)
+                        for (int k4 = 0; k4 < diagnosticoConsulta.Rows.Count; k4++)
                         {
-                            axViewPro1.DrawText(1850, iRenglon, tabla1111.Rows[k4]["Des_Art"].ToString());
+                            axViewPro1.DrawText(1850, iRenglon, diagnosticoConsulta.Rows[k4]["Des_Art"].ToString());
                             iRenglon = iRenglon + 250;
                             //SALTO DE PÁGINA!
                             if (iRenglon >= longitudMax)

@@ -71,7 +71,6 @@ namespace ZenviTec
         private void abrirConsultaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DbConnection Conexion = CA_General.ConexionBD(Convert.ToString(CA_General.Id_Empresa), "CONX_CONSULTORIO");
-            Conexion = CA_General.ConexionBD(Convert.ToString(CA_General.Id_Empresa), "CONX_CONSULTORIO");
             DataTable Datos;
             Datos = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Consultorio, Desc_Consultorio FROM tblConsultorios WHERE USO_CONSULTORIO = 1;", Conexion);
             if (Datos.Rows.Count > 0)
