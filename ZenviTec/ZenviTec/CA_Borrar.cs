@@ -11,11 +11,11 @@ namespace ZenviTec
     class CA_Borrar
     {
         //Se ocupa para limpiar los TextBox de Limpiar datos y los ComboBox en los respectivos Forms
-        public static void LimpiaTxtDeForm(Form altapaciente)
+        public static void LimpiaTxtDeForm(Form forma)
         {
-            if (altapaciente != null)
+            if (forma != null)
             {
-                foreach (Control c in altapaciente.Controls)
+                foreach (Control c in forma.Controls)
                 {
                     if (c.GetType().ToString() == "System.Windows.Forms.TextBox")
                     {
@@ -33,9 +33,9 @@ namespace ZenviTec
             }
         }
         //Se ocupa para limpiar los TextBox de Limpiar datos y los ComboBox en los respectivos Forms
-        public static void LimpiaGroupBox(GroupBox altapaciente)
+        public static void LimpiaGroupBox(GroupBox grupo)
         {
-            foreach (Control c in altapaciente.Controls)
+            foreach (Control c in grupo.Controls)
             {
                 if (c.GetType().ToString() == "System.Windows.Forms.TextBox")
                 {
@@ -50,13 +50,11 @@ namespace ZenviTec
                     c.Text = "";
                 }
             }
-            String nombrecontrol;
-            nombrecontrol = "txtBox" + 0;
         }
         //Se ocupa para limpiar los TextBox y regresar el focus al primer control de los datos generales
-        public static void LimpiaGroupBox1(GroupBox altapaciente)
+        public static void LimpiaGroupBoxYEnfoca(GroupBox grupo)
         {
-            foreach (Control c in altapaciente.Controls)
+            foreach (Control c in grupo.Controls)
             {
                 if (c.GetType().ToString() == "System.Windows.Forms.TextBox")
                 {
@@ -73,16 +71,16 @@ namespace ZenviTec
             }
             String nombrecontrol;
             nombrecontrol = "txtBox" + 0;
-            altapaciente.Controls[nombrecontrol].Focus();            
+            grupo.Controls[nombrecontrol].Focus();            
         }
 
         public static void BorrarExpedientes(CheckBox recetas, DataGridView TablaExpedientes, DbConnection conexion)
         {       
-            DbCommand comando = conexion.CreateCommand();
-            DbCommand comando2 = conexion.CreateCommand();
-            DbCommand comando3 = conexion.CreateCommand();
-            DbCommand comando4 = conexion.CreateCommand();
-            DbCommand comando5 = conexion.CreateCommand();            
+            DbCommand borraExpediente = conexion.CreateCommand();
+            DbCommand borraHistorial = conexion.CreateCommand();
+            DbCommand borraConceptos = conexion.CreateCommand();
+            DbCommand borraIngresos = conexion.CreateCommand();
+            DbCommand borraRecetas = conexion.CreateCommand();            
             DbDataReader reader;
             DataTable Tablaconsultadelalta = new DataTable();
             int i = TablaExpedientes.Rows.Count;
@@ -104,41 +102,41 @@ namespace ZenviTec
                     conexion.Close();
                     for (int k = 0; k < Tablaconsultadelalta.Rows.Count; k++)
                     {
-                        comando5.CommandText = "DELETE FROM tblHistorialRecetas WHERE Folio_Receta = ?";
-                        comando5.Parameters.Clear();
-                        AgregaParametro(comando5, "@Folio_Receta", Tablaconsultadelalta.Rows[k][0].ToString());
+                        borraRecetas.CommandText = "DELETE FROM tblHistorialRecetas WHERE Folio_Receta = ?";
+                        borraRecetas.Parameters.Clear();
+                        AgregaParametro(borraRecetas, "@Folio_Receta", Tablaconsultadelalta.Rows[k][0].ToString());
                         conexion.Open();
-                        reader = comando5.ExecuteReader();
+                        reader = borraRecetas.ExecuteReader();
                         conexion.Close();
                     }
                 }
 
-                comando.CommandText = "DELETE FROM tblExpedientes WHERE Num_Paciente = ?";
-                comando.Parameters.Clear();
-                AgregaParametro(comando, "@Num_Paciente", codigo);
+                borraExpediente.CommandText = "DELETE FROM tblExpedientes WHERE Num_Paciente = ?";
+                borraExpediente.Parameters.Clear();
+                AgregaParametro(borraExpediente, "@Num_Paciente", codigo);
                 conexion.Open();
-                reader = comando.ExecuteReader();
+                reader = borraExpediente.ExecuteReader();
                 conexion.Close();
 
-                comando2.CommandText = "DELETE FROM tblHistorial WHERE Num_Paciente = ?";
-                comando2.Parameters.Clear();
-                AgregaParametro(comando2, "@Num_Paciente", codigo);
+                borraHistorial.CommandText = "DELETE FROM tblHistorial WHERE Num_Paciente = ?";
+                borraHistorial.Parameters.Clear();
+                AgregaParametro(borraHistorial, "@Num_Paciente", codigo);
                 conexion.Open();
-                reader = comando2.ExecuteReader();
+                reader = borraHistorial.ExecuteReader();
                 conexion.Close();
 
-                comando3.CommandText = "DELETE FROM tblHistorialConceptos WHERE Num_Paciente = ?";
-                comando3.Parameters.Clear();
-                AgregaParametro(comando3, "@Num_Paciente", codigo);
+                borraConceptos.CommandText = "DELETE FROM tblHistorialConceptos WHERE Num_Paciente = ?";
+                borraConceptos.Parameters.Clear();
+                AgregaParametro(borraConceptos, "@Num_Paciente", codigo);
                 conexion.Open();
-                reader = comando3.ExecuteReader();
+                reader = borraConceptos.ExecuteReader();
                 conexion.Close();
 
-                comando4.CommandText = "DELETE FROM tblIngresosConsultas WHERE Num_Paciente = ?";
-                comando4.Parameters.Clear();
-                AgregaParametro(comando4, "@Num_Paciente", codigo);
+                borraIngresos.CommandText = "DELETE FROM tblIngresosConsultas WHERE Num_Paciente = ?";
+                borraIngresos.Parameters.Clear();
+                AgregaParametro(borraIngresos, "@Num_Paciente", codigo);
                 conexion.Open();
-                reader = comando4.ExecuteReader();
+                reader = borraIngresos.ExecuteReader();
                 conexion.Close();
                 j--;
 
@@ -196,7 +194,7 @@ namespace ZenviTec
 
         public static void EliminaMenusUsuario(TreeNodeCollection coleccionDeNodos, string usuario, DbConnection conexion)
         {
-            string strValor;
+            string sentencia;
             DbCommand comando = conexion.CreateCommand();
             DbParameter parametro = comando.CreateParameter(); parametro.Value = usuario; comando.Parameters.Add(parametro);
             DbDataReader reader;
@@ -209,8 +207,8 @@ namespace ZenviTec
                 }
                 else
                 {                    
-                    strValor = "DELETE * FROM tblMenusCa WHERE COD_USU = ?";
-                    comando.CommandText = strValor;
+                    sentencia = "DELETE * FROM tblMenusCa WHERE COD_USU = ?";
+                    comando.CommandText = sentencia;
                     conexion.Open();
                     reader = comando.ExecuteReader();
                     conexion.Close();
@@ -220,14 +218,14 @@ namespace ZenviTec
 
         public static void EliminaSubMenusUsuario(TreeNode nodo, string usuario, DbConnection conexion)
         {
-            string strValor;
+            string sentencia;
             DbCommand comando = conexion.CreateCommand();
             DbParameter parametro = comando.CreateParameter(); parametro.Value = usuario; comando.Parameters.Add(parametro);
             DbDataReader reader;
             foreach (TreeNode subNode in nodo.Nodes)
             {
-                strValor = "DELETE * FROM tblMenusCa WHERE COD_USU = ?";
-                comando.CommandText = strValor;
+                sentencia = "DELETE * FROM tblMenusCa WHERE COD_USU = ?";
+                comando.CommandText = sentencia;
                 conexion.Open();
                 reader = comando.ExecuteReader();
                 conexion.Close();
@@ -273,17 +271,17 @@ namespace ZenviTec
                 result = MessageBox.Show("¿Está seguro de eliminar el médico " + nombre + " de la base de datos?", "Eliminar", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
-                    DbCommand comando = conexion.CreateCommand();
-                    DbCommand comando2 = conexion.CreateCommand();
-                    comando.CommandText = "DELETE FROM tblMedicos WHERE Id_Medico = ?";
-                    AgregaParametro(comando, "@Id_Medico", id);
+                    DbCommand borraMedico = conexion.CreateCommand();
+                    DbCommand borraPersona = conexion.CreateCommand();
+                    borraMedico.CommandText = "DELETE FROM tblMedicos WHERE Id_Medico = ?";
+                    AgregaParametro(borraMedico, "@Id_Medico", id);
                     conexion.Open();
-                    DbDataReader reader = comando.ExecuteReader();
+                    DbDataReader reader = borraMedico.ExecuteReader();
                     conexion.Close();
-                    comando2.CommandText = "DELETE FROM tblPersonas WHERE Id_Persona = ?";
-                    AgregaParametro(comando2, "@Id_Persona", id);
+                    borraPersona.CommandText = "DELETE FROM tblPersonas WHERE Id_Persona = ?";
+                    AgregaParametro(borraPersona, "@Id_Persona", id);
                     conexion.Open();
-                    reader = comando2.ExecuteReader();
+                    reader = borraPersona.ExecuteReader();
                     conexion.Close();
                 }
             }

@@ -10,8 +10,8 @@ namespace ZenviTec
     {
         public static string seleccion;
         public static string usuario;
-        public static string usuariom;
-        public static string x;
+        public static string numeroPaciente;
+        public static string centavos;
         public static int i;
 
 
@@ -62,12 +62,12 @@ namespace ZenviTec
             if (cadena != "")
             {
                 int i = cadena.IndexOf(",");
-                int x = cadena.Length;
-                usuariom = cadena.Substring(0, i);
+                int largo = cadena.Length;
+                numeroPaciente = cadena.Substring(0, i);
                 i = i + 2;
-                x = x - i;
-                usuario = cadena.Substring(i, x);
-                CA_General.Num_Paciente = usuariom;
+                largo = largo - i;
+                usuario = cadena.Substring(i, largo);
+                CA_General.Num_Paciente = numeroPaciente;
                 CA_General.Nombre = usuario;
             }
             else
@@ -272,8 +272,8 @@ namespace ZenviTec
             {
                 if (decimales < 10)
                 {
-                    x = "0" + decimales.ToString();
-                    dec = " CON " + x + "/100";
+                    centavos = "0" + decimales.ToString();
+                    dec = " CON " + centavos + "/100";
                 }
                 else
                 {

@@ -15,11 +15,11 @@ namespace ZenviTec
         public static int renglon;
         public static int columna;
         public static int cuenta;
-        public static int b;
-        public static int numero;
-        public static int numero2;
+        public static int lineaActual;
+        public static int largoTexto;
+        public static int anchoLinea;
         public static string fila;
-        public static string fila1;
+        public static string descripcionFila;
         public static string Ci;
         public static string Es;
         public static string Pa;
@@ -51,8 +51,8 @@ namespace ZenviTec
         public static void DespliegaDatosConsultorio(TextBox id, TextBox DescripcionConsuntorio, CheckBox UsoConsultorio, TextBox PrefijoFolio, TextBox FolioConsultorio, TextBox FolioReceta, TextBox direccion, CheckBox pedido, DataGridView Tabla)
         {
             fila = CA_General.BuscaId(Tabla);
-            fila1 = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
-            if (fila1 != "")
+            descripcionFila = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
+            if (descripcionFila != "")
             {
                 columna = Convert.ToInt32(Tabla.ColumnCount.ToString());
                 renglon = Convert.ToInt32(fila);
@@ -107,8 +107,8 @@ namespace ZenviTec
         public static void DespliegaDatosConceptos(TextBox Id, TextBox NuevoConcepto, ComboBox combo, CheckBox Vigente, CheckBox imprimir, DataGridView Tabla, DbConnection conexion)
         {
             fila = CA_General.BuscaId(Tabla);
-            fila1 = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
-            if (fila1 != "")
+            descripcionFila = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
+            if (descripcionFila != "")
             {
                 columna = Convert.ToInt32(Tabla.ColumnCount.ToString());
                 renglon = Convert.ToInt32(fila);
@@ -158,8 +158,8 @@ namespace ZenviTec
         public static void DespliegaDatosServiciosMedicos(TextBox Id, TextBox DescServicio, TextBox Precio, CheckBox CobraPV, CheckBox RegistraConsulta, DataGridView Tabla)
         {
             fila = CA_General.BuscaId(Tabla);
-            fila1 = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
-            if (fila1 != "")
+            descripcionFila = Tabla.Rows[Convert.ToInt32(CA_General.BuscaId(Tabla))].Cells[1].Value.ToString();
+            if (descripcionFila != "")
             {
                 columna = Convert.ToInt32(Tabla.ColumnCount.ToString());
                 renglon = Convert.ToInt32(fila);
@@ -215,7 +215,7 @@ namespace ZenviTec
             TextBox txtT_Movil, TextBox txtT_Trabajo, TextBox txtCurp, ComboBox cmbCiudad, ComboBox cmbEstado, ComboBox cmbPais,
             TextBox txtImagen, CheckBox ckbActivo, ComboBox cmbUsuario, TextBox txtCedula, TextBox txtPre_Folio, TextBox txtCom_Consulta,
             TextBox txtCom_Venta, TextBox txtEscuela, TextBox txtEspecialidad, TextBox txtInstutucion, TextBox txtFolio, 
-            DataGridView Tabla, DbConnection conexion1)
+            DataGridView Tabla, DbConnection conexionPV)
         {
             fila = CA_General.BuscaId(Tabla);
             if (Tabla.Rows[Convert.ToInt32(fila)].Cells[0].Value.ToString() != "")
@@ -241,7 +241,7 @@ namespace ZenviTec
                     txtCedula.Text = Tabla.Rows[renglon].Cells[columna].Value.ToString();
                     columna--;
                     FrmCatalogoMedicos.codUsu = Tabla.Rows[renglon].Cells[columna].Value.ToString();
-                    cmbUsuario.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("NOM_USU", "tblUsuarios", "COD_USU", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexion1);
+                    cmbUsuario.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("NOM_USU", "tblUsuarios", "COD_USU", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexionPV);
                     columna--;
                     if (Tabla.Rows[renglon].Cells[columna].Value.ToString() == "Activo")
                     {
@@ -254,11 +254,11 @@ namespace ZenviTec
                     columna--;
                     txtImagen.Text = ComponentesNetGeneral.ReemplazarCadena(Tabla.Rows[renglon].Cells[columna].Value.ToString(), "/", "\\");
                     columna--;
-                    cmbPais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexion1);
+                    cmbPais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexionPV);
                     columna--;
-                    cmbEstado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexion1);
+                    cmbEstado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexionPV);
                     columna--;
-                    cmbCiudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexion1);
+                    cmbCiudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", Tabla.Rows[renglon].Cells[columna].Value.ToString(), conexionPV);
                     columna--;
                     txtCurp.Text = Tabla.Rows[renglon].Cells[columna].Value.ToString();
                     columna--;
@@ -289,17 +289,17 @@ namespace ZenviTec
         /// PARA LOGRAR LA EDICION DE LOS DATOS
         /// PARA Nuevo... Catálogo Pacientes
         /// </summary>
-        public static void DespliegaDatosPaciente(TextBox codigo, TextBox nombre, TextBox direccion, TextBox colonia, TextBox codigopostal, ComboBox ciudad, ComboBox estado, ComboBox pais, TextBox tel_1, TextBox tel_2, TextBox tel_3, TextBox rfc, TextBox curp, TextBox mail, TextBox Imagen, DateTimePicker fecha, bool nuevoPaciente, TextBox num_ext, TextBox num_int, DbConnection conexion1)
+        public static void DespliegaDatosPaciente(TextBox codigo, TextBox nombre, TextBox direccion, TextBox colonia, TextBox codigopostal, ComboBox ciudad, ComboBox estado, ComboBox pais, TextBox tel_1, TextBox tel_2, TextBox tel_3, TextBox rfc, TextBox curp, TextBox mail, TextBox Imagen, DateTimePicker fecha, bool nuevoPaciente, TextBox num_ext, TextBox num_int, DbConnection conexionPV)
         {
             FrmAltaPaciente.caso = 1;
-            DbCommand declaracion = conexion1.CreateCommand();
+            DbCommand declaracion = conexionPV.CreateCommand();
             DbDataReader lector;
             string consulta = "SELECT COD_CLI, NOM_CLI, CALL_NUM, COL_CLI, COP_CLI, COD_CID, COD_EST, COD_PAIS, TEL1_CLI, TEL2_CLI, FAX_CLI, RFC_CLI, MAIL_CLI, ARCHIVO, NUM_EXT, NUM_INT FROM tblCatClientes WHERE COD_CLI = ?";
             declaracion.CommandText = consulta;
             DbParameter parametroCodigo = declaracion.CreateParameter();
             parametroCodigo.Value = codigo.Text;
             declaracion.Parameters.Add(parametroCodigo);
-            conexion1.Open();
+            conexionPV.Open();
             lector = declaracion.ExecuteReader();
             while (lector.Read() == true)
             {
@@ -320,11 +320,11 @@ namespace ZenviTec
                 num_ext.Text = lector.GetValue(14).ToString();
                 num_int.Text = lector.GetValue(15).ToString();            
             }
-            conexion1.Close();
+            conexionPV.Close();
 
-            ciudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", Ci, conexion1);
-            estado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", Es, conexion1);
-            pais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", Pa, conexion1);
+            ciudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", Ci, conexionPV);
+            estado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", Es, conexionPV);
+            pais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", Pa, conexionPV);
 
             if (nuevoPaciente == false)
             {
@@ -466,7 +466,7 @@ namespace ZenviTec
         /// LLENA LA GRIDVIEW CON LOS MEDICAMENTOS SELECCIONADOS EN LA RELACION
         /// PARA Nuevos Pacientes... Datos de Consulta
         /// </summary>
-        public static void DespliegaMedicinasEnDGV(DataGridView tabla, TextBox medicina, ListBox listademedicina, int caso, DbConnection Conexion1)
+        public static void DespliegaMedicinasEnDGV(DataGridView tabla, TextBox medicina, ListBox listademedicina, int caso, DbConnection conexionPV)
         {
             string codigo;
             if (listademedicina.Text != "")
@@ -484,13 +484,13 @@ namespace ZenviTec
                     fila[0] = "1";
                     fila[1] = medicamento;
                     fila[2] = "";
-                    codigo = ComponentesNetGeneral.ObtieneDatoParaComboBox("COD1_ART", "tblcatarticulos", "DES1_ART", medicamento, Conexion1);
+                    codigo = ComponentesNetGeneral.ObtieneDatoParaComboBox("COD1_ART", "tblcatarticulos", "DES1_ART", medicamento, conexionPV);
                     string cuenta = "SELECT COUNT(PRE_IVA) FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
                     //Obtenemos el precio de la tabla del catálogo de artículos
-                    if (ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, Conexion1) != "0")
+                    if (ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, conexionPV) != "0")
                     {
                         cuenta = "SELECT PRE_IVA FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
-                        precio = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, Conexion1);
+                        precio = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, conexionPV);
                         precio = string.Format(("{0:##0.00}"), precio);
                     }
                     else
@@ -504,13 +504,13 @@ namespace ZenviTec
                     tabla.Rows.Add(fila);
                     break;
                 case 2:
-                    object[] fila1 = new object[5];
-                    fila1[0] = "1";
-                    fila1[1] = medicina.Text;
-                    fila1[2] = "";
-                    fila1[3] = "$ 0.00";
-                    fila1[4] = "";
-                    tabla.Rows.Add(fila1);
+                    object[] filaNoManejada = new object[5];
+                    filaNoManejada[0] = "1";
+                    filaNoManejada[1] = medicina.Text;
+                    filaNoManejada[2] = "";
+                    filaNoManejada[3] = "$ 0.00";
+                    filaNoManejada[4] = "";
+                    tabla.Rows.Add(filaNoManejada);
                     break;
             }
         }
@@ -2805,25 +2805,25 @@ namespace ZenviTec
         {
             split = palabra.Split(' ');
             Datos = new string[5];
-            numero = palabra.Length;
-            numero2 = 0;
-            b = 0;
+            largoTexto = palabra.Length;
+            anchoLinea = 0;
+            lineaActual = 0;
             cuenta = 1;
             for (int a = 0; a < split.Length; a++)
             {
-                numero2 = numero2 + (split[a].Length) * 110;
-                if (numero2 > 8600)
+                anchoLinea = anchoLinea + (split[a].Length) * 110;
+                if (anchoLinea > 8600)
                 {
-                    b++;
-                    numero2 = 0;
+                    lineaActual++;
+                    anchoLinea = 0;
                     cuenta++;
-                    if (b < 5)
-                        Datos[b] = Datos[b] + split[a] + " ";
+                    if (lineaActual < 5)
+                        Datos[lineaActual] = Datos[lineaActual] + split[a] + " ";
                 }
                 else
                 {
-                    if (b < 5)
-                        Datos[b] = Datos[b] + split[a] + " ";
+                    if (lineaActual < 5)
+                        Datos[lineaActual] = Datos[lineaActual] + split[a] + " ";
                 }
             }
         }

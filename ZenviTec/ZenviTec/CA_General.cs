@@ -86,13 +86,10 @@ namespace ZenviTec
             {
                 DSN = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDSN(DSN, IdEmpresa, AppPath, tipoconexion);
             }
-            DbConnection Conex1 = null;
-            DbProviderFactory Recurso1 = null;
-
-            Recurso1 = DbProviderFactories.GetFactory("System.Data.Odbc");
-            Conex1 = Recurso1.CreateConnection();
-            Conex1.ConnectionString = DSN;
-            return Conex1;
+            DbProviderFactory fabrica = DbProviderFactories.GetFactory("System.Data.Odbc");
+            DbConnection conexion = fabrica.CreateConnection();
+            conexion.ConnectionString = DSN;
+            return conexion;
         }
 
         public static string BuscaId(DataGridView Tabla)
@@ -132,7 +129,7 @@ namespace ZenviTec
             }
         }
 
-        public static void SoloNumeros1(KeyPressEventArgs e)
+        public static void SoloNumerosSinPuntuacion(KeyPressEventArgs e)
         {
 
             if (Char.IsNumber(e.KeyChar))
@@ -210,18 +207,18 @@ namespace ZenviTec
 
                 Nodo.Text = dt.Rows[i]["CAPTION_MENU"].ToString();
                 codigo = Convert.ToInt32(dt.Rows[i]["COD_MENU"]);
-                DataTable dt2 = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, TIPO_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU =" + codigo + " AND COD_USU ='" + codigoUsuarioSql + "' AND NUM_EMPRESA = " + Id_Empresa + ";", ConexionD);
-                if (dt2.Rows.Count != 0) // MENUS HIJOS
+                DataTable dtHijos = PS_ComponentesNET.ComponentesNetGeneral.ObtieneDatosParaDataTableDelfin("SELECT CAPTION_MENU, TIPO_MENU, VISIBLE_MENU, NAME_MENU FROM tblMenusCA WHERE TIPO_MENU =" + codigo + " AND COD_USU ='" + codigoUsuarioSql + "' AND NUM_EMPRESA = " + Id_Empresa + ";", ConexionD);
+                if (dtHijos.Rows.Count != 0) // MENUS HIJOS
                 {
-                    for (int j = 0; j < dt2.Rows.Count; j++)
+                    for (int j = 0; j < dtHijos.Rows.Count; j++)
                     {
-                        TreeNode Nodo2 = new TreeNode();
-                        if (Convert.ToInt32(dt2.Rows[j]["TIPO_MENU"]) == codigo)
+                        TreeNode NodoHijo = new TreeNode();
+                        if (Convert.ToInt32(dtHijos.Rows[j]["TIPO_MENU"]) == codigo)
                         {
-                            Nodo2.Text = dt2.Rows[j]["CAPTION_MENU"].ToString();
-                            Nodo2.Checked = Convert.ToBoolean(dt2.Rows[j]["VISIBLE_MENU"]);
-                            Nodo2.Name = dt2.Rows[j]["NAME_MENU"].ToString();
-                            Nodo.Nodes.Add(Nodo2);
+                            NodoHijo.Text = dtHijos.Rows[j]["CAPTION_MENU"].ToString();
+                            NodoHijo.Checked = Convert.ToBoolean(dtHijos.Rows[j]["VISIBLE_MENU"]);
+                            NodoHijo.Name = dtHijos.Rows[j]["NAME_MENU"].ToString();
+                            Nodo.Nodes.Add(NodoHijo);
                         }
                     }
                 }
@@ -233,13 +230,10 @@ namespace ZenviTec
 
         public static DbConnection Conex_ConsultorioPE(string DSN)
         {
-            DbConnection Conex1 = null;
-            DbProviderFactory Recurso1 = null;
-
-            Recurso1 = DbProviderFactories.GetFactory("System.Data.Odbc");
-            Conex1 = Recurso1.CreateConnection();
-            Conex1.ConnectionString = DSN;
-            return Conex1;
+            DbProviderFactory fabrica = DbProviderFactories.GetFactory("System.Data.Odbc");
+            DbConnection conexion = fabrica.CreateConnection();
+            conexion.ConnectionString = DSN;
+            return conexion;
         }
         #endregion
 

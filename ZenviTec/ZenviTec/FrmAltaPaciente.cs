@@ -29,7 +29,7 @@ namespace ZenviTec
         private void btnGuardar_Click(object sender, EventArgs e)
         {
             CA_Guardar.GuardaExpediente(txtCodigo.Text, dtpFecha.Value, CA_General.ConexionCA);
-            CA_Borrar.LimpiaGroupBox1(groupBox1);
+            CA_Borrar.LimpiaGroupBoxYEnfoca(groupBox1);
             Close();
             if (noexpediente == 1)
             {

@@ -262,15 +262,15 @@ namespace ZenviTec
                     mnuItem.Enabled = true;   
                     for(short x=0; x<mnuItem.DropDownItems.Count; x++)
                     {
-                        var sComandos1 = sConexion.CreateCommand();
-                        sComandos1.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=? AND COD_USUARIO=?;";
-                        AgregarParametro(sComandos1, "@opcion", mnuItem.DropDownItems[x].Name);
-                        AgregarParametro(sComandos1, "@usuario", Convert.ToString(CA_General.Id_Usuario));
-                        sComandos1.Connection = sConexion;
-                        var sregistro1 = sComandos1.ExecuteReader();
-                        if (sregistro1.HasRows)
+                        var sComandosSubmenu = sConexion.CreateCommand();
+                        sComandosSubmenu.CommandText = "SELECT NOMBRE_OPCION FROM tblMenusCA WHERE NOMBRE_OPCION=? AND COD_USUARIO=?;";
+                        AgregarParametro(sComandosSubmenu, "@opcion", mnuItem.DropDownItems[x].Name);
+                        AgregarParametro(sComandosSubmenu, "@usuario", Convert.ToString(CA_General.Id_Usuario));
+                        sComandosSubmenu.Connection = sConexion;
+                        var sregistroSubmenu = sComandosSubmenu.ExecuteReader();
+                        if (sregistroSubmenu.HasRows)
                         {
-                            sregistro1.Read();
+                            sregistroSubmenu.Read();
                             mnuItem.DropDownItems [x].Enabled = true;
                             mnuItem.DropDownItems [x].Visible = true;
                         }
@@ -279,7 +279,7 @@ namespace ZenviTec
                             mnuItem.DropDownItems[x].Enabled = false;
                             mnuItem.DropDownItems[x].Visible = false;
                         }
-                        sregistro1.Close();
+                        sregistroSubmenu.Close();
                     }
 
                 }

@@ -29,7 +29,7 @@ namespace ZenviTec
         private ComboBox cmbZoom;
         private Label lblNumeroPagina;
         private Button btnGuardar;
-        private Button button1;
+        private Button btnAyuda;
         private IContainer components = null;
 
         public FrmReportes()
@@ -93,7 +93,7 @@ namespace ZenviTec
         /// <summary>
         /// Wired to btnImprimir's Click event; it lets the user pick a printer, then prints.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnImprimir_Click(object sender, EventArgs e)
         {
             axViewPro1.Action = VIEWPR32Lib.enumAction.ChoosePrinterAndPrint;
         }
@@ -224,9 +224,9 @@ namespace ZenviTec
         }
 
         /// <summary>
-        /// Wired to the help button (button1). It opens the same manual as F1.
+        /// Wired to the help button (btnAyuda). It opens the same manual as F1.
         /// </summary>
-        private void button1_Click_2(object sender, EventArgs e)
+        private void btnAyuda_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, Application.StartupPath + "\\Ayuda\\CA_ManualUsuario.chm");
         }
@@ -294,7 +294,7 @@ namespace ZenviTec
             this.btnSalir = new Button();
             this.cmbZoom = new ComboBox();
             this.lblNumeroPagina = new Label();
-            this.button1 = new Button();
+            this.btnAyuda = new Button();
             this.btnGuardar = new Button();
             this.btnPaginaFinal = new Button();
             this.btnPáginaSiguiente = new Button();
@@ -350,19 +350,19 @@ namespace ZenviTec
             this.lblNumeroPagina.TabIndex = 10;
             this.lblNumeroPagina.Text = "label1";
             // 
-            // button1
+            // btnAyuda
             // 
-            this.button1.FlatStyle = FlatStyle.Flat;
-            this.button1.ForeColor = Color.FromArgb(0, 102, 156);
-            this.button1.Image = Properties.Resources.Ayuda32;
-            this.button1.ImageAlign = ContentAlignment.TopCenter;
-            this.button1.Location = new Point(12, 642);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(53, 47);
-            this.button1.TabIndex = 11;
-            this.button1.TextAlign = ContentAlignment.BottomCenter;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click_2);
+            this.btnAyuda.FlatStyle = FlatStyle.Flat;
+            this.btnAyuda.ForeColor = Color.FromArgb(0, 102, 156);
+            this.btnAyuda.Image = Properties.Resources.Ayuda32;
+            this.btnAyuda.ImageAlign = ContentAlignment.TopCenter;
+            this.btnAyuda.Location = new Point(12, 642);
+            this.btnAyuda.Name = "btnAyuda";
+            this.btnAyuda.Size = new Size(53, 47);
+            this.btnAyuda.TabIndex = 11;
+            this.btnAyuda.TextAlign = ContentAlignment.BottomCenter;
+            this.btnAyuda.UseVisualStyleBackColor = true;
+            this.btnAyuda.Click += new EventHandler(this.btnAyuda_Click);
             // 
             // btnGuardar
             // 
@@ -441,7 +441,7 @@ namespace ZenviTec
             this.btnImprimir.Size = new Size(100, 84);
             this.btnImprimir.TabIndex = 2;
             this.btnImprimir.UseVisualStyleBackColor = true;
-            this.btnImprimir.Click += new EventHandler(this.button1_Click);
+            this.btnImprimir.Click += new EventHandler(this.btnImprimir_Click);
             this.btnImprimir.MouseHover += new EventHandler(this.btnImprimir_MouseHover);
             // 
             // FrmReportes
@@ -450,7 +450,7 @@ namespace ZenviTec
             this.BackColor = Color.AliceBlue;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(913, 673);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnAyuda);
             this.Controls.Add(this.btnGuardar);
             this.Controls.Add(this.lblNumeroPagina);
             this.Controls.Add(this.cmbZoom);

@@ -213,18 +213,8 @@ namespace ZenviTec
 
         private void btnProcesar_Click(object sender, EventArgs e)
         {
-            string dtpInicio1, dtpFin1, dtpUltimaConsulta1, txtDe1, txtA1, txtMedico1, txtPaciente1, txtTipoDeServicio1, txtMedicamento1, txtMedicoL, txtPacienteL, txtMedicamentoL;
-            int txtTipoDeServicioL;
-            dtpInicio1 = dtpInicio.Text;
-            dtpFin1 = dtpFin.Text;
-            dtpUltimaConsulta1 = dtpUltimaConsulta.Text;
-            txtDe1 = txtDe.Text;
-            txtA1 = txtA.Text;
-            txtMedico1 = txtMedico.Text;
-            txtPaciente1 = txtPaciente.Text;
-            txtTipoDeServicio1 = txtTipoDeServicio.Text;
-            txtMedicamento1 = txtMedicamento.Text;
-            
+            string idMedico, idPaciente, idMedicamento;
+            int idTipoServicio;
 
             TreeNodeCollection nodes = trvConsultorios.Nodes;
  
@@ -238,18 +228,18 @@ namespace ZenviTec
 
             // Tag, when set, carries the key picked for the field, while Text holds what the user
             // sees. A null Tag becomes "" or 0. A service Tag must convert to an integer.
-            if (txtMedico.Tag == null) txtMedicoL = ""; else txtMedicoL = txtMedico.Tag.ToString();
-            if (txtPaciente.Tag == null) txtPacienteL = ""; else txtPacienteL = txtPaciente.Tag.ToString();
-            if (txtTipoDeServicio.Tag == null) txtTipoDeServicioL = 0; else txtTipoDeServicioL = Convert.ToInt32(txtTipoDeServicio.Tag);
-            if (txtMedicamento.Tag == null) txtMedicamentoL = ""; else txtMedicamentoL = txtMedicamento.Tag.ToString();
+            if (txtMedico.Tag == null) idMedico = ""; else idMedico = txtMedico.Tag.ToString();
+            if (txtPaciente.Tag == null) idPaciente = ""; else idPaciente = txtPaciente.Tag.ToString();
+            if (txtTipoDeServicio.Tag == null) idTipoServicio = 0; else idTipoServicio = Convert.ToInt32(txtTipoDeServicio.Tag);
+            if (txtMedicamento.Tag == null) idMedicamento = ""; else idMedicamento = txtMedicamento.Tag.ToString();
 
             // The shared connections have to be switched to the chosen company before the report
             // form is built, because CA_General.ConexionPV is read as an argument after this call.
             CA_General.Conexiones(tablaEmpresas.Rows[cmbEmpresa.SelectedIndex]["NUM_EMP"].ToString());
 
 
-            FrmReportes2 VentanaReportes = new FrmReportes2(opcionReportes, ordenamiento, dtpInicio1, dtpFin1, dtpUltimaConsulta1, chkConHistorial.Checked, txtDe1, txtA1, txtMedico1, txtPaciente1, txtTipoDeServicio1, txtMedicamento1, tipoReporte, 
-                ConsultoriosMarcado, txtMedicoL, txtPacienteL, txtTipoDeServicioL, txtMedicamentoL,CA_General.ConexionPV, IdConsultorios,nodes.Count);
+            FrmReportes2 VentanaReportes = new FrmReportes2(opcionReportes, ordenamiento, dtpInicio.Text, dtpFin.Text, dtpUltimaConsulta.Text, chkConHistorial.Checked, txtDe.Text, txtA.Text, txtMedico.Text, txtPaciente.Text, txtTipoDeServicio.Text, txtMedicamento.Text, tipoReporte, 
+                ConsultoriosMarcado, idMedico, idPaciente, idTipoServicio, idMedicamento,CA_General.ConexionPV, IdConsultorios,nodes.Count);
             
             VentanaReportes.ShowDialog();
 
@@ -419,12 +409,12 @@ namespace ZenviTec
         private void txtDe_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Ages are also capped at three characters by MaxLength in the designer.
-            CA_General.SoloNumeros1(e);
+            CA_General.SoloNumerosSinPuntuacion(e);
         }
 
         private void txtA_KeyPress(object sender, KeyPressEventArgs e)
         {
-            CA_General.SoloNumeros1(e);
+            CA_General.SoloNumerosSinPuntuacion(e);
         }
 
         private void dtpInicio_ValueChanged(object sender, EventArgs e)
