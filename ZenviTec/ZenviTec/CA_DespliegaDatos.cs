@@ -443,10 +443,10 @@ namespace ZenviTec
             for (int j = 0; j < tamaño; j++)
             {
                 string cadena = string.Format("txtBox{0}", j);
-                string cadena1 = string.Format("lbl{0}", j);
+                string nombreEtiqueta = string.Format("lbl{0}", j);
                 if (contador < tabla.Rows.Count)
                 {
-                    if (caja.Controls[cadena1].Text == ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Desc_Concepto FROM tblConceptosca WHERE Id_Concepto=" + Convert.ToInt16(tabla.Rows[contador]["Cod_Concepto"].ToString()), conexion))
+                    if (caja.Controls[nombreEtiqueta].Text == ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Desc_Concepto FROM tblConceptosca WHERE Id_Concepto=" + Convert.ToInt16(tabla.Rows[contador]["Cod_Concepto"].ToString()), conexion))
                     {
                         caja.Controls[cadena].Text = tabla.Rows[contador]["Val_Concepto"].ToString();
                         contador++;
@@ -471,8 +471,8 @@ namespace ZenviTec
             string codigo;
             if (listademedicina.Text != "")
             {
-                int posicion1 = listademedicina.Text.IndexOf(") ");
-                medicamento = listademedicina.Text.Substring(posicion1 + 2);
+                int posicion = listademedicina.Text.IndexOf(") ");
+                medicamento = listademedicina.Text.Substring(posicion + 2);
             }
 
             //Si la lista tiene elementos se toma el medicamento seleccionado,
@@ -1863,7 +1863,7 @@ namespace ZenviTec
             decimal Total_Imp = 0;
             decimal Sub_Comi = 0;
             decimal Total_Comi = 0;
-            string sImp1, sComi1;
+            string sImporteTotal, sComisionTotal;
             for (int j = 0; j <= ComponentesNetGeneral.CuentaRegistroConVariasCondiciones("SELECT COUNT(Id_Medico) FROM tblmedicos", CA_General.ConexionCA); j++)
             {
                 if (tabladedatos.Rows.Count != 0 && i < tabladedatos.Rows.Count)
@@ -1871,7 +1871,7 @@ namespace ZenviTec
                     axViewPro1.DrawText(10, iRenglon, "Médico: " + tabladedatos.Rows[i]["Nombre"].ToString());
                     string medicoActual = tabladedatos.Rows[i]["Medico_Consulta"].ToString();
                     int finDeGrupo = 0;
-                    string sImp, sComi;
+                    string sImporteMedico, sComisionMedico;
                     while (i < tabladedatos.Rows.Count && finDeGrupo != 1)
                     {
                         if (medicoActual == tabladedatos.Rows[i]["Medico_Consulta"].ToString())
@@ -1909,19 +1909,19 @@ namespace ZenviTec
                         i++;
                     }
                     axViewPro1.DrawText(6970, iRenglon, "Total:");
-                    sImp = Sub_Imp.ToString();
-                    sComi = Sub_Comi.ToString();
-                    if (sImp != "0")
+                    sImporteMedico = Sub_Imp.ToString();
+                    sComisionMedico = Sub_Comi.ToString();
+                    if (sImporteMedico != "0")
                     {
-                        sImp = sImp.Substring(0, sImp.IndexOf(".", 0) + 3);
-                        sComi = sComi.Substring(0, sComi.IndexOf(".", 0) + 3);
+                        sImporteMedico = sImporteMedico.Substring(0, sImporteMedico.IndexOf(".", 0) + 3);
+                        sComisionMedico = sComisionMedico.Substring(0, sComisionMedico.IndexOf(".", 0) + 3);
                     }
                     else
                     {
-                        sImp = "0";
+                        sImporteMedico = "0";
                     }
-                    axViewPro1.DrawText(7650, iRenglon, sImp);
-                    axViewPro1.DrawText(8800, iRenglon, sComi);
+                    axViewPro1.DrawText(7650, iRenglon, sImporteMedico);
+                    axViewPro1.DrawText(8800, iRenglon, sComisionMedico);
                     Total_Imp = Total_Imp + Sub_Imp;
                     Total_Comi = Total_Comi + Sub_Comi;
                     Sub_Imp = 0;
@@ -1946,21 +1946,21 @@ namespace ZenviTec
             {
                 SaltoDePaginaReporteIngresosPorConsulta(axViewPro1);
             }
-            sImp1 = Total_Imp.ToString();
-            sComi1 = Total_Comi.ToString();
+            sImporteTotal = Total_Imp.ToString();
+            sComisionTotal = Total_Comi.ToString();
 
-            if (sImp1 != "0")
+            if (sImporteTotal != "0")
             {
-                sImp1 = sImp1.Substring(0, sImp1.IndexOf(".", 0) + 3);
-                sComi1 = sComi1.Substring(0, sComi1.IndexOf(".", 0) + 3);
+                sImporteTotal = sImporteTotal.Substring(0, sImporteTotal.IndexOf(".", 0) + 3);
+                sComisionTotal = sComisionTotal.Substring(0, sComisionTotal.IndexOf(".", 0) + 3);
             }
             else
             {
-                sImp1 = "0";
+                sImporteTotal = "0";
             }
             axViewPro1.DrawText(6510, iRenglon, "Total global:");
-            axViewPro1.DrawText(7650, iRenglon, sImp1);
-            axViewPro1.DrawText(8800, iRenglon, sComi1);
+            axViewPro1.DrawText(7650, iRenglon, sImporteTotal);
+            axViewPro1.DrawText(8800, iRenglon, sComisionTotal);
         }
 
         /// <summary>
@@ -2295,11 +2295,11 @@ namespace ZenviTec
         {
             for (int i = 0; i < tabladedatos.Rows.Count; i++)
             {
-                string nac1 = (tabladedatos.Rows[i]["UltimaConsulta"].ToString());
-                nac1 = nac1.Substring(0, 10);
-                nac1 = nac1.Substring(6, 4) + "/" + nac1.Substring(3, 2) + "/" + nac1.Substring(0, 2);
-                string prueb1 = ultimaConsulta.Substring(6, 4) + "/" + ultimaConsulta.Substring(3, 2) + "/" + ultimaConsulta.Substring(0, 2);
-                if (nac1 == prueb1)
+                string ultimaConsultaPaciente = (tabladedatos.Rows[i]["UltimaConsulta"].ToString());
+                ultimaConsultaPaciente = ultimaConsultaPaciente.Substring(0, 10);
+                ultimaConsultaPaciente = ultimaConsultaPaciente.Substring(6, 4) + "/" + ultimaConsultaPaciente.Substring(3, 2) + "/" + ultimaConsultaPaciente.Substring(0, 2);
+                string ultimaConsultaPedida = ultimaConsulta.Substring(6, 4) + "/" + ultimaConsulta.Substring(3, 2) + "/" + ultimaConsulta.Substring(0, 2);
+                if (ultimaConsultaPaciente == ultimaConsultaPedida)
                 {
                     iRenglon = iRenglon + 300;
                     if (iRenglon >= longitudMax)

@@ -14,7 +14,7 @@ namespace ZenviTec {
     /// </summary>
     public class FrmBusqueda : Form {
         private DataTable tabladedatos;
-        private TextBox temporal;
+        private TextBox cajaDestino;
         private string sentenciaBusqueda;
         private string buscar;
         private string identificadorBuscado;
@@ -27,7 +27,7 @@ namespace ZenviTec {
         /// -1 means no row is chosen; else the row of tabladedatos of the item chosen. Elegir
         /// resets it when the list is empty.
         /// </summary>
-        private int SelectedIndex = -1;
+        private int filaElegida = -1;
         private IContainer components = null;
 
         public FrmBusqueda( string sentencia, string encabezado, TextBox caja,
@@ -35,7 +35,7 @@ namespace ZenviTec {
             Text = "Búsqueda de " + encabezado;
             sentenciaBusqueda = sentencia;
             buscar = busqueda;
-            temporal = caja;
+            cajaDestino = caja;
             identificadorBuscado = identificador;
             tipoconexion = tipo;
             // Lets the form's KeyDown see Escape and F1 before the focused control does.
@@ -65,13 +65,13 @@ namespace ZenviTec {
             // An empty search box makes Elegir do nothing.
             if ( txtBuscar.Text != "" ) {
                 if ( lbxResultados.Items.Count > 0 ) {
-                    temporal.Text = txtBuscar.Text;
-                    temporal.Tag = tabladedatos.Rows[SelectedIndex][identificadorBuscado].ToString();
+                    cajaDestino.Text = txtBuscar.Text;
+                    cajaDestino.Tag = tabladedatos.Rows[filaElegida][identificadorBuscado].ToString();
                     Close();
                 } else {
                     MessageBox.Show( "No hay elemento a elegir, realice otra búsqueda." );
                     btnElegir.Enabled = false;
-                    SelectedIndex = -1;
+                    filaElegida = -1;
                     txtBuscar.Text = "";
                     txtBuscar.Focus();
                     CA_DespliegaDatos.DespliegaListaBusqueda( tabladedatos, lbxResultados, buscar );
@@ -92,7 +92,7 @@ namespace ZenviTec {
         private void lbxResultados_SelectedIndexChanged( object sender, EventArgs e ) {
             if ( lbxResultados.SelectedItem != null && lbxResultados.SelectedItem.ToString().Length > 0 ) {
                 // The table's row of the item chosen, whether the list is filtered or not.
-                SelectedIndex = tabladedatos.Rows.IndexOf( tabladedatos.Select( buscar + " = '" + lbxResultados.SelectedItem.ToString().Replace( "'", "''" ) + "'" )[0] );
+                filaElegida = tabladedatos.Rows.IndexOf( tabladedatos.Select( buscar + " = '" + lbxResultados.SelectedItem.ToString().Replace( "'", "''" ) + "'" )[0] );
                 // Setting the text raises txtBuscar_TextChanged, so the list is filtered again by
                 // the chosen item.
                 txtBuscar.Text = lbxResultados.SelectedItem.ToString();
@@ -121,8 +121,8 @@ namespace ZenviTec {
 
         private void lbxResultados_DoubleClick( object sender, EventArgs e ) {
             if ( lbxResultados.SelectedItem != null && lbxResultados.SelectedItem.ToString().Length > 0 ) {
-                temporal.Text = lbxResultados.SelectedItem.ToString();
-                temporal.Tag = tabladedatos.Rows[SelectedIndex][identificadorBuscado].ToString();
+                cajaDestino.Text = lbxResultados.SelectedItem.ToString();
+                cajaDestino.Tag = tabladedatos.Rows[filaElegida][identificadorBuscado].ToString();
                 Close();
             }
         }
@@ -132,8 +132,8 @@ namespace ZenviTec {
         /// </summary>
         private void FrmBusqueda_Leave( object sender, EventArgs e ) {
             if ( txtBuscar.Text.Length == 0 ) {
-                temporal.Text = "";
-                temporal.Tag = "";
+                cajaDestino.Text = "";
+                cajaDestino.Tag = "";
             }
         }
 
