@@ -485,12 +485,12 @@ namespace ZenviTec
                     fila[1] = medicamento;
                     fila[2] = "";
                     codigo = ComponentesNetGeneral.ObtieneDatoParaComboBox("COD1_ART", "tblcatarticulos", "DES1_ART", medicamento, conexionPV);
-                    string cuenta = "SELECT COUNT(PRE_IVA) FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
+                    string sentencia = "SELECT COUNT(PRE_IVA) FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
                     //Obtenemos el precio de la tabla del catálogo de artículos
-                    if (ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, conexionPV) != "0")
+                    if (ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(sentencia, conexionPV) != "0")
                     {
-                        cuenta = "SELECT PRE_IVA FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
-                        precio = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(cuenta, conexionPV);
+                        sentencia = "SELECT PRE_IVA FROM tblUndCosPreArt WHERE COD1_ART ='" + codigo + "' AND EQV_UND = 1";
+                        precio = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones(sentencia, conexionPV);
                         precio = string.Format(("{0:##0.00}"), precio);
                     }
                     else
@@ -1101,10 +1101,10 @@ namespace ZenviTec
                     axViewPro1.DrawText(3450, renglon, "NOTAS:");
                     axViewPro1.FontBold = false;
                     string comentarios = ComponentesNetGeneral.BuscaRegistroConVariasCondiciones("SELECT Comentarios FROM tblHistorial WHERE Id_Consulta = " + CA_Guardar.numeroConsulta, CA_General.ConexionCA);
-                    int Av = 0;
-                    int an = 0;
+                    int corte = 0;
+                    int siguienteEspacio = 0;
                     int limiteCaracteres = 72; //limite de caracteres para poder mostrar en cada mensaje, esto por el tamaño de letra y el contorno del paper
-                    string c = "";
+                    string linea = "";
                     bool printFlag = false;
 
                     while (comentarios != "")
@@ -1112,29 +1112,29 @@ namespace ZenviTec
                         if (printFlag)
                             break;
 
-                        Av = comentarios.IndexOf(" ", 0);
-                        an = comentarios.IndexOf(" ", Av = Av + 1);
+                        corte = comentarios.IndexOf(" ", 0);
+                        siguienteEspacio = comentarios.IndexOf(" ", corte = corte + 1);
 
-                        while (an < limiteCaracteres)
+                        while (siguienteEspacio < limiteCaracteres)
                         {
-                            Av = comentarios.IndexOf(" ", Av = Av + 1);
-                            an = comentarios.IndexOf(" ", an = an + 1);
-                            if (!(an > 0))
+                            corte = comentarios.IndexOf(" ", corte = corte + 1);
+                            siguienteEspacio = comentarios.IndexOf(" ", siguienteEspacio = siguienteEspacio + 1);
+                            if (!(siguienteEspacio > 0))
                                 break;//si supera ya no tiene mas lettras el mensaje, y se rompe el ciclo
                         }
 
                         if (renglon < limiteNotas - 250)
                         {
-                            if(Av > 0)
-                                c = comentarios.Substring(0, Av);
+                            if(corte > 0)
+                                linea = comentarios.Substring(0, corte);
                             else
-                                c = comentarios.Substring(0);
+                                linea = comentarios.Substring(0);
 
-                            axViewPro1.DrawText(4100, renglon, c);
+                            axViewPro1.DrawText(4100, renglon, linea);
 
-                            if (Av > 0)
+                            if (corte > 0)
                             {
-                                comentarios = comentarios.Substring(Av);
+                                comentarios = comentarios.Substring(corte);
 
                                 if(comentarios != "")
                                 {

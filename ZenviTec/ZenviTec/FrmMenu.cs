@@ -128,8 +128,8 @@ namespace ZenviTec
         }
         private void menúsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmMenus ta = new FrmMenus();
-            ta.ShowDialog();
+            FrmMenus menus = new FrmMenus();
+            menus.ShowDialog();
         }
         private void abrirEmpresaToolStripMenuItem_Click(object sender, EventArgs e)
         {
