@@ -548,7 +548,7 @@ namespace PS_Banorte
             {
                 this.pinpad.processTransaction(parameters, response);
                 String resultado_payw = "";
-                String referencia_pinpad = "";
+                String codigoAutorizacion = "";
 
                 switch (this.tipo)
                 {
@@ -578,7 +578,7 @@ namespace PS_Banorte
                         switch (this.tipo)
                         {
                             case "EN":
-                                referencia_pinpad = (string)response["AUTH_CODE"];
+                                codigoAutorizacion = (string)response["AUTH_CODE"];
                                 this.fecha = (string)response["CUST_RSP_DATE"];
                                 break;
                             case "ES":
@@ -916,10 +916,8 @@ namespace PS_Banorte
         /// </summary>
         private String FormatoString(String mensaje)
         {
-            String cadena_return = mensaje;
-            byte[] cadena_respuesta = Encoding.Default.GetBytes(cadena_return);
-            cadena_return = Encoding.UTF8.GetString(cadena_respuesta);
-            return cadena_return;
+            byte[] bytesAnsi = Encoding.Default.GetBytes(mensaje);
+            return Encoding.UTF8.GetString(bytesAnsi);
         }
 
         /// <summary>
@@ -992,11 +990,11 @@ namespace PS_Banorte
         /// Shows text on the device screen. On failure respuesta is set to false and the error is
         /// placed in mensaje.
         /// </summary>
-        public void MensajeEnDispositvos(String mensajePINPAL)
+        public void MensajeEnDispositivo(String texto)
         {
             try
             {
-                this.pinpad.displayText(mensajePINPAL);
+                this.pinpad.displayText(texto);
                 this.respuesta = true;
             }
             catch (Exception e)
