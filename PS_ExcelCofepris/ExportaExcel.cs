@@ -38,13 +38,13 @@ namespace PS_ExcelCofepris
             {
                 Cursor.Current = Cursors.WaitCursor;
                 
-                CrearExcel cls = new CrearExcel();
+                CrearExcel generador = new CrearExcel();
                 clsBD = new clsBaseDatos("MySQL",ConexionBD);
                 // CONCAT(COD1_AST, '') returns the code as text, so a numeric code is written as a
                 // string rather than as a number.
                 DataTable dtbTemporal = clsBD.datatableBD("SELECT CONCAT(COD1_ART, '') AS COD1_ART,SECTOR,FORMA,COND,ING_ACTIVO,NOM_QUIM,SUST_ACT,NOMBRE,FABRICANTE,NUM_CAS,IMPORTADOR,REG_COFEPRIS,FABRICANTE_PF,FORMULADOR,MAQUILADOR,USO_AUT FROM tblartcofepris;");
                 
-                cls.GenerateExcel(dtbTemporal,  Ruta);
+                generador.GenerateExcel(dtbTemporal,  Ruta);
  
                 blnResult = true;
             	Cursor.Current = Cursors.Default;
@@ -67,11 +67,11 @@ namespace PS_ExcelCofepris
 		/// </summary>
 		private void CreandoExcel()
 		{
-			CrearExcel cls = new CrearExcel();
+			CrearExcel generador = new CrearExcel();
 			clsBD = new clsBaseDatos("MySQL",ConexionBD);
 			DataTable dtbTemporal = clsBD.datatableBD("SELECT CONCAT(COD1_ART, '') AS COD1_ART,SECTOR,FORMA,COND,ING_ACTIVO,NOM_QUIM,SUST_ACT,NOMBRE,FABRICANTE,NUM_CAS,IMPORTADOR,REG_COFEPRIS,FABRICANTE_PF,FORMULADOR,USO_AUT FROM tblartcofepris;");
 			
-			cls.GenerateExcel(dtbTemporal, _Ruta);
+			generador.GenerateExcel(dtbTemporal, _Ruta);
 		}
 
 	}
