@@ -847,18 +847,18 @@ namespace PS_FacturarServicios.Ventanas
                 return;
             }
             // Verifica si la celda Cantidad no esta vacia...
-            decimal importe;
+            decimal cantidad;
             if (Convert.ToString(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value) != "")
             {
-                importe = Convert.ToDecimal(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value);
+                cantidad = Convert.ToDecimal(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c1"].Value);
             }
             else
             {
-                importe = 0;
+                cantidad = 0;
             }
             decimal precio = Convert.ToDecimal(dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c5"].Value);
-            decimal total = importe * precio;
-            dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c6"].Value = total.ToString("#,##0.00"); // Calculamos el importe
+            decimal total = cantidad * precio;
+            dgvArticulos.Rows[dgvArticulos.CurrentCellAddress.Y].Cells["c6"].Value = total.ToString("#,##0.00"); // Calculamos el cantidad
 
             totales(); // Manda a llamar la funcion para calcular los total
             // Replays the Enter logic after any edit, including by mouse or Tab, so code lookup,
