@@ -17,8 +17,8 @@ namespace ZenviTec
         public int opcionReportes = 0;
         public int ordenamiento = 0;
         public int tipoReporte = 0;
-        public int idTemporal = 0;
-        public DataTable temp;
+        public int idEmpresaAlEntrar = 0;
+        public DataTable tablaConsultorios;
         DataTable tablaEmpresas;
         public System.Data.Common.DbConnection conexionConsultorio;
         public System.Data.Common.DbConnection conexionEmpresa;
@@ -34,7 +34,7 @@ namespace ZenviTec
         private void FrmReportesDeConsultorio_Load(object sender, EventArgs e)
         {
             
-            temp = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Consultorio, Desc_Consultorio FROM tblconsultorios", CA_General.ConexionBD(CA_General.Id_Empresa.ToString(), "CONX_CONSULTORIO"));
+            tablaConsultorios = ComponentesNetGeneral.ObtieneDatosParaDataTable("SELECT Id_Consultorio, Desc_Consultorio FROM tblconsultorios", CA_General.ConexionBD(CA_General.Id_Empresa.ToString(), "CONX_CONSULTORIO"));
             
             CA_General.LlenadoConsultorios(trvConsultorios);
             // Checking these buttons runs their handlers, which start tipoReporte and ordenamiento
@@ -47,7 +47,7 @@ namespace ZenviTec
             // row index into tablaEmpresas, so the combo order must follow the table order.
             cmbEmpresa.Text = tablaEmpresas.Rows[0]["NOM_EMP"].ToString();
             // Remembers the company active on entry so that closing the form can restore it.
-            idTemporal = CA_General.Id_Empresa;
+            idEmpresaAlEntrar = CA_General.Id_Empresa;
             
         }
 
@@ -371,7 +371,7 @@ namespace ZenviTec
             {
                 // Lookups and Consulta switch the shared connections to the company in cmbEmpresa.
                 // Exiting points them back at the company that was active when the form opened.
-                CA_General.Conexiones(Convert.ToString(idTemporal));
+                CA_General.Conexiones(Convert.ToString(idEmpresaAlEntrar));
                 Close();
             }            
         }
@@ -450,7 +450,7 @@ namespace ZenviTec
         {
             // Closing through the title bar skips CerrarVentana, so the company captured at load
             // is restored here as well.
-            CA_General.Conexiones(Convert.ToString(idTemporal));
+            CA_General.Conexiones(Convert.ToString(idEmpresaAlEntrar));
         }
 
         private void btnProcesar_MouseHover(object sender, EventArgs e)
