@@ -53,7 +53,7 @@ namespace ZenmeLio
             //loop through each byte in the array
             foreach (byte data in comByte)
                 //convert the byte to a string and add to the stringbuilder
-                builder.Append(Convert.ToString(data, 16).PadLeft(2, '0').PadRight(3, ' '));
+                builder.Append(Convert.ToString(data, 16).PadLeft(2, ZERO).PadRight(3, ' '));
 
             //return the converted value
             return builder.ToString().ToUpper();
