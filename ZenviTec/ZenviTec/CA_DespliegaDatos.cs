@@ -20,9 +20,9 @@ namespace ZenviTec
         public static int anchoLinea;
         public static string fila;
         public static string descripcionFila;
-        public static string Ci;
-        public static string Es;
-        public static string Pa;
+        public static string codigoCiudad;
+        public static string codigoEstado;
+        public static string codigoPais;
         public static string encabezado;
         public static string fechaDel;
         public static string fechaAl;
@@ -308,9 +308,9 @@ namespace ZenviTec
                 direccion.Text = lector.GetValue(2).ToString();
                 colonia.Text = lector.GetValue(3).ToString();
                 codigopostal.Text = lector.GetValue(4).ToString();
-                Ci = lector.GetValue(5).ToString(); //Ciudad
-                Es = lector.GetValue(6).ToString(); //Estado
-                Pa = lector.GetValue(7).ToString(); //Pais
+                codigoCiudad = lector.GetValue(5).ToString(); //Ciudad
+                codigoEstado = lector.GetValue(6).ToString(); //Estado
+                codigoPais = lector.GetValue(7).ToString(); //Pais
                 tel_1.Text = lector.GetValue(8).ToString();
                 tel_2.Text = lector.GetValue(9).ToString();
                 tel_3.Text = lector.GetValue(10).ToString();
@@ -322,9 +322,9 @@ namespace ZenviTec
             }
             conexionPV.Close();
 
-            ciudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", Ci, conexionPV);
-            estado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", Es, conexionPV);
-            pais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", Pa, conexionPV);
+            ciudad.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_CID", "tblCiudad", "COD_CID", codigoCiudad, conexionPV);
+            estado.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_EST", "tblEstado", "COD_EST", codigoEstado, conexionPV);
+            pais.Text = ComponentesNetGeneral.ObtieneStringIdParaComboBox("DES_PAIS", "tblPais", "COD_PAIS", codigoPais, conexionPV);
 
             if (nuevoPaciente == false)
             {
